@@ -1,0 +1,14 @@
+using Lorlemex.ServiceLayer.Models.Accounts;
+
+namespace Lorlemex.Modules.Calls.Models
+{
+    /// <summary>
+    /// Carries only the shared event fields.
+    /// </summary>
+    public class UndefferalEvent : Event
+    {
+        public UndefferalEvent(TXAC_EVT0Model model) : base(model)
+        {
+        }
+    }
+}

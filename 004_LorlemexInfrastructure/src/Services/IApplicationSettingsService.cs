@@ -1,0 +1,11 @@
+namespace Lorlemex.Infrastructure.Services
+{
+    public interface IApplicationSettingsService
+    {
+        /// <summary>
+        /// Null means no choice has been saved yet.
+        /// </summary>
+        bool? DarkMode { get; set; }
+        void Save();
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using Lorlemex.Kernel.FileManager.Client.DataProtection;
+using Lorlemex.Kernel.FileManager.Client.FileConfiguration;
+using Lorlemex.Kernel.FileManager.Client.FmWrapper;
+using Lorlemex.Kernel.FileManager.Client.Windows.Interop;
+
+namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
+{
+    /// <summary>
+    /// Owns the open-file registry and the data and index wrappers for one connection. Both
+    /// wrappers are null until InitialiseWrappers is called.
+    /// </summary>
+    public class FilemanagerContext : IFilemanagerContext, IDisposable
+    {
+        private readonly IDataProtectionContext _dataProtectionContext;
+
+        public IFilemanagerConnection Connection { get; }
+        public IOpenFileManager OpenFileManager { get; }
+        public IFileManagerDatafileWrapper DatafileWrapper { get; private set; }
+        public IFileManagerIndexfileWrapper IndexfileWrapper { get; private set; }
+
+        public FilemanagerContext(IFilemanagerConnection connection, IDataProtectionContext dataProtectionContext)
+        {
+            Connection = connection;
+            OpenFileManager = new OpenFileManager(new DataParameterPool(), new IndexParameterPool());
+            _dataProtectionContext = dataProtectionContext;
+        }
+
+        public void InitialiseWrappers(ICorruptibilitySetter corruptibilitySetter, IFileConfigurationProvider fileConfigurationProvider)
+        {
+            // Each wrapper gets its own AxisFmDll instance. Both share this context, so they
+            // resolve parameter blocks from the same OpenFileManager.
+            DatafileWrapper = new FileManagerDatafileWrapper(this, new AxisFmDll(), _dataProtectionContext, fileConfigurationProvider, corruptibilitySetter);
+            IndexfileWrapper = new FileManagerIndexfileWrapper(this, new AxisFmDll(), _dataProtectionContext, fileConfigurationProvider);
+        }
+
+        public void FlushAllFiles()
+        {
+            OpenFileManager.FlushAll();
+        }
+
+        public bool IsDirty()
+        {
+            return OpenFileManager.IsAnyDirty();
+        }
+
+        /// <summary>
+        /// Dispose casts Connection to IDisposable, so it throws InvalidCastException if the
+        /// supplied connection does not implement IDisposable.
+        /// </summary>
+        public void Dispose()
+        {
+            ((IDisposable)Connection).Dispose();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Lorlemex.Modules.SystemInitialisation.Services;
+
+public interface IPdfCampRegistrator
+{
+    /// <summary>
+    /// Single registration action with no result.
+    /// </summary>
+    void RegisterPdfCamp();
+}

@@ -1,0 +1,12 @@
+namespace Lorlemex.Kernel.FileManager.Client.DataProtection
+{
+    /// <summary>
+    /// Status values are fixed numbers, so their order must not change.
+    /// </summary>
+    public enum DataProtectionStatus
+    {
+        Enabled = 0,
+        Suspended = 1,
+        Disabled = 2
+    }
+}

@@ -1,0 +1,9 @@
+using Prism.Events;
+
+namespace Lorlemex.Modules.Scheduler.Ribbon.Events
+{
+    internal class ShowAdvancedColumnsChangedEvent : PubSubEvent<ShowAdvancedColumnsChangedEvent>
+    {
+        public bool ShowAdvancedColumns { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using Lorlemex.Modules.Scheduler.Ribbon.Helpers;
+using Lorlemex.Modules.Scheduler.Ribbon.ViewModels;
+using Telerik.Windows.Controls;
+
+namespace Lorlemex.Modules.Scheduler.Ribbon.Views
+{
+    public partial class ViewRadRibbonTabView : RadRibbonTab
+    {
+        public ViewRadRibbonTabViewModel ViewModel { get; }
+
+        public ViewRadRibbonTabView(ViewRadRibbonTabViewModel viewModel, IRibbonColourHelper colourHelper)
+        {
+            InitializeComponent();
+            this.ViewModel = viewModel;
+            this.DataContext = this.ViewModel;
+            // The background is replaced only when the helper reports a custom one. Otherwise the
+            // tab keeps its themed background.
+            if (colourHelper.IsCustomBackground())
+                this.Background = colourHelper.MakeBackgroundBrush();
+        }
+    }
+
+    
+}

@@ -1,0 +1,12 @@
+namespace Lorlemex.Kernel
+{
+    public interface IApplicationTerminator
+    {
+        /// <summary>
+        /// This reports whether TerminateApplication has already been requested.
+        /// </summary>
+        bool Terminated { get; }
+
+        void TerminateApplication();
+    }
+}

@@ -1,0 +1,22 @@
+using Lorlemex.Kernel.Datatypes;
+using System;
+using System.Runtime.InteropServices;
+using static System.Runtime.InteropServices.MemoryMarshal;
+
+namespace Lorlemex.ServiceLayer.Entities.Accounts
+{
+    /// <summary>
+    /// Explicit 256-byte layout: a 30-byte description plus 226 spare bytes.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = sizeof(byte) * 256)]
+    internal unsafe struct TXAC_SST0
+    {
+        [FieldOffset(0)]
+        private fixed byte _des[30];
+        [FieldOffset(30)]
+        private fixed byte _sp1[226];
+
+        public Span<byte> Des => CreateSpan<byte>(ref _des[0], 30);
+        public Span<byte> Sp1 => CreateSpan<byte>(ref _sp1[0], 226);
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Lorlemex.ServiceLayer.Entities.Accounts
+{
+	/// <summary>
+	/// Layout: 1 + 1 + 4 + 16 + 490 = 512. This matches the URL4 layout byte for byte, except that
+	/// the uint here is Cus.
+	/// </summary>
+	[StructLayout(LayoutKind.Explicit, Size = 512)]
+	internal unsafe struct TXAC_URL3
+	{
+		[FieldOffset(0)]
+		private byte _type;
+
+		[FieldOffset(1)]
+		private byte _lno;
+
+		/// <summary>
+		/// Offset 2 leaves this uint unaligned, which matches the stored format.
+		/// </summary>
+		[FieldOffset(2)]
+		private uint _cus;
+
+		[FieldOffset(6)]
+		private fixed byte _sp1[16];
+
+		[FieldOffset(22)]
+		private fixed byte _url[490];
+
+		public byte Type
+		{
+			get
+			{
+				return _type;
+			}
+			set
+			{
+				_type = value;
+			}
+		}
+
+		public byte Lno
+		{
+			get
+			{
+				return _lno;
+			}
+			set
+			{
+				_lno = value;
+			}
+		}
+
+		public uint Cus
+		{
+			get
+			{
+				return _cus;
+			}
+			set
+			{
+				_cus = value;
+			}
+		}
+
+		public Span<byte> Sp1 => MemoryMarshal.CreateSpan(ref _sp1[0], 16);
+		/// <summary>
+		/// The url runs from offset 22 to the end of the record, 490 bytes.
+		/// </summary>
+		public Span<byte> Url => MemoryMarshal.CreateSpan(ref _url[0], 490);
+	}
+}

@@ -1,0 +1,58 @@
+namespace Lorlemex.ServiceLayer.Services.Concrete.Accounts
+{
+    // ReSharper disable once RedundantUsingDirective needed for LorlemexModels
+    using System.Collections.Generic;
+    using Lorlemex.Kernel;
+    using Lorlemex.Kernel.FileManager.Client;
+    using Lorlemex.Parameters;
+    using Lorlemex.ServiceLayer.Entities.Accounts;
+    using Lorlemex.ServiceLayer.Models.Accounts;
+    using Lorlemex.ServiceLayer.Services.Interfaces.Accounts;
+
+    /// <summary>
+    /// Lists the active product-group descriptions of a company.
+    /// </summary>
+    internal class PgdService : IPgdService
+    {
+        private readonly IRecordManager _recordManager;
+        private readonly CompanyContext _companyContext;
+
+        public PgdService(IRecordManager recordManager, CompanyContext companyContext)
+        {
+            _recordManager = recordManager;
+            _companyContext = companyContext;
+        }
+
+        public IEnumerable<TXAC_PGD0Model> ReadAll()
+        {
+            return ReadAll(_companyContext.LoadedCompany);
+        }
+
+        /// <summary>
+        /// Reads records one by one from 0 until Read returns null. Inactive records are skipped
+        /// but still move the index on, so each model keeps its true record number for later
+        /// writes.
+        /// </summary>
+        public IEnumerable<TXAC_PGD0Model> ReadAll(Company company)
+        {
+            var list = new List<TXAC_PGD0Model>();
+            var loadPath = new CompanyDataFile(company.CompanyId, _dataFilename);
+            uint rrn = 0;
+            for (;;)
+            {
+                var r = _recordManager.Read<TXAC_PGD0>(loadPath, rrn);
+                // A null read is the only way out of the loop. An empty file gives an empty list.
+                if (r is null) break;
+                var sldr = r.Record;
+                if (sldr.Des.IsActive())
+                {
+                    list.Add(new TXAC_PGD0Model(rrn, sldr));
+                }
+                // Moves on for inactive records too, or the numbers would drift.
+                rrn++;
+            }
+            return list;
+        }
+        private static readonly IDataFilename _dataFilename = new DataFilename("pgdesc");
+    }
+}
