@@ -521,7 +521,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows
         public void Dispose()
         {
             // Index files are closed before data files, the reverse of the order they are opened
-            // in. The sets are not cleared, so a second Dispose closes the same files again.
+            // in. The sets are cleared, so a second Dispose closes nothing again.
             foreach (CompanyIndexFile companyIndexFile in _openedIndexFiles)
             {
                 _filemanagerContext.IndexfileWrapper.CloseFile(companyIndexFile);
@@ -531,6 +531,8 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows
             {
                 _filemanagerContext.DatafileWrapper.CloseFile(openedDataFile);
             }
+            _openedIndexFiles.Clear();
+            _openedDataFiles.Clear();
         }
     }
 }

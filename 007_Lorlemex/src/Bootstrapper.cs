@@ -15,7 +15,6 @@ using Lorlemex.Prism;
 using Lorlemex.Services;
 using Lorlemex.Startup.Windows;
 using Microsoft.ApplicationInsights;
-using PInvoke;
 using Prism.Events;
 using Prism.Modularity;
 using Prism.Unity;

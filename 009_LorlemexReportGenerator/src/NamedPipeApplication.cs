@@ -23,6 +23,13 @@ namespace Lorlemex.ReportGenerator
 
 		private readonly CommandLineArgs _commandLineArgs;
 
+		internal static readonly JsonSerializerOptions serializeOptions = new JsonSerializerOptions
+		{
+			Converters = { new CommandConverter() },
+			Encoder = JavaScriptEncoder.Create(System.Text.Unicode.UnicodeRanges.BasicLatin),
+			PropertyNamingPolicy = JsonNamingPolicy.CamelCase,
+		};
+
 		public NamedPipeApplication(IFileSystem fileSystem, IReportService reportService, ILogger logger, CommandLineArgs commandLineArgs)
 		{
 			_fileSystem = fileSystem;
@@ -40,13 +47,6 @@ namespace Lorlemex.ReportGenerator
 			// Message mode has to be set after connecting; IsMessageComplete below depends on it
 			// to find the end of the request.
 			namedPipeClient.ReadMode = PipeTransmissionMode.Message;
-
-			var serializeOptions = new JsonSerializerOptions
-			{
-				Converters = { new CommandConverter() },
-				Encoder = JavaScriptEncoder.Create(System.Text.Unicode.UnicodeRanges.BasicLatin),
-				PropertyNamingPolicy = JsonNamingPolicy.CamelCase,
-			};
 
 			// Read
 			var result = new byte[0];
@@ -66,16 +66,34 @@ namespace Lorlemex.ReportGenerator
 			} while(!namedPipeClient.IsMessageComplete);
 
 			_logger.Debug("Deserializing response: " + Encoding.ASCII.GetString(result));
-			// CommandConverter chooses the concrete command type from the leading "code" property.
-			var command = await JsonSerializer.DeserializeAsync<Command>(new MemoryStream(result), serializeOptions);
-			_logger.Debug($"Performing action {command.GetType()}");
-			var response = command.PerformAction(_fileSystem, _reportService);
-			_logger.Debug("Serializing response");
-			var resultText = await SerializeResponse(response, serializeOptions);
+			var resultText = await Reply(result);
 			_logger.Debug("Serialized response: " + Encoding.ASCII.GetString(resultText));
 			_logger.Debug("Writing response");
 			await namedPipeClient.WriteAsync(resultText);
 			_logger.Debug("Wrote response");
+		}
+
+		/// <summary>
+		/// Runs one request and gives the serialized reply; a request that fails is answered with an
+		/// ErrorResponse, so the caller always gets a reply.
+		/// </summary>
+		internal async Task<byte[]> Reply(byte[] result)
+		{
+			Command.CommandResponse response;
+			try
+			{
+				// CommandConverter chooses the concrete command type from the leading "code" property.
+				var command = await JsonSerializer.DeserializeAsync<Command>(new MemoryStream(result), serializeOptions);
+				_logger.Debug($"Performing action {command.GetType()}");
+				response = command.PerformAction(_fileSystem, _reportService);
+			}
+			catch(Exception e)
+			{
+				_logger.Error(e, "Request failed");
+				response = new ErrorResponse(e);
+			}
+			_logger.Debug("Serializing response");
+			return await SerializeResponse(response, serializeOptions);
 		}
 
 		private async Task<byte[]> SerializeResponse(Command.CommandResponse response, JsonSerializerOptions serializeOptions)

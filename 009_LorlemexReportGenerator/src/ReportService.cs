@@ -85,7 +85,7 @@ namespace Lorlemex.ReportGenerator
 		{
 			if(dataItem.DataSource is JsonDataSource)
 			{
-				(dataItem.DataSource as JsonDataSource).Source = new Uri(jsonFile, UriKind.Absolute);
+				(dataItem.DataSource as JsonDataSource).Source = new Uri(_fileSystem.Path.GetFullPath(jsonFile), UriKind.Absolute);
 			}
 		}
 	}

@@ -66,6 +66,7 @@ namespace Lorlemex.Kernel.SessionManager.Client.Windows
         {
             ThrowIfWeCannotEnterNewMode(singleUser, sessions);
             RevertBackToSavedSecurityStatus(sessions);
+            _savedStatus = null;
             EnterMode(singleUser, sessions);
         }
 
@@ -99,7 +100,8 @@ namespace Lorlemex.Kernel.SessionManager.Client.Windows
         }
 
         /// <summary>
-        /// Restores the pre-wait status but keeps the saved copy; only Abandon clears it.
+        /// Restores the pre-wait status; once the wait is over (a switch or Abandon) the saved copy
+        /// is forgotten, so a later wait saves afresh.
         /// </summary>
         private void RevertBackToSavedSecurityStatus(Sessions sessions)
         {

@@ -1,4 +1,3 @@
-using Lorlemex.Kernel.Security;
 using Lorlemex.Kernel.SessionManager.Client.Queues.AxisUsers;
 
 

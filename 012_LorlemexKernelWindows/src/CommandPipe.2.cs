@@ -8,7 +8,7 @@ namespace Lorlemex.Kernel.Windows
     /// </summary>
     public interface ICommandPipe : IDisposable
     {
-        bool SendCommand(CommandPipeCommands command, bool flush);
+        bool SendCommand(CommandPipeCommands command, bool flush = false);
 
         byte[] Read(int length);
     }

@@ -52,8 +52,6 @@ namespace Lorlemex.Kernel.Windows
             for(;;)
             {
                 pipeHandle = _kernel32.CreateFile(_pipeName, 3221225472u, 0u, null, 3u, 128u, 0u);
-                // If WaitNamedPipe fails, the loop still breaks and the invalid handle is stored
-                // as open.
                 if (pipeHandle.ToInt32() == Win32Constants.InvalidHandleValue.ToInt32())
                 {
                     if (_kernel32.GetLastError() != 231)
@@ -65,6 +63,8 @@ namespace Lorlemex.Kernel.Windows
                     {
                         continue;
                     }
+
+                    return false;
                 }
 
                 break;

@@ -1,7 +1,7 @@
 using System.Xml;
 using Lorlemex.Common.IO;
 using Lorlemex.Kernel.Windows.Providers;
-using IniFileParser.Model;
+using IniParser.Model;
 using Lorlemex.Parameters;
 
 namespace Lorlemex.Kernel.Ini.Windows

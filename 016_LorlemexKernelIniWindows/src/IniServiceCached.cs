@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Xml;
 using Lorlemex.Common.IO;
 using Lorlemex.Kernel.Windows.Providers;
-using IniFileParser.Model;
+using IniParser.Model;
 using Lorlemex.Parameters;
 
 namespace Lorlemex.Kernel.Ini.Windows
@@ -42,6 +42,7 @@ namespace Lorlemex.Kernel.Ini.Windows
             lock (_rootDataLock)
             {
                 SetKey(key, _rootData, value);
+                _iniReaderWriter.ReadWrite(_locationProvider.AxisIniLocation, d => SetKey(key, d, value));
             }
         }
 
@@ -51,6 +52,7 @@ namespace Lorlemex.Kernel.Ini.Windows
             lock (_rootEncryptedLock)
             {
                 SetKey(key, _rootEncryptedData, value);
+                _encryptedReaderWriter.ReadWrite(_locationProvider.AxisEncryptedIniLocation, d => SetKey(key, d, value));
             }
         }
 
@@ -60,6 +62,7 @@ namespace Lorlemex.Kernel.Ini.Windows
             lock (_companyData)
             {
                 SetKey(key, _companyData[companyId], value);
+                _iniReaderWriter.ReadWrite(_locationProvider.AxisIniLocationGroup(companyId.ToString()), d => SetKey(key, d, value));
             }
         }
 

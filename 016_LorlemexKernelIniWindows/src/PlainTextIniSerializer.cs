@@ -1,6 +1,6 @@
 using System.IO;
 using Lorlemex.Common.IO;
-using IniFileParser.Model;
+using IniParser.Model;
 
 namespace Lorlemex.Kernel.Ini.Windows
 {
@@ -8,13 +8,13 @@ namespace Lorlemex.Kernel.Ini.Windows
 	{
 		public IniData DeSerialize(StreamReader reader)
 		{
-			var parser = new IniFileParser.IniFileParser();
+			var parser = new IniParser.StreamIniDataParser();
 			return parser.ReadData(reader);
 		}
 
 		public void Serialize(StreamWriter writer, IniData data)
 		{
-			var parser = new IniFileParser.IniFileParser();
+			var parser = new IniParser.StreamIniDataParser();
 			parser.WriteData(writer, data);
 		}
 	}

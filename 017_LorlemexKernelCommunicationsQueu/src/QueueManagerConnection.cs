@@ -39,9 +39,9 @@ public class QueueManagerConnection : IQueueManagerConnection
     public void RegisterUser(string user, string gid, string description)
     {
         ServiceConnection.RegisterUser(
-            signatureLowValue: null,
-            userName: user,
-            applicationDetails: new ClientLorlemexFunctionDetails(gid, description));
+            null,
+            user,
+            new ClientLorlemexFunctionDetails(gid, description));
     }
 
     public ushort MakeQueue(ref QueueMessage message)

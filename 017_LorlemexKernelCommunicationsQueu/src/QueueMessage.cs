@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Lorlemex.Kernel.Datatypes;
@@ -50,15 +51,16 @@ public unsafe struct QueueMessage
     /// The flag is 1 only after a successful Make or Open; any other value reads as false.
     /// </summary>
     public bool QueueService { get => _queueService is 1; set => _queueService = value is true ? (ushort)1 : (ushort)0; }
-    private Span<byte> QueueBlocks => new Span<byte>(Unsafe.AsPointer(ref _queueBlocks[0]), 16);
-    private Span<byte> NameSpan => new Span<byte>(Unsafe.AsPointer(ref _name[0]), 9);
+    [UnscopedRef] private Span<byte> QueueBlocks => MemoryMarshal.CreateSpan(ref _queueBlocks[0], 16);
+    [UnscopedRef] private Span<byte> NameSpan => MemoryMarshal.CreateSpan(ref _name[0], 9);
 
-    public Span<byte> Data => new Span<byte>(Unsafe.AsPointer(ref _data[0]), 499);
+    [UnscopedRef] public Span<byte> Data => MemoryMarshal.CreateSpan(ref _data[0], 499);
     /// <summary>
     /// The whole 534 byte struct is exposed in place, so sends and replies read and write this
-    /// instance directly.
+    /// instance directly. The spans are managed references, so they stay valid when the garbage
+    /// collector moves the object that holds this struct.
     /// </summary>
-    public Span<byte> AsSpan => new Span<byte>(Unsafe.AsPointer(ref this), Marshal.SizeOf<QueueMessage>());
+    [UnscopedRef] public Span<byte> AsSpan => MemoryMarshal.CreateSpan(ref Unsafe.As<QueueMessage, byte>(ref this), Marshal.SizeOf<QueueMessage>());
 
     public QueueMessage(
         ushort command,
@@ -73,7 +75,7 @@ public unsafe struct QueueMessage
         _command = command;
 
         // The name is written null-terminated into 9 bytes.
-        Text.ToNullTerminatedText(name, new Span<byte>(Unsafe.AsPointer(ref _name[0]), 9));
+        Text.ToNullTerminatedText(name, NameSpan);
 
         _messageLength = messageLength;
         _maximumMessages = maximumMessages;

@@ -21,6 +21,18 @@ namespace Lorlemex.Kernel
         {
         }
 
+        public const ushort PDA_ENTRY_POINT_1 = 1;
+        public const ushort PDA_ENTRY_POINT_11 = 11;
+        public const ushort PDA_ENTRY_POINT_12 = 12;
+        public const ushort PDA_ENTRY_POINT_16 = 16;
+
+        /// <summary>
+        /// With no security status given the function runs as a report ('R'), the read-only status.
+        /// </summary>
+        public Function(string overlay, string package, ushort entryPoint, string description) : this(overlay, package, entryPoint, description, 'R')
+        {
+        }
+
         public string Overlay { get; }
 
         public string Package { get; }

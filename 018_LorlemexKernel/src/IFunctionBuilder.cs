@@ -17,5 +17,7 @@ namespace Lorlemex.Kernel
         /// here.
         /// </summary>
         Function Build(string overlay, string package, ushort entryPoint, string description, char securityStatus);
+
+        Function Build(string overlay, string package, ushort entryPoint, string description);
     }
 }

@@ -11,5 +11,11 @@ namespace Lorlemex.Kernel
 		Active,
 		Disabled,
 		Suspended,
+		/// <summary>
+		/// The names the providers use for the same states, by the ini letters y, s and u.
+		/// </summary>
+		Enabled = Active,
+		InstallerDisabled = Suspended,
+		Undefined = Unavailable,
 	};
 }

@@ -24,5 +24,22 @@ namespace Lorlemex.Kernel.Shortcuts
 
             file.CopyTo(writer.BaseStream);
         }
+
+        /// <summary>
+        /// Reads the fixed 2048-byte record back into a model.
+        /// </summary>
+        public unsafe ShortcutModel DeSerialize(BinaryReader reader)
+        {
+            Shortcut shortcut = default;
+            int size = System.Runtime.InteropServices.Marshal.SizeOf<Shortcut>();
+
+            byte[] bytes = reader.ReadBytes(size);
+            if (bytes.Length != size)
+                throw new InvalidDataException($"Unexpected shortcut file size of {bytes.Length}");
+
+            new System.Span<byte>(bytes).CopyTo(new System.Span<byte>(Unsafe.AsPointer(ref shortcut), size));
+
+            return ShortcutConverter.ToModel(shortcut);
+        }
     }
 }

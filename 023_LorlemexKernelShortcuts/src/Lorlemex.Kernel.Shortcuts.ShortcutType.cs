@@ -15,6 +15,12 @@ namespace Lorlemex.Kernel.Shortcuts
         Call = 6,
         Supplier = 7,
         Monitor = 8,
-        Invalid = 65535
+        Invalid = 65535,
+
+        // Names the searches use for the same record types.
+        Application = Stock,
+        CustomerGeneral = Customer,
+        ShortcutFunction = Call,
+        Accounts = Supplier
     }
 }

@@ -19,5 +19,6 @@ public enum DateTextFormat
     Format11,
     Format12,
     Format13,
-    Format14
+    Format14,
+    TextYYMMDDCopulae = Format3
 }

@@ -8,5 +8,6 @@ public enum TimeTextFormat
     Format1,
     Format2,
     Format3,
-    Format4
+    Format4,
+    TextHHMMSSColons = Format3
 }

@@ -22,8 +22,7 @@ namespace Licensing.ApiClient
 		private readonly Uri _server;
 
 		/// <summary>
-		/// Request URIs are built as "{server}/api/...". A server Uri ending in a slash gives a
-		/// doubled slash in every path except the company-group POST.
+		/// Request URIs are built as new Uri(server, "api/...").
 		/// </summary>
 		public LicensingApiClient(IHttpClientFactory httpFactory, Uri server)
 		{
@@ -33,7 +32,7 @@ namespace Licensing.ApiClient
 
 		public async Task<Instance> GetInstanceAsync(AuthorizationCredentials credentials, Guid id)
 		{
-			return await GetAsync<Instance>($"{_server}/api/instances/{id}", credentials).ConfigureAwait(false);
+			return await GetAsync<Instance>(new Uri(_server, $"api/instances/{id}"), credentials).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -42,75 +41,71 @@ namespace Licensing.ApiClient
 		/// </summary>
 		public async Task<RegisterInstanceResponseModel> CreateInstanceAsync(string domainName, string serverName, string lorlemexHome)
 		{
-			return await PostAsync<RegisterInstanceResponseModel, RegisterInstanceRequestModel>($"{_server}/api/instances", new RegisterInstanceRequestModel(domainName, serverName, lorlemexHome)).ConfigureAwait(false);
+			return await PostAsync<RegisterInstanceResponseModel, RegisterInstanceRequestModel>(new Uri(_server, "api/instances"), new RegisterInstanceRequestModel(domainName, serverName, lorlemexHome)).ConfigureAwait(false);
 		}
 
 		public async Task<Kernel> GetKernelAsync(AuthorizationCredentials credentials, int id)
 		{
-			return await GetAsync<Kernel>($"{_server}/api/kernels/{id}", credentials).ConfigureAwait(false);
+			return await GetAsync<Kernel>(new Uri(_server, $"api/kernels/{id}"), credentials).ConfigureAwait(false);
 		}
 		public async Task<RegisterKernelResponseModel> CreateKernelAsync(AuthorizationCredentials credentials, Guid instanceId, string kernelLicenceNumber)
 		{
-			return await PostAsync<RegisterKernelResponseModel,RegisterKernelRequestModel>($"{_server}/api/kernels", new RegisterKernelRequestModel(instanceId, kernelLicenceNumber), credentials).ConfigureAwait(false);
+			return await PostAsync<RegisterKernelResponseModel,RegisterKernelRequestModel>(new Uri(_server, "api/kernels"), new RegisterKernelRequestModel(instanceId, kernelLicenceNumber), credentials).ConfigureAwait(false);
 		}
 
 		public async Task<KernelConfig> GetKernelConfigAsync(AuthorizationCredentials credentials, int id)
 		{
-			return await GetAsync<KernelConfig>($"{_server}/api/kernelconfigs/{id}", credentials).ConfigureAwait(false);
+			return await GetAsync<KernelConfig>(new Uri(_server, $"api/kernelconfigs/{id}"), credentials).ConfigureAwait(false);
 		}
 
 		public async Task<KernelConfig> UpdateKernelConfigAsync(AuthorizationCredentials credentials, KernelConfig kernelConfig)
 		{
-			return await PutAsync<KernelConfig, KernelConfig>($"{_server}/api/kernelconfigs", kernelConfig, credentials).ConfigureAwait(false);
+			return await PutAsync<KernelConfig, KernelConfig>(new Uri(_server, "api/kernelconfigs"), kernelConfig, credentials).ConfigureAwait(false);
 		}
 
 		public async Task<KernelGroupCompanies> GetKernelCompanyGroups(AuthorizationCredentials credentials, int kernelId)
 		{
-			return await GetAsync<KernelGroupCompanies>($"{_server}/api/kernelgroupcompanies/{kernelId}", credentials).ConfigureAwait(false);
+			return await GetAsync<KernelGroupCompanies>(new Uri(_server, $"api/kernelgroupcompanies/{kernelId}"), credentials).ConfigureAwait(false);
 		}
 
 		public async Task<KernelGroupCompany> GetKernelCompanyGroup(AuthorizationCredentials credentials, int kernelId, string groupNumber, string companyNumber)
 		{
-			return await GetAsync<KernelGroupCompany>($"{_server}/api/kernelgroupcompanies/{kernelId}/{groupNumber}/{companyNumber}", credentials).ConfigureAwait(false);
+			return await GetAsync<KernelGroupCompany>(new Uri(_server, $"api/kernelgroupcompanies/{kernelId}/{groupNumber}/{companyNumber}"), credentials).ConfigureAwait(false);
 		}
 
-		/// <summary>
-		/// Unlike the other calls, this URI has no slash between the server and "api". It relies on
-		/// the server Uri's string form ending with "/".
-		/// </summary>
 		public async Task<KernelGroupCompany> CreateKernelCompanyGroup(AuthorizationCredentials credentials, KernelGroupCompany companyGroup)
 		{
-			return await PostAsync<KernelGroupCompany, KernelGroupCompany>($"{_server}api/kernelgroupcompanies", companyGroup, credentials).ConfigureAwait(false);
+			return await PostAsync<KernelGroupCompany, KernelGroupCompany>(new Uri(_server, "api/kernelgroupcompanies"), companyGroup, credentials).ConfigureAwait(false);
 		}
 
 		public async Task<Dataset> GetDatasetAsync(AuthorizationCredentials credentials, Guid id)
 		{
-			return await GetAsync<Dataset>($"{_server}/api/datasets/{id}", credentials).ConfigureAwait(false);
+			return await GetAsync<Dataset>(new Uri(_server, $"api/datasets/{id}"), credentials).ConfigureAwait(false);
 		}
 
 		public async Task<RegisterDatasetResponseModel> CreateDatasetAsync(AuthorizationCredentials credentials, int kernelId, string companyNumber, Package package)
 		{
-			return await PostAsync<RegisterDatasetResponseModel, RegisterDatasetRequestModel>($"{_server}/api/datasets", new RegisterDatasetRequestModel(kernelId, companyNumber, package), credentials).ConfigureAwait(false);
+			return await PostAsync<RegisterDatasetResponseModel, RegisterDatasetRequestModel>(new Uri(_server, "api/datasets"), new RegisterDatasetRequestModel(kernelId, companyNumber, package), credentials).ConfigureAwait(false);
 		}
 
 		public async Task<DatasetConfig> GetDatasetConfigAsync(AuthorizationCredentials credentials, Guid datasetId)
 		{
-			return await GetAsync<DatasetConfig>($"{_server}/api/datasetconfig/{datasetId}", credentials).ConfigureAwait(false);
+			return await GetAsync<DatasetConfig>(new Uri(_server, $"api/datasetconfig/{datasetId}"), credentials).ConfigureAwait(false);
 		}
 
 		public async Task<DatasetConfig> CreateDatasetConfigAsync(AuthorizationCredentials credentials, DatasetConfig datasetConfig)
 		{
-			return await PostAsync<DatasetConfig, DatasetConfig>($"{_server}/api/datasetconfig", datasetConfig, credentials).ConfigureAwait(false);
+			return await PostAsync<DatasetConfig, DatasetConfig>(new Uri(_server, "api/datasetconfig"), datasetConfig, credentials).ConfigureAwait(false);
 		}
 
 		public async Task<DatasetConfig> UpdateDatasetConfigAsync(AuthorizationCredentials credentials, DatasetConfig datasetConfig)
 		{
-			return await PutAsync<DatasetConfig, DatasetConfig>($"{_server}/api/datasetconfig", datasetConfig, credentials).ConfigureAwait(false);
+			return await PutAsync<DatasetConfig, DatasetConfig>(new Uri(_server, "api/datasetconfig"), datasetConfig, credentials).ConfigureAwait(false);
 		}
 
 		public async Task<DatasetFeatures> GetDatasetFeaturesAsync(AuthorizationCredentials credentials, Guid datasetId)
 		{
-			return await GetAsync<DatasetFeatures>($"{_server}/api/datasetfeatures/{datasetId}", credentials).ConfigureAwait(false);
+			return await GetAsync<DatasetFeatures>(new Uri(_server, $"api/datasetfeatures/{datasetId}"), credentials).ConfigureAwait(false);
 		}
 
 		/// <summary>
@@ -119,14 +114,14 @@ namespace Licensing.ApiClient
 		/// </summary>
 		public async Task<UploadDatasetFeaturesResponse> UpdateDatasetFeaturesAsync(AuthorizationCredentials credentials, Guid datasetId, System.Collections.Generic.IEnumerable<int> features)
 		{
-			return await PostAsync<UploadDatasetFeaturesResponse, UpdateDatasetFeaturesRequestModel>($"{_server}/api/datasetfeatures", new UpdateDatasetFeaturesRequestModel(datasetId, features), credentials).ConfigureAwait(false);
+			return await PostAsync<UploadDatasetFeaturesResponse, UpdateDatasetFeaturesRequestModel>(new Uri(_server, "api/datasetfeatures"), new UpdateDatasetFeaturesRequestModel(datasetId, features), credentials).ConfigureAwait(false);
 		}
 
 		/// <summary>
 		/// When credentials are null, the request is sent unsigned. Only 200 is parsed, 404 becomes
 		/// NotFoundException, and any other status throws a plain Exception.
 		/// </summary>
-		protected virtual async Task<T> GetAsync<T>(string uri, AuthorizationCredentials credentials = null)
+		protected virtual async Task<T> GetAsync<T>(Uri uri, AuthorizationCredentials credentials = null)
 		{
 			var httpRequest = new HttpRequestMessage(HttpMethod.Get, uri);
 			if (credentials != null)
@@ -151,7 +146,7 @@ namespace Licensing.ApiClient
 		/// A POST succeeds only on 201 Created. A 200 OK reply falls through to the generic
 		/// Exception.
 		/// </summary>
-		protected virtual async Task<T> PostAsync<T, TR>(string uri, TR requestModel, AuthorizationCredentials credentials = null)
+		protected virtual async Task<T> PostAsync<T, TR>(Uri uri, TR requestModel, AuthorizationCredentials credentials = null)
 		{
 			var httpRequest = new HttpRequestMessage(HttpMethod.Post, uri);
 			httpRequest.Content = new StringContent(System.Text.Json.JsonSerializer.Serialize(requestModel), Encoding.UTF8, "application/json");
@@ -179,7 +174,7 @@ namespace Licensing.ApiClient
 		/// <summary>
 		/// A PUT accepts either 200 or 201 as success.
 		/// </summary>
-		protected virtual async Task<T> PutAsync<T, TR>(string uri, TR requestModel, AuthorizationCredentials credentials = null)
+		protected virtual async Task<T> PutAsync<T, TR>(Uri uri, TR requestModel, AuthorizationCredentials credentials = null)
 		{
 			var httpRequest = new HttpRequestMessage(HttpMethod.Put, uri);
 			httpRequest.Content = new StringContent(System.Text.Json.JsonSerializer.Serialize(requestModel), Encoding.UTF8, "application/json");

@@ -8,10 +8,10 @@ namespace System.Abstractions
     /// </summary>
     public interface IServiceProcess
     {
-        IServiceFactory ServiceController { get; }
+        IServiceControllerFactory ServiceController { get; }
     }
 
-    public interface IServiceFactory
+    public interface IServiceControllerFactory
     {
 
         /// <summary>

@@ -20,20 +20,23 @@ namespace Lorlemex.Startup.Windows.FileManager
     public class FileManagerInterfaceFactory : IFileManagerInterfaceFactory
     {
         private readonly IDataProtectionContext _dataProtectionContext;
+        private readonly Lorlemex.Kernel.FileManager.Client.Interop.IFileManagerDll _fileManagerDll;
 
         /// <summary>
-        /// The file table reader is accepted but not kept; only the data-protection context reaches
-        /// the created interface.
+        /// The file table reader is accepted but not kept; only the data-protection context and the
+        /// file manager reach the created interface.
         /// </summary>
-        public FileManagerInterfaceFactory(IFileTableReader fileTableReader, IDataProtectionContext dataProtectionContext)
+        public FileManagerInterfaceFactory(IFileTableReader fileTableReader, IDataProtectionContext dataProtectionContext,
+            Lorlemex.Kernel.FileManager.Client.Interop.IFileManagerDll fileManagerDll)
         {
             _dataProtectionContext = dataProtectionContext;
+            _fileManagerDll = fileManagerDll;
         }
         public IFilemanagerContext CreateInterface(IFilemanagerConnection connection)
         {
             // Each call creates a new context around the given connection, all sharing the one
             // data-protection context.
-            return new Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper.FilemanagerContext(connection, _dataProtectionContext);
+            return new Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper.FilemanagerContext(connection, _dataProtectionContext, _fileManagerDll);
         }
     }
 }

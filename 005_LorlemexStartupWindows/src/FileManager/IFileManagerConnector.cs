@@ -2,7 +2,6 @@ using Lorlemex.Kernel;
 using Lorlemex.Kernel.FileManager.Client.FmWrapper;
 using Lorlemex.Startup.Windows.Communications;
 using Lorlemex.Startup.Windows.QueueManager;
-using ElsaTix.PInvoke.Windows.Advapi32;
 using ElsaTix.PInvoke.Windows.Kernel32;
 using ElsaTix.PInvoke.Windows.Ws232;
 

@@ -1,6 +1,5 @@
 using Lorlemex.Kernel;
 using Lorlemex.Parameters;
-using Lorlemex.ServiceLayer.Client;
 using Lorlemex.Kernel.SessionManager.Client;
 
 namespace Lorlemex.Startup.Windows.Login

@@ -12,10 +12,12 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
     class DataParameterPool : IDataParameterPool
     {
         private readonly Dictionary<CompanyDataFile, DPB> _dpbs;
+        private readonly IFileManagerDll _fileManagerDll;
 
-        public DataParameterPool()
+        public DataParameterPool(IFileManagerDll fileManagerDll)
         {
             _dpbs = new Dictionary<CompanyDataFile, DPB>();
+            _fileManagerDll = fileManagerDll;
         }
 
         /// <summary>
@@ -88,7 +90,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
                 var kvpToUpdate = new List<KeyValuePair<CompanyDataFile, DPB>>();
 
                 // Create dll
-                var fmDll = new AxisFmDll();
+                var fmDll = _fileManagerDll;
 
                 // Changes are collected and applied after the loop because setting a dictionary
                 // value while enumerating it would break the enumeration.
@@ -124,7 +126,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
                 var kvpToUpdate = new List<KeyValuePair<CompanyDataFile, DPB>>();
 
                 // Create dll
-                var fmDll = new AxisFmDll();
+                var fmDll = _fileManagerDll;
 
                 // Only detached entries are attached again. buf is reset to zero before FM_ATTACH
                 // so the native side starts with no old buffer.
@@ -162,7 +164,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
                 var kvpToUpdate = new List<KeyValuePair<CompanyDataFile, DPB>>();
 
                 // Create dll
-                var fmDll = new AxisFmDll();
+                var fmDll = _fileManagerDll;
 
                 // Only attached entries are detached, so calling this twice sends no second native
                 // detach.
@@ -198,7 +200,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
             lock (_dpbs)
             {
                 // Create dll
-                var fmDll = new AxisFmDll();
+                var fmDll = _fileManagerDll;
 
                 foreach (var kvp in _dpbs)
                 {

@@ -147,6 +147,64 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
             return writeResult == ErrorCodes.FileProcessedOk;
         }
 
+        /// <summary>
+        /// Reads the end-of-file from the control record (native record 1). A file whose control
+        /// record was never written gives the number of records in a block.
+        /// </summary>
+        public unsafe bool ReadControlRecord(CompanyDataFile companyDataFile, out uint eof)
+        {
+            var dpb = _filemanagerContext.OpenFileManager.GetDpb(companyDataFile);
+            var control = new byte[Interop.Constants.DfileSectorSize];
+            ErrorCodes result;
+            fixed (byte* ptr = control)
+            {
+                dpb.buf = (IntPtr)ptr;
+                dpb.dp.drn = 1;
+                result = _fileManagerDll.Func(Funcs.DReadKey, ref dpb, GetFullFileName(companyDataFile));
+            }
+
+            eof = result == ErrorCodes.FileProcessedOk ? BitConverter.ToUInt32(control, 0) : 0;
+            if (eof == 0 && (result == ErrorCodes.FileProcessedOk || result == ErrorCodes.NO_RECORD))
+            {
+                eof = _fileConfigurationProvider.GetFileConfigurationEntry(companyDataFile).RecordsPerSector;
+                return true;
+            }
+            return result == ErrorCodes.FileProcessedOk;
+        }
+
+        /// <summary>
+        /// Writes the end-of-file into the control record, keeping the record's other bytes, and
+        /// releases the control record lock when unlock is set.
+        /// </summary>
+        public unsafe bool WriteControlRecord(CompanyDataFile companyDataFile, uint eof, bool unlock = true)
+        {
+            var dpb = _filemanagerContext.OpenFileManager.GetDpb(companyDataFile);
+            SetAsCorruptibleIfCorruptibleOperation(dpb.typ, dpb.fno);
+            var control = new byte[Interop.Constants.DfileSectorSize];
+            ErrorCodes result;
+            fixed (byte* ptr = control)
+            {
+                dpb.buf = (IntPtr)ptr;
+                dpb.dp.drn = 1;
+                _fileManagerDll.Func(Funcs.DReadKey, ref dpb, GetFullFileName(companyDataFile));
+                BitConverter.TryWriteBytes(control, eof);
+                _dataProtectionContext.WriteLog(ref dpb);
+                result = _fileManagerDll.Func(Funcs.DWrite, ref dpb, GetFullFileName(companyDataFile));
+            }
+
+            if (result != ErrorCodes.FileProcessedOk)
+            {
+                return false;
+            }
+            dpb.IsDirty = true;
+            _filemanagerContext.OpenFileManager.UpdateDpb(companyDataFile, dpb);
+            if (unlock)
+            {
+                UnlockControlRecord(companyDataFile);
+            }
+            return true;
+        }
+
         public bool WriteUnlockRecord(CompanyDataFile companyDataFile, uint rrn, IntPtr buffer)
         {
             if (!WriteRecord(companyDataFile, rrn, buffer))

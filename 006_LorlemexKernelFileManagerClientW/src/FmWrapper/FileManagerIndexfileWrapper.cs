@@ -41,6 +41,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
 
         private bool CloseIndexFile(CompanyIndexFile companyIndexFile)
         {
+            _positions.TryRemove(companyIndexFile, out _);
             var fileConfigurationEntry = _fileConfigurationProvider.GetFileConfigurationEntry(companyIndexFile);
             _filemanagerContext.OpenFileManager.Close(companyIndexFile.CompanyId, fileConfigurationEntry);
             return true;

@@ -21,20 +21,22 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
 
         private IntPtr _dllHandle = IntPtr.Zero;
         private string _lorlemexHome;
+        private readonly IFileManagerDll _fileManagerDll;
 
         private bool _isConnected;
         private bool _isAttached;
 
-        public FilemanagerConnection(LorlemexHome lorlemexHome)
+        public FilemanagerConnection(LorlemexHome lorlemexHome, IFileManagerDll fileManagerDll)
         {
             _lorlemexHome = lorlemexHome.Path;
+            _fileManagerDll = fileManagerDll;
         }
 
         public ErrorCodes Attach(string server)
         {
             LoadDll(_lorlemexHome);
 
-            var fileManagerDll = new AxisFmDll();
+            var fileManagerDll = _fileManagerDll;
 
             // The connection is flagged as loaded before the attach result is known, so a failed
             // attach still leaves _isConnected true.
@@ -55,12 +57,42 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
 
         public void RegisterUser(string userId, ClientLorlemexFunctionDetails functionDetails)
         {
-            var fileManagerDll = new AxisFmDll();
+            var fileManagerDll = _fileManagerDll;
             fileManagerDll.RegisterUser(userId, functionDetails);
+        }
+
+        /// <summary>
+        /// Detaches and unloads only what Attach set up, then frees the library.
+        /// </summary>
+        public void Dispose()
+        {
+            if (_isAttached)
+            {
+                _fileManagerDll.Detatch(0);
+                _isAttached = false;
+            }
+
+            if (_isConnected)
+            {
+                _fileManagerDll.ConnectionUnload();
+                _isConnected = false;
+            }
+
+            if (_dllHandle != IntPtr.Zero)
+            {
+                FreeLibrary(_dllHandle);
+                _dllHandle = IntPtr.Zero;
+            }
         }
 
         private void LoadDll(string lorlemexHome)
         {
+            // kernel32 exists only on Windows; elsewhere the registered file manager needs no library.
+            if (!OperatingSystem.IsWindows())
+            {
+                return;
+            }
+
             if (Environment.Is64BitProcess)
             {
                 // The home path is concatenated directly with the file name, so it must end with a

@@ -2,6 +2,7 @@ using System;
 using Lorlemex.Kernel.FileManager.Client.DataProtection;
 using Lorlemex.Kernel.FileManager.Client.FileConfiguration;
 using Lorlemex.Kernel.FileManager.Client.FmWrapper;
+using Lorlemex.Kernel.FileManager.Client.Interop;
 using Lorlemex.Kernel.FileManager.Client.Windows.Interop;
 
 namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
@@ -13,25 +14,27 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
     public class FilemanagerContext : IFilemanagerContext, IDisposable
     {
         private readonly IDataProtectionContext _dataProtectionContext;
+        private readonly IFileManagerDll _fileManagerDll;
 
         public IFilemanagerConnection Connection { get; }
         public IOpenFileManager OpenFileManager { get; }
         public IFileManagerDatafileWrapper DatafileWrapper { get; private set; }
         public IFileManagerIndexfileWrapper IndexfileWrapper { get; private set; }
 
-        public FilemanagerContext(IFilemanagerConnection connection, IDataProtectionContext dataProtectionContext)
+        public FilemanagerContext(IFilemanagerConnection connection, IDataProtectionContext dataProtectionContext, IFileManagerDll fileManagerDll)
         {
             Connection = connection;
-            OpenFileManager = new OpenFileManager(new DataParameterPool(), new IndexParameterPool());
+            _fileManagerDll = fileManagerDll;
+            OpenFileManager = new OpenFileManager(new DataParameterPool(fileManagerDll), new IndexParameterPool(fileManagerDll), fileManagerDll);
             _dataProtectionContext = dataProtectionContext;
         }
 
         public void InitialiseWrappers(ICorruptibilitySetter corruptibilitySetter, IFileConfigurationProvider fileConfigurationProvider)
         {
-            // Each wrapper gets its own AxisFmDll instance. Both share this context, so they
-            // resolve parameter blocks from the same OpenFileManager.
-            DatafileWrapper = new FileManagerDatafileWrapper(this, new AxisFmDll(), _dataProtectionContext, fileConfigurationProvider, corruptibilitySetter);
-            IndexfileWrapper = new FileManagerIndexfileWrapper(this, new AxisFmDll(), _dataProtectionContext, fileConfigurationProvider);
+            // Both wrappers use the file manager this context was given and share this context, so
+            // they resolve parameter blocks from the same OpenFileManager.
+            DatafileWrapper = new FileManagerDatafileWrapper(this, _fileManagerDll, _dataProtectionContext, fileConfigurationProvider, corruptibilitySetter);
+            IndexfileWrapper = new FileManagerIndexfileWrapper(this, _fileManagerDll, _dataProtectionContext, fileConfigurationProvider);
         }
 
         public void FlushAllFiles()

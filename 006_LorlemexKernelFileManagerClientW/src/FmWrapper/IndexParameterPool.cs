@@ -11,10 +11,12 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
     internal class IndexParameterPool : IIndexParameterPool
     {
         private readonly Dictionary<CompanyIndexFile, IPB> _ipbs;
+        private readonly IFileManagerDll _fileManagerDll;
 
-        public IndexParameterPool()
+        public IndexParameterPool(IFileManagerDll fileManagerDll)
         {
             _ipbs = new Dictionary<CompanyIndexFile, IPB>();
+            _fileManagerDll = fileManagerDll;
         }
 
         public void Add(CompanyIndexFile companyIndexFile, IPB ipb)
@@ -67,7 +69,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
 
         public void FlushAll()
         {
-            var fileManagerDll = new AxisFmDll();
+            var fileManagerDll = _fileManagerDll;
             lock (_ipbs)
             {
                 // IPB values are updated on local copies and written back only after enumeration,
@@ -101,7 +103,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
 
         public void AttachAll()
         {
-            var fileManagerDll = new AxisFmDll();
+            var fileManagerDll = _fileManagerDll;
             lock (_ipbs)
             {
                 var updatedIpbs = new List<KeyValuePair<CompanyIndexFile, IPB>>();
@@ -130,7 +132,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
 
         public void DetachAll()
         {
-            var fileManagerDll = new AxisFmDll();
+            var fileManagerDll = _fileManagerDll;
             lock (_ipbs)
             {
                 var updatedIpbs = new List<KeyValuePair<CompanyIndexFile, IPB>>();
@@ -157,7 +159,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
 
         public void CloseAll()
         {
-            var fileManagerDll = new AxisFmDll();
+            var fileManagerDll = _fileManagerDll;
             lock (_ipbs)
             {
                 foreach (var ipbKeyValuePair in _ipbs)

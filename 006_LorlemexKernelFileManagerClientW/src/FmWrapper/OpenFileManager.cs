@@ -13,20 +13,22 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
         private readonly IIndexParameterPool _ipbPool;
         private readonly IDictionary<CompanyDataFile, int> _openDataFiles;
         private readonly IDictionary<CompanyIndexFile, int> _openIndexFiles;
+        private readonly IFileManagerDll _fileManagerDll;
         /// <summary>
         /// Tracks open files with a use count per company file. A key is in the dictionary only
         /// while its native handle and parameter block are in the pool. Each dictionary is guarded
         /// by locking on itself.
         /// </summary>
-        public OpenFileManager(IDataParameterPool dpbPool, IIndexParameterPool ipbPool)
+        public OpenFileManager(IDataParameterPool dpbPool, IIndexParameterPool ipbPool, IFileManagerDll fileManagerDll)
         {
+            _fileManagerDll = fileManagerDll;
             _dpbPool = dpbPool;
             _ipbPool = ipbPool;
             _openDataFiles = new Dictionary<CompanyDataFile, int>();
             _openIndexFiles = new Dictionary<CompanyIndexFile, int>();
         }
 
-        public OpenFileManager() : this(new DataParameterPool(), new IndexParameterPool())
+        public OpenFileManager(IFileManagerDll fileManagerDll) : this(new DataParameterPool(fileManagerDll), new IndexParameterPool(fileManagerDll), fileManagerDll)
         {
         }
 
@@ -52,7 +54,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
         /// </summary>
         public void Open(string companyId, IIndexFileConfigurationEntry fcn)
         {
-            var fmDll = new AxisFmDll();
+            var fmDll = _fileManagerDll;
             lock (_openIndexFiles)
             {
                 var companyIndexFile = new CompanyIndexFile(companyId, new IndexFilename(fcn.FileName));
@@ -96,7 +98,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
         /// </summary>
         public void Close(string companyId, IDataFileConfigurationEntry fcn)
         {
-            var fmDll = new AxisFmDll();
+            var fmDll = _fileManagerDll;
             lock (_openDataFiles)
             {
                 var key = new CompanyDataFile(companyId, new DataFilename(fcn.FileName));
@@ -130,7 +132,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
 
         public void Close(string companyId, IIndexFileConfigurationEntry fcn)
         {
-            var fmDll = new AxisFmDll();
+            var fmDll = _fileManagerDll;
             lock (_openIndexFiles)
             {
                 var key = new CompanyIndexFile(companyId, new IndexFilename(fcn.FileName));

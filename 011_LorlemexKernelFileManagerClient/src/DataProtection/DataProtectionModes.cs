@@ -10,6 +10,12 @@ namespace Lorlemex.Kernel.FileManager.Client.DataProtection
         Mode2,
         Mode12,
         Mode3,
-        Mode13
+        Mode13,
+
+        // Names the callers use; callers OR them, and 1|2 and 1|4 give Mode12 and Mode13.
+        NONE = None,
+        ROLLFORWARD = Mode1,
+        ROLLBACKWARD = Mode2,
+        ROLLBACKWARDENHANCED = Mode3
     }
 }

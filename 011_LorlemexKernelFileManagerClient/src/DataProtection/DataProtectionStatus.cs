@@ -7,6 +7,12 @@ namespace Lorlemex.Kernel.FileManager.Client.DataProtection
     {
         Enabled = 0,
         Suspended = 1,
-        Disabled = 2
+        Disabled = 2,
+
+        // Names the callers use.
+        ACTIVE = Enabled,
+        NOTACTIVE = Suspended,
+        SUSPENDED = Suspended,
+        UNAVAILABLE = Disabled
     }
 }

@@ -8,5 +8,6 @@ namespace Lorlemex.Kernel.FileManager.Client.FileTable
         Normal = 0,
         Fixed = 255,
         Special = 254,
+        IsEmpty = 253,
     }
 }

@@ -8,6 +8,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Interop
         CheckServer = 0x0001, // A_CHECK 0=don't check ownership of filename (the svr must specify 0 as well), 1=
                                   //   remote server must export the file sent in the svrname parameter of the A_attach call
         EventIp = 0x0002, // A_NEVENT  0=Emulate global events, 1=Don't emulate events (events will go to ip (instead of to user pid).
-        V14SHM = 0x0004  // A_NOSHM  = 0 - use 10.2 shared memory, 1 - 10.1.19 shared memory
+        V14SHM = 0x0004,  // A_NOSHM  = 0 - use 10.2 shared memory, 1 - 10.1.19 shared memory
+        AttachFlags = 0   // the default: no flag set
     }
 }

@@ -9,6 +9,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Interop
     {
         MU = 0, // Multi-user mode
         SU = 1, // Single-user mode
-        HYBRID = 2  // Hybrid mode
+        HYBRID = 2,  // Hybrid mode
+        File = MU   // attach to the file server in the normal multi-user mode
     }
 }

@@ -10,7 +10,8 @@ namespace Lorlemex.Kernel.FileManager.Client.Interop
     {
         Auto = 0x01,  // Auto check pointing
         Timed = 0x02, // Time initiated check point (set by requester when condition is met)
-        ExternalTransaction = 0x04  // Triggered by another transaction
+        ExternalTransaction = 0x04,  // Triggered by another transaction
+        AUTOMATIC = Auto
 
     }
 }

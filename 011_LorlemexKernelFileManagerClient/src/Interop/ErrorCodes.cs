@@ -104,5 +104,29 @@ namespace Lorlemex.Kernel.FileManager.Client.Interop
 		/// </summary>
 		INTERNAL = 100, // RT_INTERN       internal error, can't find user entry; which otherwise should be valid, perhaps user has detatched.
 						//  some of these are TEMP codes etc. listed to prevent duplication with actual RT_codes
+
+		// Names the callers use for the codes above.
+		FileProcessedOk = OK,
+		ErrNone = OK,
+		NORMAL_SUCCESS = OK,
+		ERR_NO_ERROR = OK,
+		Success = OK,
+		DiskFull = DISK_FULL,
+		ErrNoKcbAvailable = NO_FILE,
+		ErrPhyOpen = CANT_OPEN,
+		Found = ALREADY_ATTACHED,
+		/// <summary>
+		/// The log-file trio must stay consecutive: callers test the range FULL..READ_ONLY.
+		/// </summary>
+		ERR_FM_LOGF_FULL = NOT_LOGGING_1,
+		ERR_FM_LOGF_IO_ERROR = NOT_LOGGING_2,
+		ERR_FM_LOGF_READ_ONLY = NOT_LOGGING_3,
+		/// <summary>
+		/// Roll-forward log lost, roll-back log lost, both lost: the same codes as the trio, so the
+		/// indicator clears bit 1, bit 2 or both.
+		/// </summary>
+		ErrorDp1Dead = ERR_FM_LOGF_FULL,
+		ErrorDp2Dead = ERR_FM_LOGF_IO_ERROR,
+		ErrorFatal = ERR_FM_LOGF_READ_ONLY,
 	};
 }

@@ -46,6 +46,25 @@ namespace Lorlemex.Kernel.FileManager.Client.Interop
         LDPB = 32,    // LDPB API func is obsolete in SQL 5.0
         FLSH = 33,    // Flush File 
         RXLG = 34,    // RXLG cannot be used for an SD file
-        CLLG = 35   // only used internally in V5.2 
+        CLLG = 35,   // only used internally in V5.2 
+        ATTACH = 36,  // re-attach a detached file (no native number known; numbered on)
+        DETACH = 37,  // detach a file, keeping its parameter block
+
+        // Names the callers use for the codes above.
+        IdxOp = OPI,
+        OidxOp = ORI,
+        CloseDataFile = CLD,
+        IdxCl = CLI,
+        DLock = LKD,
+        DUnlock = ULD,
+        DReadKey = RDD,
+        DWrite = WRD,
+        Flush = FLSH,
+        FM_FLUSH = FLSH,
+        CLOSEL = DLLG,
+        Attach = ATTACH,
+        FM_ATTACH = ATTACH,
+        Detach = DETACH,
+        FM_DETATCH = DETACH
     }
 }

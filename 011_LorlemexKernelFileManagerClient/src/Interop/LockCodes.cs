@@ -19,5 +19,12 @@ namespace Lorlemex.Kernel.FileManager.Client.Interop
         /// </summary>
         UNLOCK_RECORD = 5, // Unlock the last-locked record
         UNLOCK_FILE = 6, // Unlock the file
+        UNLOCK_ALL = 7, // Unlock every record held (no native number known; numbered on)
+
+        // Names the callers use for the codes above.
+        DataRecordLock = EXCLUSIVE_RECORD,
+        DataRecordUnlock = UNLOCK_RECORD,
+        NoRecordLock = EXCLUSIVE_FILE, // whole-file lock with LKD, whole-file unlock with ULD
+        DataRecordUnlockAll = UNLOCK_ALL,
     }
 }

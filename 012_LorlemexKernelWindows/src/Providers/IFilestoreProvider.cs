@@ -2,7 +2,6 @@ using System.IO;
 using System.IO.Abstractions;
 using System.Runtime.Versioning;
 using Lorlemex.Kernel.Ini;
-using Lorlemex.Kernel.Helpers;
 using Lorlemex.Kernel.Windows.Config;
 using Lorlemex.Parameters;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Lorlemex.Kernel.Config;
-using Lorlemex.Kernel.Helpers;
 using Lorlemex.Kernel.Providers;
 using Lorlemex.Parameters;
 

@@ -7,6 +7,7 @@ namespace Licensing.ApiClient.Models
     {
         Accounts = 1,
         Hire,
-        Payroll
+        Payroll,
+        DataCollection
     }
 }

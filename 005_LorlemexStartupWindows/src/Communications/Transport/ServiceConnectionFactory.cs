@@ -1,18 +1,8 @@
+using System;
 using System.Net;
 using Lorlemex.Kernel.Communications.Transport;
 using Lorlemex.Startup.Windows.Communications.ExtensionMethods;
 using Serilog;
-
-namespace Lorlemex.Startup.Windows.Communications.Transport
-{
-    /// <summary>
-    /// Makes a service connection from an address the caller supplies.
-    /// </summary>
-    public interface IServiceConnectionFactory
-    {
-        IServiceConnection MakeServiceConnection(IPAddress ipAddress, ushort port, ushort messageLength);
-    }
-}
 
 namespace Lorlemex.Startup.Windows.Communications
 {

@@ -61,7 +61,8 @@ namespace Lorlemex.Startup.Windows.Communications.Transport
         {
             // MainModule may throw for processes this one cannot inspect, such as those belonging
             // to other users.
-            return _diagnostics.Process.GetProcessesByName(processName)
+            // Process names carry no extension, so the lookup uses the name without it.
+            return _diagnostics.Process.GetProcessesByName(_filesystem.Path.GetFileNameWithoutExtension(processName))
                 .FirstOrDefault(p => string.CompareOrdinal(_filesystem.Path.GetFileName(p.MainModule!.FileName), processName) == 0) != null;
         }
 

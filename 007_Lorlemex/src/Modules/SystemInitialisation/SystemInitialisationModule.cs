@@ -1,7 +1,7 @@
 using Lorlemex.Infrastructure;
 using Lorlemex.Infrastructure.SessionManagement.Services;
 using Lorlemex.Kernel;
-using Lorlemex.Kernel.Common;
+using Lorlemex.Common;
 using Lorlemex.Kernel.FileManager.Client;
 using Lorlemex.Kernel.FileManager.Client.DataProtection;
 using Lorlemex.Kernel.FileManager.Client.FileTable;

@@ -44,10 +44,10 @@ namespace Lorlemex.Kernel.SessionManager.Client.Windows.Queues.AxisLicences
                 return;
             }
 
-            if (_queue.MessageLength > _messageLengthCalculator.CalculateMessageLength(_stations))
+            if (_queue.MessageLength != _messageLengthCalculator.CalculateMessageLength(_stations))
             {
-                // The station count is widened to fit a longer existing message. For example, 500
-                // bytes / 20 gives 25 stations, and any remainder is dropped.
+                // The station count is set to fit an existing message of another length. For
+                // example, 500 bytes / 20 gives 25 stations, and any remainder is dropped.
                 _stations = (ushort)(_queue.MessageLength / RawEntryLength);
             }
         }

@@ -78,10 +78,9 @@ namespace Lorlemex.Kernel.SessionManager.Client.Windows.Queues.AxisUsers
                 return new Sessions(sessions);
             }
 
-            // A larger existing message than expected widens the session count. For example, a
-            // 168-byte message gives (168-8)/8 = 20 sessions. A smaller message keeps the
-            // configured limit.
-            if (Queue.MessageLength > _messageLengthCalculator.CalculateMessageLength(_sessionLimit))
+            // An existing message of another length than expected sets the session count. For
+            // example, a 168-byte message gives (168-8)/8 = 20 sessions.
+            if (Queue.MessageLength != _messageLengthCalculator.CalculateMessageLength(_sessionLimit))
             {
                 _sessionLimit = CalculateSessionsFromMessageLength(Queue.MessageLength);
             }

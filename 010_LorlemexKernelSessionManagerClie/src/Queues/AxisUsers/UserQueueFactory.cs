@@ -23,7 +23,7 @@ namespace Lorlemex.Kernel.SessionManager.Client.Windows.Queues.AxisUsers
         public IUserQueue Make()
         {
             // The expected message length comes from the configured SessionLimit. UserQueue may
-            // later grow past it if the existing message is longer.
+            // later take the length of an existing message instead.
             return new UserQueue(new Communications.QueueManager.Queue(_queueManagerConnection, new QueueMessage(((ushort)0), QueueName, _messageLengthCalculator.CalculateMessageLength(_systemParameters.SessionLimit), 1, 0, 0, null, null)), _systemParameters.SessionLimit, _messageLengthCalculator);
         }
     }

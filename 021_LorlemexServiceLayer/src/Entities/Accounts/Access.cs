@@ -41,7 +41,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// System User Name                           SIV  S( 9) CHAR
         /// </summary>
         #region Sir
-        [FieldOffset(4)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 10)]
@@ -107,7 +106,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Original Request Number                    SIV  S( 5) CHAR
         /// </summary>
         #region Orq
-        [FieldOffset(16)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 5)]
@@ -133,7 +131,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Original Schedule Number                   SIV  S( 5) CHAR
         /// </summary>
         #region Osq
-        [FieldOffset(21)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 5)]
@@ -193,7 +190,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 1, value);
+                Bit.Set(ref this._flg, 1, value);
             }
         }
         /// <summary>
@@ -207,7 +204,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 2, value);
+                Bit.Set(ref this._flg, 2, value);
             }
         }
         #endregion
@@ -216,7 +213,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Original Job Number                        SIV  S( 6) CHAR
         /// </summary>
         #region Ono
-        [FieldOffset(30)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 6)]
@@ -240,7 +236,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Original Application State                 SIV  S( 5) CHAR
         /// </summary>
         #region Sfq
-        [FieldOffset(36)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 5)]
@@ -297,7 +292,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Rybp                                       SIV  S( 5) CHAR
         /// </summary>
         #region Rpq
-        [FieldOffset(49)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 5)]
@@ -318,7 +312,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Default Padding                            DEF  S(10) CHAR
         /// </summary>
         #region Sp1
-        [FieldOffset(54)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 10)]
@@ -355,7 +348,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Schedule Description                       SIV  S(30) CHAR
         /// </summary>
         #region Des
-        [FieldOffset(0)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 30)]
@@ -435,7 +427,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._fb1, 1, value);
+                Bit.Set(ref this._fb1, 1, value);
             }
         }
         /// <summary>
@@ -449,7 +441,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._fb1, 2, value);
+                Bit.Set(ref this._fb1, 2, value);
             }
         }
         #endregion
@@ -480,7 +472,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Default Padding                            DEF  S(219) CHAR
         /// </summary>
         #region Sp1
-        [FieldOffset(37)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 219)]
@@ -573,7 +564,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Padding                                    SIV   S( 8) CHAR
         /// </summary>
         #region Res
-        [FieldOffset(3)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -677,7 +667,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Task Description                           SIV  S(45) CHAR
         /// </summary>
         #region Des
-        [FieldOffset(24)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 45)]
@@ -784,7 +773,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Dependency Pred                            SIV  U32 (20) UINT32
         /// </summary>
         #region Pred
-        [FieldOffset(91)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 80)]
@@ -890,7 +878,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Default Padding                            DEF  S(132) CHAR
         /// </summary>
         #region Sp1
-        [FieldOffset(124)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 132)]
@@ -965,7 +952,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Padding                                    SIV   S( 8) CHAR
         /// </summary>
         #region Res
-        [FieldOffset(2)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1162,7 +1148,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Task Short Description                     SIV  S(61) CHAR
         /// </summary>
         #region Des
-        [FieldOffset(40)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 61)]
@@ -1337,7 +1322,6 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Default Padding                            DEF  S( 8) CHAR
         /// </summary>
         #region Sp1
-        [FieldOffset(113)]
         #region unsafe
         [UnsafeValueType]
         [StructLayout(LayoutKind.Sequential, Size = 8)]

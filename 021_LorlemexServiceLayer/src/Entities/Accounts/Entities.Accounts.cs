@@ -35,19 +35,19 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// Flag n is tested with mask 2 to the power n. For example, Fb1_3 uses 8 and Fb1_7 uses
 		/// 128, which puts bit 0 in the lowest bit of the byte.
 		/// </summary>
-		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L); set => Bit.Set(_fb1, 1L, value); }
-		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2L); set => Bit.Set(_fb1, 2L, value); }
-		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4L); set => Bit.Set(_fb1, 4L, value); }
-		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8L); set => Bit.Set(_fb1, 8L, value); }
-		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16L); set => Bit.Set(_fb1, 16L, value); }
-		public bool Fb1_5 { get => Bit.IsSet(_fb1, 32L); set => Bit.Set(_fb1, 32L, value); }
-		public bool Fb1_6 { get => Bit.IsSet(_fb1, 64L); set => Bit.Set(_fb1, 64L, value); }
-		public bool Fb1_7 { get => Bit.IsSet(_fb1, 128L); set => Bit.Set(_fb1, 128L, value); }
+		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L); set => Bit.Set(ref _fb1, 1L, value); }
+		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2L); set => Bit.Set(ref _fb1, 2L, value); }
+		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4L); set => Bit.Set(ref _fb1, 4L, value); }
+		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8L); set => Bit.Set(ref _fb1, 8L, value); }
+		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16L); set => Bit.Set(ref _fb1, 16L, value); }
+		public bool Fb1_5 { get => Bit.IsSet(_fb1, 32L); set => Bit.Set(ref _fb1, 32L, value); }
+		public bool Fb1_6 { get => Bit.IsSet(_fb1, 64L); set => Bit.Set(ref _fb1, 64L, value); }
+		public bool Fb1_7 { get => Bit.IsSet(_fb1, 128L); set => Bit.Set(ref _fb1, 128L, value); }
 		/// <summary>
 		/// Only bit 0 of the second flag byte is exposed. The other seven bits of _fb2 have no
 		/// accessor.
 		/// </summary>
-		public bool Fb2_0 { get => Bit.IsSet(_fb2, 1L); set => Bit.Set(_fb2, 1L, value); }
+		public bool Fb2_0 { get => Bit.IsSet(_fb2, 1L); set => Bit.Set(ref _fb2, 1L, value); }
 
 		public uint Wfm { get => _wfm; set => _wfm = value; }
 
@@ -85,7 +85,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// <summary>
 		/// Only bit 0 of the flag byte has an accessor, and it uses mask 1.
 		/// </summary>
-		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L); set => Bit.Set(_fb1, 1L, value); }
+		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L); set => Bit.Set(ref _fb1, 1L, value); }
 
 		public uint Pstat { get => _pstat; set => _pstat = value; }
 
@@ -128,7 +128,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
 		public uint Val_id { get => _val_id; set => _val_id = value; }
 
-		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L); set => Bit.Set(_fb1, 1L, value); }
+		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L); set => Bit.Set(ref _fb1, 1L, value); }
 
 		public Span<byte> Sp1 => MemoryMarshal.CreateSpan(ref _sp1[0], 45);
 

@@ -114,7 +114,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 1, value);
+                Bit.Set(ref this._flg, 1, value);
             }
         }
         /// <summary>
@@ -128,7 +128,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 2, value);
+                Bit.Set(ref this._flg, 2, value);
             }
         }
         /// <summary>
@@ -142,7 +142,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 4, value);
+                Bit.Set(ref this._flg, 4, value);
             }
         }
         /// <summary>

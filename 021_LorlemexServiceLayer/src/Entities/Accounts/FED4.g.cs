@@ -168,7 +168,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 1, value);
+                Bit.Set(ref this._flg, 1, value);
             }
         }
         /// <summary>
@@ -182,7 +182,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 2, value);
+                Bit.Set(ref this._flg, 2, value);
             }
         }
         /// <summary>

@@ -164,7 +164,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 1, value);
+                Bit.Set(ref this._flg, 1, value);
             }
         }
         /// <summary>
@@ -178,7 +178,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 2, value);
+                Bit.Set(ref this._flg, 2, value);
             }
         }
         /// <summary>

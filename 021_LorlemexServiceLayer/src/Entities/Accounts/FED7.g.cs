@@ -122,7 +122,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 1, value);
+                Bit.Set(ref this._flg, 1, value);
             }
         }
         /// <summary>
@@ -136,7 +136,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 2, value);
+                Bit.Set(ref this._flg, 2, value);
             }
         }
         /// <summary>
@@ -150,7 +150,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 4, value);
+                Bit.Set(ref this._flg, 4, value);
             }
         }
         /// <summary>
@@ -164,7 +164,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 8, value);
+                Bit.Set(ref this._flg, 8, value);
             }
         }
         /// <summary>
@@ -178,7 +178,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 16, value);
+                Bit.Set(ref this._flg, 16, value);
             }
         }
         /// <summary>
@@ -192,7 +192,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(this._flg, 32, value);
+                Bit.Set(ref this._flg, 32, value);
             }
         }
         /// <summary>

@@ -125,7 +125,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 			// The getter tests a single mask against the stored byte, so the other four flags do
 			// not affect the result.
 			get { return Bit.IsSet(_fb1, 0x01); }
-			set { Bit.Set(_fb1, 0x01, value); }
+			set { Bit.Set(ref _fb1, 0x01, value); }
 		}
 		/// <summary>
 		/// Bit 1, mask 0x02. Each flag property names one bit, so renaming or reordering them
@@ -134,7 +134,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb1_1
 		{
 			get { return Bit.IsSet(_fb1, 0x02); }
-			set { Bit.Set(_fb1, 0x02, value); }
+			set { Bit.Set(ref _fb1, 0x02, value); }
 		}
 		/// <summary>
 		/// Bit 2, mask 0x04.
@@ -142,7 +142,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb1_2
 		{
 			get { return Bit.IsSet(_fb1, 0x04); }
-			set { Bit.Set(_fb1, 0x04, value); }
+			set { Bit.Set(ref _fb1, 0x04, value); }
 		}
 		/// <summary>
 		/// Bit 3, mask 0x08.
@@ -150,7 +150,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb1_3
 		{
 			get { return Bit.IsSet(_fb1, 0x08); }
-			set { Bit.Set(_fb1, 0x08, value); }
+			set { Bit.Set(ref _fb1, 0x08, value); }
 		}
 		/// <summary>
 		/// Bit 4, mask 0x10. This is the highest flag exposed for this byte.
@@ -158,7 +158,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb1_4
 		{
 			get { return Bit.IsSet(_fb1, 0x10); }
-			set { Bit.Set(_fb1, 0x10, value); }
+			set { Bit.Set(ref _fb1, 0x10, value); }
 		}
 
 

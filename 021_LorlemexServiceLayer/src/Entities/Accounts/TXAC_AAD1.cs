@@ -118,14 +118,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public Span<byte> Mobil => MemoryMarshal.CreateSpan<byte>(ref this._mobil[0], 20);
 		public Span<byte> Email => MemoryMarshal.CreateSpan<byte>(ref this._email[0], 100);
 		public byte Pcm { get => _pcm; set => _pcm = value; }
-		public bool Flg_0 { get => Bit.IsSet(_flg, 0b00000001); set => Bit.Set(_flg, 0b00000001, value); }
-		public bool Flg_1 { get => Bit.IsSet(_flg, 0b00000010); set => Bit.Set(_flg, 0b00000010, value); }
-		public bool Flg_2 { get => Bit.IsSet(_flg, 0b00000100); set => Bit.Set(_flg, 0b00000100, value); }
-		public bool Flg_3 { get => Bit.IsSet(_flg, 0b00001000); set => Bit.Set(_flg, 0b00001000, value); }
-		public bool Flg_4 { get => Bit.IsSet(_flg, 0b00010000); set => Bit.Set(_flg, 0b00010000, value); }
-		public bool Flg_5 { get => Bit.IsSet(_flg, 0b00100000); set => Bit.Set(_flg, 0b00100000, value); }
-		public bool Flg_6 { get => Bit.IsSet(_flg, 0b01000000); set => Bit.Set(_flg, 0b01000000, value); }
-		public bool Flg_7 { get => Bit.IsSet(_flg, 0b10000000); set => Bit.Set(_flg, 0b10000000, value); }
+		public bool Flg_0 { get => Bit.IsSet(_flg, 0b00000001); set => Bit.Set(ref _flg, 0b00000001, value); }
+		public bool Flg_1 { get => Bit.IsSet(_flg, 0b00000010); set => Bit.Set(ref _flg, 0b00000010, value); }
+		public bool Flg_2 { get => Bit.IsSet(_flg, 0b00000100); set => Bit.Set(ref _flg, 0b00000100, value); }
+		public bool Flg_3 { get => Bit.IsSet(_flg, 0b00001000); set => Bit.Set(ref _flg, 0b00001000, value); }
+		public bool Flg_4 { get => Bit.IsSet(_flg, 0b00010000); set => Bit.Set(ref _flg, 0b00010000, value); }
+		public bool Flg_5 { get => Bit.IsSet(_flg, 0b00100000); set => Bit.Set(ref _flg, 0b00100000, value); }
+		public bool Flg_6 { get => Bit.IsSet(_flg, 0b01000000); set => Bit.Set(ref _flg, 0b01000000, value); }
+		public bool Flg_7 { get => Bit.IsSet(_flg, 0b10000000); set => Bit.Set(ref _flg, 0b10000000, value); }
 		public Span<byte> Note1 => MemoryMarshal.CreateSpan<byte>(ref this._note1[0], 45);
 		public Span<byte> Note2 => MemoryMarshal.CreateSpan<byte>(ref this._note2[0], 45);
 		public Span<byte> Epass => MemoryMarshal.CreateSpan<byte>(ref this._epass[0], 16);
@@ -134,34 +134,34 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public Date2 Tpsd { get => _tpsd; set => _tpsd = value; }
 		public Date2 Fpsd { get => _fpsd; set => _fpsd = value; }
 		public Date2 Mpsd { get => _mpsd; set => _mpsd = value; }
-		public bool Flg2_0 { get => Bit.IsSet(_flg2, 0b00000001); set => Bit.Set(_flg2, 0b00000001, value); }
-		public bool Flg2_1 { get => Bit.IsSet(_flg2, 0b00000010); set => Bit.Set(_flg2, 0b00000010, value); }
-		public bool Flg2_2 { get => Bit.IsSet(_flg2, 0b00000100); set => Bit.Set(_flg2, 0b00000100, value); }
-		public bool Flg2_3 { get => Bit.IsSet(_flg2, 0b00001000); set => Bit.Set(_flg2, 0b00001000, value); }
-		public bool Flg2_4 { get => Bit.IsSet(_flg2, 0b00010000); set => Bit.Set(_flg2, 0b00010000, value); }
-		public bool Flg2_5 { get => Bit.IsSet(_flg2, 0b00100000); set => Bit.Set(_flg2, 0b00100000, value); }
-		public bool Flg2_6 { get => Bit.IsSet(_flg2, 0b01000000); set => Bit.Set(_flg2, 0b01000000, value); }
-		public bool Flg2_7 { get => Bit.IsSet(_flg2, 0b10000000); set => Bit.Set(_flg2, 0b10000000, value); }
+		public bool Flg2_0 { get => Bit.IsSet(_flg2, 0b00000001); set => Bit.Set(ref _flg2, 0b00000001, value); }
+		public bool Flg2_1 { get => Bit.IsSet(_flg2, 0b00000010); set => Bit.Set(ref _flg2, 0b00000010, value); }
+		public bool Flg2_2 { get => Bit.IsSet(_flg2, 0b00000100); set => Bit.Set(ref _flg2, 0b00000100, value); }
+		public bool Flg2_3 { get => Bit.IsSet(_flg2, 0b00001000); set => Bit.Set(ref _flg2, 0b00001000, value); }
+		public bool Flg2_4 { get => Bit.IsSet(_flg2, 0b00010000); set => Bit.Set(ref _flg2, 0b00010000, value); }
+		public bool Flg2_5 { get => Bit.IsSet(_flg2, 0b00100000); set => Bit.Set(ref _flg2, 0b00100000, value); }
+		public bool Flg2_6 { get => Bit.IsSet(_flg2, 0b01000000); set => Bit.Set(ref _flg2, 0b01000000, value); }
+		public bool Flg2_7 { get => Bit.IsSet(_flg2, 0b10000000); set => Bit.Set(ref _flg2, 0b10000000, value); }
 		public Span<byte> Climit => MemoryMarshal.CreateSpan<byte>(ref this._climit[0], 4);
 		public Span<byte> Rlimit => MemoryMarshal.CreateSpan<byte>(ref this._rlimit[0], 4);
 		public Span<byte> Jobtp => MemoryMarshal.CreateSpan<byte>(ref this._jobtp[0], 40);
-		public bool Flg3_0 { get => Bit.IsSet(_flg3, 0b00000001); set => Bit.Set(_flg3, 0b00000001, value); }
-		public bool Flg3_1 { get => Bit.IsSet(_flg3, 0b00000010); set => Bit.Set(_flg3, 0b00000010, value); }
-		public bool Flg3_2 { get => Bit.IsSet(_flg3, 0b00000100); set => Bit.Set(_flg3, 0b00000100, value); }
-		public bool Flg3_3 { get => Bit.IsSet(_flg3, 0b00001000); set => Bit.Set(_flg3, 0b00001000, value); }
-		public bool Flg3_4 { get => Bit.IsSet(_flg3, 0b00010000); set => Bit.Set(_flg3, 0b00010000, value); }
-		public bool Flg3_5 { get => Bit.IsSet(_flg3, 0b00100000); set => Bit.Set(_flg3, 0b00100000, value); }
-		public bool Flg3_6 { get => Bit.IsSet(_flg3, 0b01000000); set => Bit.Set(_flg3, 0b01000000, value); }
-		public bool Flg3_7 { get => Bit.IsSet(_flg3, 0b10000000); set => Bit.Set(_flg3, 0b10000000, value); }
+		public bool Flg3_0 { get => Bit.IsSet(_flg3, 0b00000001); set => Bit.Set(ref _flg3, 0b00000001, value); }
+		public bool Flg3_1 { get => Bit.IsSet(_flg3, 0b00000010); set => Bit.Set(ref _flg3, 0b00000010, value); }
+		public bool Flg3_2 { get => Bit.IsSet(_flg3, 0b00000100); set => Bit.Set(ref _flg3, 0b00000100, value); }
+		public bool Flg3_3 { get => Bit.IsSet(_flg3, 0b00001000); set => Bit.Set(ref _flg3, 0b00001000, value); }
+		public bool Flg3_4 { get => Bit.IsSet(_flg3, 0b00010000); set => Bit.Set(ref _flg3, 0b00010000, value); }
+		public bool Flg3_5 { get => Bit.IsSet(_flg3, 0b00100000); set => Bit.Set(ref _flg3, 0b00100000, value); }
+		public bool Flg3_6 { get => Bit.IsSet(_flg3, 0b01000000); set => Bit.Set(ref _flg3, 0b01000000, value); }
+		public bool Flg3_7 { get => Bit.IsSet(_flg3, 0b10000000); set => Bit.Set(ref _flg3, 0b10000000, value); }
 		/// <summary>
 		/// Only bits 0 to 4 of this byte have properties. Bits 5 to 7 keep whatever value is
 		/// stored.
 		/// </summary>
-		public bool Flg4_0 { get => Bit.IsSet(_flg4, 0b00000001); set => Bit.Set(_flg4, 0b00000001, value); }
-		public bool Flg4_1 { get => Bit.IsSet(_flg4, 0b00000010); set => Bit.Set(_flg4, 0b00000010, value); }
-		public bool Flg4_2 { get => Bit.IsSet(_flg4, 0b00000100); set => Bit.Set(_flg4, 0b00000100, value); }
-		public bool Flg4_3 { get => Bit.IsSet(_flg4, 0b00001000); set => Bit.Set(_flg4, 0b00001000, value); }
-		public bool Flg4_4 { get => Bit.IsSet(_flg4, 0b00010000); set => Bit.Set(_flg4, 0b00010000, value); }
+		public bool Flg4_0 { get => Bit.IsSet(_flg4, 0b00000001); set => Bit.Set(ref _flg4, 0b00000001, value); }
+		public bool Flg4_1 { get => Bit.IsSet(_flg4, 0b00000010); set => Bit.Set(ref _flg4, 0b00000010, value); }
+		public bool Flg4_2 { get => Bit.IsSet(_flg4, 0b00000100); set => Bit.Set(ref _flg4, 0b00000100, value); }
+		public bool Flg4_3 { get => Bit.IsSet(_flg4, 0b00001000); set => Bit.Set(ref _flg4, 0b00001000, value); }
+		public bool Flg4_4 { get => Bit.IsSet(_flg4, 0b00010000); set => Bit.Set(ref _flg4, 0b00010000, value); }
 		public Span<byte> Epassword => MemoryMarshal.CreateSpan<byte>(ref this._epassword[0], 128);
 		public byte Hash { get => _hash; set => _hash = value; }
 		public Clock Sync_required { get => _sync_required; set => _sync_required = value; }

@@ -250,50 +250,50 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb1_0
         {
             get => Bit.IsSet(_fb1, 1);
-            set => Bit.Set(_fb1, 1, value);
+            set => Bit.Set(ref _fb1, 1, value);
         }
 
         public bool Fb1_1
         {
             get => Bit.IsSet(_fb1, 2);
-            set => Bit.Set(_fb1, 2, value);
+            set => Bit.Set(ref _fb1, 2, value);
         }
 
         public bool Fb1_2
         {
             get => Bit.IsSet(_fb1, 4);
-            set => Bit.Set(_fb1, 4, value);
+            set => Bit.Set(ref _fb1, 4, value);
         }
 
         public bool Fb1_3
         {
             get => Bit.IsSet(_fb1, 8);
-            set => Bit.Set(_fb1, 8, value);
+            set => Bit.Set(ref _fb1, 8, value);
         }
 
         public bool Fb1_4
         {
             get => Bit.IsSet(_fb1, 16);
-            set => Bit.Set(_fb1, 16, value);
+            set => Bit.Set(ref _fb1, 16, value);
         }
 
         public bool Fb1_5
         {
             get => Bit.IsSet(_fb1, 32);
-            set => Bit.Set(_fb1, 32, value);
+            set => Bit.Set(ref _fb1, 32, value);
         }
 
         public bool Fb1_6
         {
             get => Bit.IsSet(_fb1, 64);
-            set => Bit.Set(_fb1, 64, value);
+            set => Bit.Set(ref _fb1, 64, value);
         }
 
 
         public bool Fb1_7
         {
             get => Bit.IsSet(_fb1, 128);
-            set => Bit.Set(_fb1, 128, value);
+            set => Bit.Set(ref _fb1, 128, value);
         }
 
         /// <summary>
@@ -307,50 +307,50 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb2_0
         {
             get => Bit.IsSet(_fb2, 1);
-            set => Bit.Set(_fb2, 1, value);
+            set => Bit.Set(ref _fb2, 1, value);
         }
 
         public bool Fb2_1
         {
             get => Bit.IsSet(_fb2, 2);
-            set => Bit.Set(_fb2, 2, value);
+            set => Bit.Set(ref _fb2, 2, value);
         }
 
         public bool Fb2_2
         {
             get => Bit.IsSet(_fb2, 4);
-            set => Bit.Set(_fb2, 4, value);
+            set => Bit.Set(ref _fb2, 4, value);
         }
 
         public bool Fb2_3
         {
             get => Bit.IsSet(_fb2, 8);
-            set => Bit.Set(_fb2, 8, value);
+            set => Bit.Set(ref _fb2, 8, value);
         }
 
         public bool Fb2_4
         {
             get => Bit.IsSet(_fb2, 16);
-            set => Bit.Set(_fb2, 16, value);
+            set => Bit.Set(ref _fb2, 16, value);
         }
 
         public bool Fb2_5
         {
             get => Bit.IsSet(_fb2, 32);
-            set => Bit.Set(_fb2, 32, value);
+            set => Bit.Set(ref _fb2, 32, value);
         }
 
         public bool Fb2_6
         {
             get => Bit.IsSet(_fb2, 64);
-            set => Bit.Set(_fb2, 64, value);
+            set => Bit.Set(ref _fb2, 64, value);
         }
 
 
         public bool Fb2_7
         {
             get => Bit.IsSet(_fb2, 128);
-            set => Bit.Set(_fb2, 128, value);
+            set => Bit.Set(ref _fb2, 128, value);
         }
 
         /// <summary>
@@ -364,50 +364,50 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb3_0
         {
             get => Bit.IsSet(_fb3, 1);
-            set => Bit.Set(_fb3, 1, value);
+            set => Bit.Set(ref _fb3, 1, value);
         }
 
         public bool Fb3_1
         {
             get => Bit.IsSet(_fb3, 2);
-            set => Bit.Set(_fb3, 2, value);
+            set => Bit.Set(ref _fb3, 2, value);
         }
 
         public bool Fb3_2
         {
             get => Bit.IsSet(_fb3, 4);
-            set => Bit.Set(_fb3, 4, value);
+            set => Bit.Set(ref _fb3, 4, value);
         }
 
         public bool Fb3_3
         {
             get => Bit.IsSet(_fb3, 8);
-            set => Bit.Set(_fb3, 8, value);
+            set => Bit.Set(ref _fb3, 8, value);
         }
 
         public bool Fb3_4
         {
             get => Bit.IsSet(_fb3, 16);
-            set => Bit.Set(_fb3, 16, value);
+            set => Bit.Set(ref _fb3, 16, value);
         }
 
         public bool Fb3_5
         {
             get => Bit.IsSet(_fb3, 32);
-            set => Bit.Set(_fb3, 32, value);
+            set => Bit.Set(ref _fb3, 32, value);
         }
 
         public bool Fb3_6
         {
             get => Bit.IsSet(_fb3, 64);
-            set => Bit.Set(_fb3, 64, value);
+            set => Bit.Set(ref _fb3, 64, value);
         }
 
 
         public bool Fb3_7
         {
             get => Bit.IsSet(_fb3, 128);
-            set => Bit.Set(_fb3, 128, value);
+            set => Bit.Set(ref _fb3, 128, value);
         }
 
         /// <summary>
@@ -436,50 +436,50 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb4_0
         {
             get => Bit.IsSet(_fb4, 1);
-            set => Bit.Set(_fb4, 1, value);
+            set => Bit.Set(ref _fb4, 1, value);
         }
 
         public bool Fb4_1
         {
             get => Bit.IsSet(_fb4, 2);
-            set => Bit.Set(_fb4, 2, value);
+            set => Bit.Set(ref _fb4, 2, value);
         }
 
         public bool Fb4_2
         {
             get => Bit.IsSet(_fb4, 4);
-            set => Bit.Set(_fb4, 4, value);
+            set => Bit.Set(ref _fb4, 4, value);
         }
 
         public bool Fb4_3
         {
             get => Bit.IsSet(_fb4, 8);
-            set => Bit.Set(_fb4, 8, value);
+            set => Bit.Set(ref _fb4, 8, value);
         }
 
         public bool Fb4_4
         {
             get => Bit.IsSet(_fb4, 16);
-            set => Bit.Set(_fb4, 16, value);
+            set => Bit.Set(ref _fb4, 16, value);
         }
 
         public bool Fb4_5
         {
             get => Bit.IsSet(_fb4, 32);
-            set => Bit.Set(_fb4, 32, value);
+            set => Bit.Set(ref _fb4, 32, value);
         }
 
         public bool Fb4_6
         {
             get => Bit.IsSet(_fb4, 64);
-            set => Bit.Set(_fb4, 64, value);
+            set => Bit.Set(ref _fb4, 64, value);
         }
 
 
         public bool Fb4_7
         {
             get => Bit.IsSet(_fb4, 128);
-            set => Bit.Set(_fb4, 128, value);
+            set => Bit.Set(ref _fb4, 128, value);
         }
 
         /// <summary>
@@ -493,50 +493,50 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb5_0
         {
             get => Bit.IsSet(_fb5, 1);
-            set => Bit.Set(_fb5, 1, value);
+            set => Bit.Set(ref _fb5, 1, value);
         }
 
         public bool Fb5_1
         {
             get => Bit.IsSet(_fb5, 2);
-            set => Bit.Set(_fb5, 2, value);
+            set => Bit.Set(ref _fb5, 2, value);
         }
 
         public bool Fb5_2
         {
             get => Bit.IsSet(_fb5, 4);
-            set => Bit.Set(_fb5, 4, value);
+            set => Bit.Set(ref _fb5, 4, value);
         }
 
         public bool Fb5_3
         {
             get => Bit.IsSet(_fb5, 8);
-            set => Bit.Set(_fb5, 8, value);
+            set => Bit.Set(ref _fb5, 8, value);
         }
 
         public bool Fb5_4
         {
             get => Bit.IsSet(_fb5, 16);
-            set => Bit.Set(_fb5, 16, value);
+            set => Bit.Set(ref _fb5, 16, value);
         }
 
         public bool Fb5_5
         {
             get => Bit.IsSet(_fb5, 32);
-            set => Bit.Set(_fb5, 32, value);
+            set => Bit.Set(ref _fb5, 32, value);
         }
 
         public bool Fb5_6
         {
             get => Bit.IsSet(_fb5, 64);
-            set => Bit.Set(_fb5, 64, value);
+            set => Bit.Set(ref _fb5, 64, value);
         }
 
 
         public bool Fb5_7
         {
             get => Bit.IsSet(_fb5, 128);
-            set => Bit.Set(_fb5, 128, value);
+            set => Bit.Set(ref _fb5, 128, value);
         }
 
         /// <summary>
@@ -551,43 +551,43 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb6_0
         {
             get => Bit.IsSet(_fb6, 1);
-            set => Bit.Set(_fb6, 1, value);
+            set => Bit.Set(ref _fb6, 1, value);
         }
 
         public bool Fb6_1
         {
             get => Bit.IsSet(_fb6, 2);
-            set => Bit.Set(_fb6, 2, value);
+            set => Bit.Set(ref _fb6, 2, value);
         }
 
         public bool Fb6_2
         {
             get => Bit.IsSet(_fb6, 4);
-            set => Bit.Set(_fb6, 4, value);
+            set => Bit.Set(ref _fb6, 4, value);
         }
 
         public bool Fb6_3
         {
             get => Bit.IsSet(_fb6, 8);
-            set => Bit.Set(_fb6, 8, value);
+            set => Bit.Set(ref _fb6, 8, value);
         }
 
         public bool Fb6_4
         {
             get => Bit.IsSet(_fb6, 16);
-            set => Bit.Set(_fb6, 16, value);
+            set => Bit.Set(ref _fb6, 16, value);
         }
 
         public bool Fb6_5
         {
             get => Bit.IsSet(_fb6, 32);
-            set => Bit.Set(_fb6, 32, value);
+            set => Bit.Set(ref _fb6, 32, value);
         }
 
         public bool Fb6_6
         {
             get => Bit.IsSet(_fb6, 64);
-            set => Bit.Set(_fb6, 64, value);
+            set => Bit.Set(ref _fb6, 64, value);
         }
 
 
@@ -612,50 +612,50 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb7_0
         {
             get => Bit.IsSet(_fb7, 1);
-            set => Bit.Set(_fb7, 1, value);
+            set => Bit.Set(ref _fb7, 1, value);
         }
 
         public bool Fb7_1
         {
             get => Bit.IsSet(_fb7, 2);
-            set => Bit.Set(_fb7, 2, value);
+            set => Bit.Set(ref _fb7, 2, value);
         }
 
         public bool Fb7_2
         {
             get => Bit.IsSet(_fb7, 4);
-            set => Bit.Set(_fb7, 4, value);
+            set => Bit.Set(ref _fb7, 4, value);
         }
 
         public bool Fb7_3
         {
             get => Bit.IsSet(_fb7, 8);
-            set => Bit.Set(_fb7, 8, value);
+            set => Bit.Set(ref _fb7, 8, value);
         }
 
         public bool Fb7_4
         {
             get => Bit.IsSet(_fb7, 16);
-            set => Bit.Set(_fb7, 16, value);
+            set => Bit.Set(ref _fb7, 16, value);
         }
 
         public bool Fb7_5
         {
             get => Bit.IsSet(_fb7, 32);
-            set => Bit.Set(_fb7, 32, value);
+            set => Bit.Set(ref _fb7, 32, value);
         }
 
         public bool Fb7_6
         {
             get => Bit.IsSet(_fb7, 64);
-            set => Bit.Set(_fb7, 64, value);
+            set => Bit.Set(ref _fb7, 64, value);
         }
 
 
         public bool Fb7_7
         {
             get => Bit.IsSet(_fb7, 128);
-            set => Bit.Set(_fb7, 128, value);
+            set => Bit.Set(ref _fb7, 128, value);
         }
 
         /// <summary>
@@ -670,43 +670,43 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb8_0
         {
             get => Bit.IsSet(_fb8, 1);
-            set => Bit.Set(_fb8, 1, value);
+            set => Bit.Set(ref _fb8, 1, value);
         }
 
         public bool Fb8_1
         {
             get => Bit.IsSet(_fb8, 2);
-            set => Bit.Set(_fb8, 2, value);
+            set => Bit.Set(ref _fb8, 2, value);
         }
 
         public bool Fb8_2
         {
             get => Bit.IsSet(_fb8, 4);
-            set => Bit.Set(_fb8, 4, value);
+            set => Bit.Set(ref _fb8, 4, value);
         }
 
         public bool Fb8_3
         {
             get => Bit.IsSet(_fb8, 8);
-            set => Bit.Set(_fb8, 8, value);
+            set => Bit.Set(ref _fb8, 8, value);
         }
 
         public bool Fb8_4
         {
             get => Bit.IsSet(_fb8, 16);
-            set => Bit.Set(_fb8, 16, value);
+            set => Bit.Set(ref _fb8, 16, value);
         }
 
         public bool Fb8_5
         {
             get => Bit.IsSet(_fb8, 32);
-            set => Bit.Set(_fb8, 32, value);
+            set => Bit.Set(ref _fb8, 32, value);
         }
 
         public bool Fb8_6
         {
             get => Bit.IsSet(_fb8, 64);
-            set => Bit.Set(_fb8, 64, value);
+            set => Bit.Set(ref _fb8, 64, value);
         }
 
         /// <summary>

@@ -55,19 +55,19 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         byte _flg1;
         public bool Flg1_0 {
             get { return Bit.IsSet(_flg1, 1L << 0); }
-            set { Bit.Set(_flg1, 1L << 0, value); }
+            set { Bit.Set(ref _flg1, 1L << 0, value); }
         }
         public bool Flg1_1 {
             get { return Bit.IsSet(_flg1, 1L << 1); }
-            set { Bit.Set(_flg1, 1L << 1, value); }
+            set { Bit.Set(ref _flg1, 1L << 1, value); }
         }
         public bool Flg1_2 {
             get { return Bit.IsSet(_flg1, 1L << 2); }
-            set { Bit.Set(_flg1, 1L << 2, value); }
+            set { Bit.Set(ref _flg1, 1L << 2, value); }
         }
         public bool Flg1_3 {
             get { return Bit.IsSet(_flg1, 1L << 3); }
-            set { Bit.Set(_flg1, 1L << 3, value); }
+            set { Bit.Set(ref _flg1, 1L << 3, value); }
         }
         [FieldOffset(26)]
         byte _site;

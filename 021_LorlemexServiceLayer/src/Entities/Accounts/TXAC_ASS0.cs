@@ -195,7 +195,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(_fb1, 1, value);
+                Bit.Set(ref _fb1, 1, value);
             }
         }
         public unsafe Boolean Fb1_1
@@ -206,7 +206,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(_fb1, 2, value);
+                Bit.Set(ref _fb1, 2, value);
             }
         }
         public unsafe UInt32 ParentID

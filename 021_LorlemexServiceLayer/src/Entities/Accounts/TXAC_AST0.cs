@@ -122,7 +122,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(_fb1, 1, value);
+                Bit.Set(ref _fb1, 1, value);
             }
         }
         public unsafe Boolean Fb1_1
@@ -133,7 +133,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(_fb1, 2, value);
+                Bit.Set(ref _fb1, 2, value);
             }
         }
         public unsafe Boolean Fb1_2
@@ -144,7 +144,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(_fb1, 4, value);
+                Bit.Set(ref _fb1, 4, value);
             }
         }
         public unsafe Boolean Fb1_3
@@ -155,7 +155,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Bit.Set(_fb1, 8, value);
+                Bit.Set(ref _fb1, 8, value);
             }
         }
         public unsafe Byte Planned_maint_type

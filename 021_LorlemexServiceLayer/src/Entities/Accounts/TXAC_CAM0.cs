@@ -86,14 +86,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public byte Catp { get => _catp; set => _catp = value; }
 
         /// <summary>Various flags</summary>>
-        public bool Flag_0 { get => Bit.IsSet(_flag, 1); set => Bit.Set(_flag, 1, value); }
+        public bool Flag_0 { get => Bit.IsSet(_flag, 1); set => Bit.Set(ref _flag, 1, value); }
         /// <summary>
         /// Flag_n tests mask 1 &lt;&lt; n: Flag_1 is 2, and so on up to Flag_4 at 16.
         /// </summary>
-        public bool Flag_1 { get => Bit.IsSet(_flag, 2); set => Bit.Set(_flag, 2, value); }
-        public bool Flag_2 { get => Bit.IsSet(_flag, 4); set => Bit.Set(_flag, 4, value); }
-        public bool Flag_3 { get => Bit.IsSet(_flag, 8); set => Bit.Set(_flag, 8, value); }
-        public bool Flag_4 { get => Bit.IsSet(_flag, 16); set => Bit.Set(_flag, 16, value); }
+        public bool Flag_1 { get => Bit.IsSet(_flag, 2); set => Bit.Set(ref _flag, 2, value); }
+        public bool Flag_2 { get => Bit.IsSet(_flag, 4); set => Bit.Set(ref _flag, 4, value); }
+        public bool Flag_3 { get => Bit.IsSet(_flag, 8); set => Bit.Set(ref _flag, 8, value); }
+        public bool Flag_4 { get => Bit.IsSet(_flag, 16); set => Bit.Set(ref _flag, 16, value); }
 
         /// <summary>Client response</summary>>
         public unsafe Span<byte> Resp => MemoryMarshal.CreateSpan(ref _resp[0], 8);

@@ -36,7 +36,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public unsafe Span<byte> Des => MemoryMarshal.CreateSpan(ref _des[0], 60);
 
         /// <summary>System flags 1</summary>>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
 
         /// <summary>Date of the last_response</summary>>
         public UInt32 Dtd { get => _dtd; set => _dtd = value; }

@@ -81,19 +81,19 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flags_0
 		{
 			get => Bit.IsSet(_flags, 1);
-			set => Bit.Set(_flags, 1, value);
+			set => Bit.Set(ref _flags, 1, value);
 		}
 
 		public bool Flags_1
 		{
 			get => Bit.IsSet(_flags, 2);
-			set => Bit.Set(_flags, 2, value);
+			set => Bit.Set(ref _flags, 2, value);
 		}
 
 		public bool Flags_2
 		{
 			get => Bit.IsSet(_flags, 4);
-			set => Bit.Set(_flags, 4, value);
+			set => Bit.Set(ref _flags, 4, value);
 		}
 
 		public uint Defel

@@ -335,7 +335,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb1_0
 		{
 			get => Bit.IsSet(_fb1, 1);
-			set => Bit.Set(_fb1, 1, value);
+			set => Bit.Set(ref _fb1, 1, value);
 		}
 
 		public Span<byte> Sp1 => MemoryMarshal.CreateSpan(ref this._sp1[0], 16);

@@ -167,7 +167,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// Reads and writes a single bit of _fb1 through Bit. The other flag bits have no accessor.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
 
 
         public Span<byte> Docref => MemoryMarshal.CreateSpan(ref _docref[0], 20);

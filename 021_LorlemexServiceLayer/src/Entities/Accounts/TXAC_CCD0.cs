@@ -123,7 +123,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// Reads and writes one bit of _fb1 through Bit. Other bits have no accessor.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
 
         public Span<byte> Pskey => MemoryMarshal.CreateSpan(ref _pskey[0], 10);
 

@@ -148,17 +148,17 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// </summary>
         public bool          Flg_0 {
             get => Bit.IsSet(_flg, 1);
-            set => Bit.Set(_flg, 1, value);
+            set => Bit.Set(ref _flg, 1, value);
         }
 
         public bool Flg_1 {
             get => Bit.IsSet(_flg, 2);
-            set => Bit.Set(_flg, 2, value);
+            set => Bit.Set(ref _flg, 2, value);
         }
 
         public bool Flg_2 {
             get => Bit.IsSet(_flg, 4);
-            set => Bit.Set(_flg, 4, value);
+            set => Bit.Set(ref _flg, 4, value);
         }
 
         public byte       Rct                     { get => _rct;                                     set => _rct = value; }

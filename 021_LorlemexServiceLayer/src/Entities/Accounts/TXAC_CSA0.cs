@@ -71,8 +71,8 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public Span<byte> Des => MemoryMarshal.CreateSpan(ref _des[0], 15);
         public Span<byte> Iref => MemoryMarshal.CreateSpan(ref _iref[0], 6);
         public uint Brac { get => _brac; set => _brac = value; }
-        public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(_flg, 1, value); } // bit position 0
-        public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(_flg, 2, value); } // bit position 1
+        public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(ref _flg, 1, value); } // bit position 0
+        public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(ref _flg, 2, value); } // bit position 1
         public uint Tuid { get => _tuid; set => _tuid = value; }
         public Span<byte> Sp1 => MemoryMarshal.CreateSpan(ref _sp1[0], 43);
     }

@@ -367,7 +367,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
                 // Each flag setter should change only its own bit of flg, leaving the other six
                 // flags as they were. For example, with flg = 0x82 (paid and marked for deletion),
                 // setting this flag to true should give 0x83.
-                Bit.Set(_flg, 1L, value);
+                Bit.Set(ref _flg, 1L, value);
             }
         }
 
@@ -383,7 +383,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 2L, value);
+                Bit.Set(ref _flg, 2L, value);
             }
         }
 
@@ -399,7 +399,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 4L, value);
+                Bit.Set(ref _flg, 4L, value);
             }
         }
 
@@ -415,7 +415,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 8L, value);
+                Bit.Set(ref _flg, 8L, value);
             }
         }
 
@@ -431,7 +431,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 16L, value);
+                Bit.Set(ref _flg, 16L, value);
             }
         }
 
@@ -447,7 +447,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 32L, value);
+                Bit.Set(ref _flg, 32L, value);
             }
         }
 
@@ -467,7 +467,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             {
                 // Marking for deletion only changes this bit. The record's other fields stay in
                 // place for native code to read.
-                Bit.Set(_flg, 128L, value);
+                Bit.Set(ref _flg, 128L, value);
             }
         }
 

@@ -156,13 +156,13 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg1_0
         {
             get => Bit.IsSet(_flg1, 0x01);
-            set => Bit.Set(_flg1, 0x01, value);
+            set => Bit.Set(ref _flg1, 0x01, value);
         }
 
         public bool Flg1_1
         {
             get => Bit.IsSet(_flg1, 0x02);
-            set => Bit.Set(_flg1, 0x02, value);
+            set => Bit.Set(ref _flg1, 0x02, value);
         }
 
         /// <summary>

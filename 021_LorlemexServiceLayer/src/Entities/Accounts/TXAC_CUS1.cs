@@ -49,49 +49,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg_0
         {
             get => Bit.IsSet(_flg, 0x0001);
-            set => Bit.Set(_flg, 0x0001, value);
+            set => Bit.Set(ref _flg, 0x0001, value);
         }
 
         public bool Flg_1
         {
             get => Bit.IsSet(_flg, 0x0002);
-            set => Bit.Set(_flg, 0x0002, value);
+            set => Bit.Set(ref _flg, 0x0002, value);
         }
 
         public bool Flg_2
         {
             get => Bit.IsSet(_flg, 0x0004);
-            set => Bit.Set(_flg, 0x0004, value);
+            set => Bit.Set(ref _flg, 0x0004, value);
         }
 
         public bool Flg_3
         {
             get => Bit.IsSet(_flg, 0x0008);
-            set => Bit.Set(_flg, 0x0008, value);
+            set => Bit.Set(ref _flg, 0x0008, value);
         }
 
         public bool Flg_4
         {
             get => Bit.IsSet(_flg, 0x0010);
-            set => Bit.Set(_flg, 0x0010, value);
+            set => Bit.Set(ref _flg, 0x0010, value);
         }
 
         public bool Flg_5
         {
             get => Bit.IsSet(_flg, 0x0020);
-            set => Bit.Set(_flg, 0x0020, value);
+            set => Bit.Set(ref _flg, 0x0020, value);
         }
 
         public bool Flg_6
         {
             get => Bit.IsSet(_flg, 0x0040);
-            set => Bit.Set(_flg, 0x0040, value);
+            set => Bit.Set(ref _flg, 0x0040, value);
         }
 
         public bool Flg_7
         {
             get => Bit.IsSet(_flg, 0x0080);
-            set => Bit.Set(_flg, 0x0080, value);
+            set => Bit.Set(ref _flg, 0x0080, value);
         }
 
         [FieldOffset(14)]
@@ -174,49 +174,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb8_0
         {
             get => Bit.IsSet(_fb8, 0x0001);
-            set => Bit.Set(_fb8, 0x0001, value);
+            set => Bit.Set(ref _fb8, 0x0001, value);
         }
 
         public bool Fb8_1
         {
             get => Bit.IsSet(_fb8, 0x0002);
-            set => Bit.Set(_fb8, 0x0002, value);
+            set => Bit.Set(ref _fb8, 0x0002, value);
         }
 
         public bool Fb8_2
         {
             get => Bit.IsSet(_fb8, 0x0004);
-            set => Bit.Set(_fb8, 0x0004, value);
+            set => Bit.Set(ref _fb8, 0x0004, value);
         }
 
         public bool Fb8_3
         {
             get => Bit.IsSet(_fb8, 0x0008);
-            set => Bit.Set(_fb8, 0x0008, value);
+            set => Bit.Set(ref _fb8, 0x0008, value);
         }
 
         public bool Fb8_4
         {
             get => Bit.IsSet(_fb8, 0x0010);
-            set => Bit.Set(_fb8, 0x0010, value);
+            set => Bit.Set(ref _fb8, 0x0010, value);
         }
 
         public bool Fb8_5
         {
             get => Bit.IsSet(_fb8, 0x0020);
-            set => Bit.Set(_fb8, 0x0020, value);
+            set => Bit.Set(ref _fb8, 0x0020, value);
         }
 
         public bool Fb8_6
         {
             get => Bit.IsSet(_fb8, 0x0040);
-            set => Bit.Set(_fb8, 0x0040, value);
+            set => Bit.Set(ref _fb8, 0x0040, value);
         }
 
         public bool Fb8_7
         {
             get => Bit.IsSet(_fb8, 0x0080);
-            set => Bit.Set(_fb8, 0x0080, value);
+            set => Bit.Set(ref _fb8, 0x0080, value);
         }
 
         [FieldOffset(98)]
@@ -365,49 +365,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb3_0
         {
             get => Bit.IsSet(_fb3, 0x0001);
-            set => Bit.Set(_fb3, 0x0001, value);
+            set => Bit.Set(ref _fb3, 0x0001, value);
         }
 
         public bool Fb3_1
         {
             get => Bit.IsSet(_fb3, 0x0002);
-            set => Bit.Set(_fb3, 0x0002, value);
+            set => Bit.Set(ref _fb3, 0x0002, value);
         }
 
         public bool Fb3_2
         {
             get => Bit.IsSet(_fb3, 0x0004);
-            set => Bit.Set(_fb3, 0x0004, value);
+            set => Bit.Set(ref _fb3, 0x0004, value);
         }
 
         public bool Fb3_3
         {
             get => Bit.IsSet(_fb3, 0x0008);
-            set => Bit.Set(_fb3, 0x0008, value);
+            set => Bit.Set(ref _fb3, 0x0008, value);
         }
 
         public bool Fb3_4
         {
             get => Bit.IsSet(_fb3, 0x0010);
-            set => Bit.Set(_fb3, 0x0010, value);
+            set => Bit.Set(ref _fb3, 0x0010, value);
         }
 
         public bool Fb3_5
         {
             get => Bit.IsSet(_fb3, 0x0020);
-            set => Bit.Set(_fb3, 0x0020, value);
+            set => Bit.Set(ref _fb3, 0x0020, value);
         }
 
         public bool Fb3_6
         {
             get => Bit.IsSet(_fb3, 0x0040);
-            set => Bit.Set(_fb3, 0x0040, value);
+            set => Bit.Set(ref _fb3, 0x0040, value);
         }
 
         public bool Fb3_7
         {
             get => Bit.IsSet(_fb3, 0x0080);
-            set => Bit.Set(_fb3, 0x0080, value);
+            set => Bit.Set(ref _fb3, 0x0080, value);
         }
 
         [FieldOffset(147)]
@@ -426,49 +426,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb2_0
         {
             get => Bit.IsSet(_fb2, 0x0001);
-            set => Bit.Set(_fb2, 0x0001, value);
+            set => Bit.Set(ref _fb2, 0x0001, value);
         }
 
         public bool Fb2_1
         {
             get => Bit.IsSet(_fb2, 0x0002);
-            set => Bit.Set(_fb2, 0x0002, value);
+            set => Bit.Set(ref _fb2, 0x0002, value);
         }
 
         public bool Fb2_2
         {
             get => Bit.IsSet(_fb2, 0x0004);
-            set => Bit.Set(_fb2, 0x0004, value);
+            set => Bit.Set(ref _fb2, 0x0004, value);
         }
 
         public bool Fb2_3
         {
             get => Bit.IsSet(_fb2, 0x0008);
-            set => Bit.Set(_fb2, 0x0008, value);
+            set => Bit.Set(ref _fb2, 0x0008, value);
         }
 
         public bool Fb2_4
         {
             get => Bit.IsSet(_fb2, 0x0010);
-            set => Bit.Set(_fb2, 0x0010, value);
+            set => Bit.Set(ref _fb2, 0x0010, value);
         }
 
         public bool Fb2_5
         {
             get => Bit.IsSet(_fb2, 0x0020);
-            set => Bit.Set(_fb2, 0x0020, value);
+            set => Bit.Set(ref _fb2, 0x0020, value);
         }
 
         public bool Fb2_6
         {
             get => Bit.IsSet(_fb2, 0x0040);
-            set => Bit.Set(_fb2, 0x0040, value);
+            set => Bit.Set(ref _fb2, 0x0040, value);
         }
 
         public bool Fb2_7
         {
             get => Bit.IsSet(_fb2, 0x0080);
-            set => Bit.Set(_fb2, 0x0080, value);
+            set => Bit.Set(ref _fb2, 0x0080, value);
         }
 
         [FieldOffset(149)]
@@ -697,49 +697,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb4_0
         {
             get => Bit.IsSet(_fb4, 0x0001);
-            set => Bit.Set(_fb4, 0x0001, value);
+            set => Bit.Set(ref _fb4, 0x0001, value);
         }
 
         public bool Fb4_1
         {
             get => Bit.IsSet(_fb4, 0x0002);
-            set => Bit.Set(_fb4, 0x0002, value);
+            set => Bit.Set(ref _fb4, 0x0002, value);
         }
 
         public bool Fb4_2
         {
             get => Bit.IsSet(_fb4, 0x0004);
-            set => Bit.Set(_fb4, 0x0004, value);
+            set => Bit.Set(ref _fb4, 0x0004, value);
         }
 
         public bool Fb4_3
         {
             get => Bit.IsSet(_fb4, 0x0008);
-            set => Bit.Set(_fb4, 0x0008, value);
+            set => Bit.Set(ref _fb4, 0x0008, value);
         }
 
         public bool Fb4_4
         {
             get => Bit.IsSet(_fb4, 0x0010);
-            set => Bit.Set(_fb4, 0x0010, value);
+            set => Bit.Set(ref _fb4, 0x0010, value);
         }
 
         public bool Fb4_5
         {
             get => Bit.IsSet(_fb4, 0x0020);
-            set => Bit.Set(_fb4, 0x0020, value);
+            set => Bit.Set(ref _fb4, 0x0020, value);
         }
 
         public bool Fb4_6
         {
             get => Bit.IsSet(_fb4, 0x0040);
-            set => Bit.Set(_fb4, 0x0040, value);
+            set => Bit.Set(ref _fb4, 0x0040, value);
         }
 
         public bool Fb4_7
         {
             get => Bit.IsSet(_fb4, 0x0080);
-            set => Bit.Set(_fb4, 0x0080, value);
+            set => Bit.Set(ref _fb4, 0x0080, value);
         }
 
         [FieldOffset(506)]
@@ -749,49 +749,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb5_0
         {
             get => Bit.IsSet(_fb5, 0x0001);
-            set => Bit.Set(_fb5, 0x0001, value);
+            set => Bit.Set(ref _fb5, 0x0001, value);
         }
 
         public bool Fb5_1
         {
             get => Bit.IsSet(_fb5, 0x0002);
-            set => Bit.Set(_fb5, 0x0002, value);
+            set => Bit.Set(ref _fb5, 0x0002, value);
         }
 
         public bool Fb5_2
         {
             get => Bit.IsSet(_fb5, 0x0004);
-            set => Bit.Set(_fb5, 0x0004, value);
+            set => Bit.Set(ref _fb5, 0x0004, value);
         }
 
         public bool Fb5_3
         {
             get => Bit.IsSet(_fb5, 0x0008);
-            set => Bit.Set(_fb5, 0x0008, value);
+            set => Bit.Set(ref _fb5, 0x0008, value);
         }
 
         public bool Fb5_4
         {
             get => Bit.IsSet(_fb5, 0x0010);
-            set => Bit.Set(_fb5, 0x0010, value);
+            set => Bit.Set(ref _fb5, 0x0010, value);
         }
 
         public bool Fb5_5
         {
             get => Bit.IsSet(_fb5, 0x0020);
-            set => Bit.Set(_fb5, 0x0020, value);
+            set => Bit.Set(ref _fb5, 0x0020, value);
         }
 
         public bool Fb5_6
         {
             get => Bit.IsSet(_fb5, 0x0040);
-            set => Bit.Set(_fb5, 0x0040, value);
+            set => Bit.Set(ref _fb5, 0x0040, value);
         }
 
         public bool Fb5_7
         {
             get => Bit.IsSet(_fb5, 0x0080);
-            set => Bit.Set(_fb5, 0x0080, value);
+            set => Bit.Set(ref _fb5, 0x0080, value);
         }
 
         [FieldOffset(507)]
@@ -800,49 +800,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb6_0
         {
             get => Bit.IsSet(_fb6, 0x0001);
-            set => Bit.Set(_fb6, 0x0001, value);
+            set => Bit.Set(ref _fb6, 0x0001, value);
         }
 
         public bool Fb6_1
         {
             get => Bit.IsSet(_fb6, 0x0002);
-            set => Bit.Set(_fb6, 0x0002, value);
+            set => Bit.Set(ref _fb6, 0x0002, value);
         }
 
         public bool Fb6_2
         {
             get => Bit.IsSet(_fb6, 0x0004);
-            set => Bit.Set(_fb6, 0x0004, value);
+            set => Bit.Set(ref _fb6, 0x0004, value);
         }
 
         public bool Fb6_3
         {
             get => Bit.IsSet(_fb6, 0x0008);
-            set => Bit.Set(_fb6, 0x0008, value);
+            set => Bit.Set(ref _fb6, 0x0008, value);
         }
 
         public bool Fb6_4
         {
             get => Bit.IsSet(_fb6, 0x0010);
-            set => Bit.Set(_fb6, 0x0010, value);
+            set => Bit.Set(ref _fb6, 0x0010, value);
         }
 
         public bool Fb6_5
         {
             get => Bit.IsSet(_fb6, 0x0020);
-            set => Bit.Set(_fb6, 0x0020, value);
+            set => Bit.Set(ref _fb6, 0x0020, value);
         }
 
         public bool Fb6_6
         {
             get => Bit.IsSet(_fb6, 0x0040);
-            set => Bit.Set(_fb6, 0x0040, value);
+            set => Bit.Set(ref _fb6, 0x0040, value);
         }
 
         public bool Fb6_7
         {
             get => Bit.IsSet(_fb6, 0x0080);
-            set => Bit.Set(_fb6, 0x0080, value);
+            set => Bit.Set(ref _fb6, 0x0080, value);
         }
 
         [FieldOffset(508)]
@@ -859,49 +859,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb7_0
         {
             get => Bit.IsSet(_fb7, 0x0001);
-            set => Bit.Set(_fb7, 0x0001, value);
+            set => Bit.Set(ref _fb7, 0x0001, value);
         }
 
         public bool Fb7_1
         {
             get => Bit.IsSet(_fb7, 0x0002);
-            set => Bit.Set(_fb7, 0x0002, value);
+            set => Bit.Set(ref _fb7, 0x0002, value);
         }
 
         public bool Fb7_2
         {
             get => Bit.IsSet(_fb7, 0x0004);
-            set => Bit.Set(_fb7, 0x0004, value);
+            set => Bit.Set(ref _fb7, 0x0004, value);
         }
 
         public bool Fb7_3
         {
             get => Bit.IsSet(_fb7, 0x0008);
-            set => Bit.Set(_fb7, 0x0008, value);
+            set => Bit.Set(ref _fb7, 0x0008, value);
         }
 
         public bool Fb7_4
         {
             get => Bit.IsSet(_fb7, 0x0010);
-            set => Bit.Set(_fb7, 0x0010, value);
+            set => Bit.Set(ref _fb7, 0x0010, value);
         }
 
         public bool Fb7_5
         {
             get => Bit.IsSet(_fb7, 0x0020);
-            set => Bit.Set(_fb7, 0x0020, value);
+            set => Bit.Set(ref _fb7, 0x0020, value);
         }
 
         public bool Fb7_6
         {
             get => Bit.IsSet(_fb7, 0x0040);
-            set => Bit.Set(_fb7, 0x0040, value);
+            set => Bit.Set(ref _fb7, 0x0040, value);
         }
 
         public bool Fb7_7
         {
             get => Bit.IsSet(_fb7, 0x0080);
-            set => Bit.Set(_fb7, 0x0080, value);
+            set => Bit.Set(ref _fb7, 0x0080, value);
         }
 
 
@@ -928,49 +928,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb9_0
         {
             get => Bit.IsSet(_fb9, 0x0001);
-            set => Bit.Set(_fb9, 0x0001, value);
+            set => Bit.Set(ref _fb9, 0x0001, value);
         }
 
         public bool Fb9_1
         {
             get => Bit.IsSet(_fb9, 0x0002);
-            set => Bit.Set(_fb9, 0x0002, value);
+            set => Bit.Set(ref _fb9, 0x0002, value);
         }
 
         public bool Fb9_2
         {
             get => Bit.IsSet(_fb9, 0x0004);
-            set => Bit.Set(_fb9, 0x0004, value);
+            set => Bit.Set(ref _fb9, 0x0004, value);
         }
 
         public bool Fb9_3
         {
             get => Bit.IsSet(_fb9, 0x0008);
-            set => Bit.Set(_fb9, 0x0008, value);
+            set => Bit.Set(ref _fb9, 0x0008, value);
         }
 
         public bool Fb9_4
         {
             get => Bit.IsSet(_fb9, 0x0010);
-            set => Bit.Set(_fb9, 0x0010, value);
+            set => Bit.Set(ref _fb9, 0x0010, value);
         }
 
         public bool Fb9_5
         {
             get => Bit.IsSet(_fb9, 0x0020);
-            set => Bit.Set(_fb9, 0x0020, value);
+            set => Bit.Set(ref _fb9, 0x0020, value);
         }
 
         public bool Fb9_6
         {
             get => Bit.IsSet(_fb9, 0x0040);
-            set => Bit.Set(_fb9, 0x0040, value);
+            set => Bit.Set(ref _fb9, 0x0040, value);
         }
 
         public bool Fb9_7
         {
             get => Bit.IsSet(_fb9, 0x0080);
-            set => Bit.Set(_fb9, 0x0080, value);
+            set => Bit.Set(ref _fb9, 0x0080, value);
         }
 
         [FieldOffset(513)]
@@ -1020,49 +1020,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb10_0
         {
             get => Bit.IsSet(_fb10, 0x0001);
-            set => Bit.Set(_fb10, 0x0001, value);
+            set => Bit.Set(ref _fb10, 0x0001, value);
         }
 
         public bool Fb10_1
         {
             get => Bit.IsSet(_fb10, 0x0002);
-            set => Bit.Set(_fb10, 0x0002, value);
+            set => Bit.Set(ref _fb10, 0x0002, value);
         }
 
         public bool Fb10_2
         {
             get => Bit.IsSet(_fb10, 0x0004);
-            set => Bit.Set(_fb10, 0x0004, value);
+            set => Bit.Set(ref _fb10, 0x0004, value);
         }
 
         public bool Fb10_3
         {
             get => Bit.IsSet(_fb10, 0x0008);
-            set => Bit.Set(_fb10, 0x0008, value);
+            set => Bit.Set(ref _fb10, 0x0008, value);
         }
 
         public bool Fb10_4
         {
             get => Bit.IsSet(_fb10, 0x0010);
-            set => Bit.Set(_fb10, 0x0010, value);
+            set => Bit.Set(ref _fb10, 0x0010, value);
         }
 
         public bool Fb10_5
         {
             get => Bit.IsSet(_fb10, 0x0020);
-            set => Bit.Set(_fb10, 0x0020, value);
+            set => Bit.Set(ref _fb10, 0x0020, value);
         }
 
         public bool Fb10_6
         {
             get => Bit.IsSet(_fb10, 0x0040);
-            set => Bit.Set(_fb10, 0x0040, value);
+            set => Bit.Set(ref _fb10, 0x0040, value);
         }
 
         public bool Fb10_7
         {
             get => Bit.IsSet(_fb10, 0x0080);
-            set => Bit.Set(_fb10, 0x0080, value);
+            set => Bit.Set(ref _fb10, 0x0080, value);
         }
 
         [FieldOffset(555)]
@@ -1096,49 +1096,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb11_0
         {
             get => Bit.IsSet(_fb11, 0x0001);
-            set => Bit.Set(_fb11, 0x0001, value);
+            set => Bit.Set(ref _fb11, 0x0001, value);
         }
 
         public bool Fb11_1
         {
             get => Bit.IsSet(_fb11, 0x0002);
-            set => Bit.Set(_fb11, 0x0002, value);
+            set => Bit.Set(ref _fb11, 0x0002, value);
         }
 
         public bool Fb11_2
         {
             get => Bit.IsSet(_fb11, 0x0004);
-            set => Bit.Set(_fb11, 0x0004, value);
+            set => Bit.Set(ref _fb11, 0x0004, value);
         }
 
         public bool Fb11_3
         {
             get => Bit.IsSet(_fb11, 0x0008);
-            set => Bit.Set(_fb11, 0x0008, value);
+            set => Bit.Set(ref _fb11, 0x0008, value);
         }
 
         public bool Fb11_4
         {
             get => Bit.IsSet(_fb11, 0x0010);
-            set => Bit.Set(_fb11, 0x0010, value);
+            set => Bit.Set(ref _fb11, 0x0010, value);
         }
 
         public bool Fb11_5
         {
             get => Bit.IsSet(_fb11, 0x0020);
-            set => Bit.Set(_fb11, 0x0020, value);
+            set => Bit.Set(ref _fb11, 0x0020, value);
         }
 
         public bool Fb11_6
         {
             get => Bit.IsSet(_fb11, 0x0040);
-            set => Bit.Set(_fb11, 0x0040, value);
+            set => Bit.Set(ref _fb11, 0x0040, value);
         }
 
         public bool Fb11_7
         {
             get => Bit.IsSet(_fb11, 0x0080);
-            set => Bit.Set(_fb11, 0x0080, value);
+            set => Bit.Set(ref _fb11, 0x0080, value);
         }
 
         [FieldOffset(559)]
@@ -1164,49 +1164,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb12_0
         {
             get => Bit.IsSet(_fb12, 0x0001);
-            set => Bit.Set(_fb12, 0x0001, value);
+            set => Bit.Set(ref _fb12, 0x0001, value);
         }
 
         public bool Fb12_1
         {
             get => Bit.IsSet(_fb12, 0x0002);
-            set => Bit.Set(_fb12, 0x0002, value);
+            set => Bit.Set(ref _fb12, 0x0002, value);
         }
 
         public bool Fb12_2
         {
             get => Bit.IsSet(_fb12, 0x0004);
-            set => Bit.Set(_fb12, 0x0004, value);
+            set => Bit.Set(ref _fb12, 0x0004, value);
         }
 
         public bool Fb12_3
         {
             get => Bit.IsSet(_fb12, 0x0008);
-            set => Bit.Set(_fb12, 0x0008, value);
+            set => Bit.Set(ref _fb12, 0x0008, value);
         }
 
         public bool Fb12_4
         {
             get => Bit.IsSet(_fb12, 0x0010);
-            set => Bit.Set(_fb12, 0x0010, value);
+            set => Bit.Set(ref _fb12, 0x0010, value);
         }
 
         public bool Fb12_5
         {
             get => Bit.IsSet(_fb12, 0x0020);
-            set => Bit.Set(_fb12, 0x0020, value);
+            set => Bit.Set(ref _fb12, 0x0020, value);
         }
 
         public bool Fb12_6
         {
             get => Bit.IsSet(_fb12, 0x0040);
-            set => Bit.Set(_fb12, 0x0040, value);
+            set => Bit.Set(ref _fb12, 0x0040, value);
         }
 
         public bool Fb12_7
         {
             get => Bit.IsSet(_fb12, 0x0080);
-            set => Bit.Set(_fb12, 0x0080, value);
+            set => Bit.Set(ref _fb12, 0x0080, value);
         }
 
         [FieldOffset(562)]
@@ -1277,19 +1277,19 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb13_0
         {
             get => Bit.IsSet( _fb13, 0x0001);
-            set => Bit.Set(_fb13, 0x0001, value);
+            set => Bit.Set(ref _fb13, 0x0001, value);
         }
 
         public bool Fb13_1
         {
             get => Bit.IsSet(_fb13, 0x0002);
-            set => Bit.Set(_fb13, 0x0002, value);
+            set => Bit.Set(ref _fb13, 0x0002, value);
         }
 
         public bool Fb13_2
         {
             get => Bit.IsSet(_fb13, 0x0004);
-            set => Bit.Set(_fb13, 0x0004, value);
+            set => Bit.Set(ref _fb13, 0x0004, value);
         }
 
         [FieldOffset(596)]

@@ -564,56 +564,56 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             // Bit 0 (mask 0x01) of the spare byte at offset 2. Each Fb2_n tests and sets the
             // single bit 1<<n, from 0x01 up to 0x80.
             get { return Bit.IsSet(_fb2, 0x00000001L); }
-            set { Bit.Set(_fb2, 0x00000001L, value); }
+            set { Bit.Set(ref _fb2, 0x00000001L, value); }
         }
 
         /* Void */
         public bool Fb2_1
         {
             get { return Bit.IsSet(_fb2, 0x00000002L); }
-            set { Bit.Set(_fb2, 0x00000002L, value); }
+            set { Bit.Set(ref _fb2, 0x00000002L, value); }
         }
 
         /* Void */
         public bool Fb2_2
         {
             get { return Bit.IsSet(_fb2, 0x00000004L); }
-            set { Bit.Set(_fb2, 0x00000004L, value); }
+            set { Bit.Set(ref _fb2, 0x00000004L, value); }
         }
 
         /* Void */
         public bool Fb2_3
         {
             get { return Bit.IsSet(_fb2, 0x00000008L); }
-            set { Bit.Set(_fb2, 0x00000008L, value); }
+            set { Bit.Set(ref _fb2, 0x00000008L, value); }
         }
 
         /* Void */
         public bool Fb2_4
         {
             get { return Bit.IsSet(_fb2, 0x00000010L); }
-            set { Bit.Set(_fb2, 0x00000010L, value); }
+            set { Bit.Set(ref _fb2, 0x00000010L, value); }
         }
 
         /* Void */
         public bool Fb2_5
         {
             get { return Bit.IsSet(_fb2, 0x00000020L); }
-            set { Bit.Set(_fb2, 0x00000020L, value); }
+            set { Bit.Set(ref _fb2, 0x00000020L, value); }
         }
 
         /* Void */
         public bool Fb2_6
         {
             get { return Bit.IsSet(_fb2, 0x00000040L); }
-            set { Bit.Set(_fb2, 0x00000040L, value); }
+            set { Bit.Set(ref _fb2, 0x00000040L, value); }
         }
 
         /* Void */
         public bool Fb2_7
         {
             get { return Bit.IsSet(_fb2, 0x00000080L); }
-            set { Bit.Set(_fb2, 0x00000080L, value); }
+            set { Bit.Set(ref _fb2, 0x00000080L, value); }
         }
 
         /// <summary>
@@ -730,56 +730,56 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         {
             // Bit 0 of the spare byte at offset 50. The Fb4_n masks follow the same 1<<n pattern.
             get { return Bit.IsSet(_fb4, 0x00000001L); }
-            set { Bit.Set(_fb4, 0x00000001L, value); }
+            set { Bit.Set(ref _fb4, 0x00000001L, value); }
         }
 
         /* Void */
         public bool Fb4_1
         {
             get { return Bit.IsSet(_fb4, 0x00000002L); }
-            set { Bit.Set(_fb4, 0x00000002L, value); }
+            set { Bit.Set(ref _fb4, 0x00000002L, value); }
         }
 
         /* Void */
         public bool Fb4_2
         {
             get { return Bit.IsSet(_fb4, 0x00000004L); }
-            set { Bit.Set(_fb4, 0x00000004L, value); }
+            set { Bit.Set(ref _fb4, 0x00000004L, value); }
         }
 
         /* Void */
         public bool Fb4_3
         {
             get { return Bit.IsSet(_fb4, 0x00000008L); }
-            set { Bit.Set(_fb4, 0x00000008L, value); }
+            set { Bit.Set(ref _fb4, 0x00000008L, value); }
         }
 
         /* Void */
         public bool Fb4_4
         {
             get { return Bit.IsSet(_fb4, 0x00000010L); }
-            set { Bit.Set(_fb4, 0x00000010L, value); }
+            set { Bit.Set(ref _fb4, 0x00000010L, value); }
         }
 
         /* Void */
         public bool Fb4_5
         {
             get { return Bit.IsSet(_fb4, 0x00000020L); }
-            set { Bit.Set(_fb4, 0x00000020L, value); }
+            set { Bit.Set(ref _fb4, 0x00000020L, value); }
         }
 
         /* Void */
         public bool Fb4_6
         {
             get { return Bit.IsSet(_fb4, 0x00000040L); }
-            set { Bit.Set(_fb4, 0x00000040L, value); }
+            set { Bit.Set(ref _fb4, 0x00000040L, value); }
         }
 
         /* Void */
         public bool Fb4_7
         {
             get { return Bit.IsSet(_fb4, 0x00000080L); }
-            set { Bit.Set(_fb4, 0x00000080L, value); }
+            set { Bit.Set(ref _fb4, 0x00000080L, value); }
         }
 
         /// <summary>
@@ -871,56 +871,56 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         {
             // Bit 0 of the spare byte at offset 78. The Fb1_n masks follow the same 1<<n pattern.
             get { return Bit.IsSet(_fb1, 0x00000001L); }
-            set { Bit.Set(_fb1, 0x00000001L, value); }
+            set { Bit.Set(ref _fb1, 0x00000001L, value); }
         }
 
         /* Void */
         public bool Fb1_1
         {
             get { return Bit.IsSet(_fb1, 0x00000002L); }
-            set { Bit.Set(_fb1, 0x00000002L, value); }
+            set { Bit.Set(ref _fb1, 0x00000002L, value); }
         }
 
         /* Void */
         public bool Fb1_2
         {
             get { return Bit.IsSet(_fb1, 0x00000004L); }
-            set { Bit.Set(_fb1, 0x00000004L, value); }
+            set { Bit.Set(ref _fb1, 0x00000004L, value); }
         }
 
         /* Void */
         public bool Fb1_3
         {
             get { return Bit.IsSet(_fb1, 0x00000008L); }
-            set { Bit.Set(_fb1, 0x00000008L, value); }
+            set { Bit.Set(ref _fb1, 0x00000008L, value); }
         }
 
         /* Void */
         public bool Fb1_4
         {
             get { return Bit.IsSet(_fb1, 0x00000010L); }
-            set { Bit.Set(_fb1, 0x00000010L, value); }
+            set { Bit.Set(ref _fb1, 0x00000010L, value); }
         }
 
         /* Void */
         public bool Fb1_5
         {
             get { return Bit.IsSet(_fb1, 0x00000020L); }
-            set { Bit.Set(_fb1, 0x00000020L, value); }
+            set { Bit.Set(ref _fb1, 0x00000020L, value); }
         }
 
         /* Void */
         public bool Fb1_6
         {
             get { return Bit.IsSet(_fb1, 0x00000040L); }
-            set { Bit.Set(_fb1, 0x00000040L, value); }
+            set { Bit.Set(ref _fb1, 0x00000040L, value); }
         }
 
         /* Void */
         public bool Fb1_7
         {
             get { return Bit.IsSet(_fb1, 0x00000080L); }
-            set { Bit.Set(_fb1, 0x00000080L, value); }
+            set { Bit.Set(ref _fb1, 0x00000080L, value); }
         }
 
         /// <summary>
@@ -1001,56 +1001,56 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         {
             // Bit 0 of the spare byte at offset 166. The Fb3_n masks follow the same 1<<n pattern.
             get { return Bit.IsSet(_fb3, 0x00000001L); }
-            set { Bit.Set(_fb3, 0x00000001L, value); }
+            set { Bit.Set(ref _fb3, 0x00000001L, value); }
         }
 
         /* Void */
         public bool Fb3_1
         {
             get { return Bit.IsSet(_fb3, 0x00000002L); }
-            set { Bit.Set(_fb3, 0x00000002L, value); }
+            set { Bit.Set(ref _fb3, 0x00000002L, value); }
         }
 
         /* Void */
         public bool Fb3_2
         {
             get { return Bit.IsSet(_fb3, 0x00000004L); }
-            set { Bit.Set(_fb3, 0x00000004L, value); }
+            set { Bit.Set(ref _fb3, 0x00000004L, value); }
         }
 
         /* Void */
         public bool Fb3_3
         {
             get { return Bit.IsSet(_fb3, 0x00000008L); }
-            set { Bit.Set(_fb3, 0x00000008L, value); }
+            set { Bit.Set(ref _fb3, 0x00000008L, value); }
         }
 
         /* Void */
         public bool Fb3_4
         {
             get { return Bit.IsSet(_fb3, 0x00000010L); }
-            set { Bit.Set(_fb3, 0x00000010L, value); }
+            set { Bit.Set(ref _fb3, 0x00000010L, value); }
         }
 
         /* Void */
         public bool Fb3_5
         {
             get { return Bit.IsSet(_fb3, 0x00000020L); }
-            set { Bit.Set(_fb3, 0x00000020L, value); }
+            set { Bit.Set(ref _fb3, 0x00000020L, value); }
         }
 
         /* Void */
         public bool Fb3_6
         {
             get { return Bit.IsSet(_fb3, 0x00000040L); }
-            set { Bit.Set(_fb3, 0x00000040L, value); }
+            set { Bit.Set(ref _fb3, 0x00000040L, value); }
         }
 
         /* Void */
         public bool Fb3_7
         {
             get { return Bit.IsSet(_fb3, 0x00000080L); }
-            set { Bit.Set(_fb3, 0x00000080L, value); }
+            set { Bit.Set(ref _fb3, 0x00000080L, value); }
         }
 
         /// <summary>
@@ -1072,56 +1072,56 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         {
             // Bit 0 of the spare byte at offset 175. The Fb5_n masks follow the same 1<<n pattern.
             get { return Bit.IsSet(_fb5, 0x00000001L); }
-            set { Bit.Set(_fb5, 0x00000001L, value); }
+            set { Bit.Set(ref _fb5, 0x00000001L, value); }
         }
 
         /* Void */
         public bool Fb5_1
         {
             get { return Bit.IsSet(_fb5, 0x00000002L); }
-            set { Bit.Set(_fb5, 0x00000002L, value); }
+            set { Bit.Set(ref _fb5, 0x00000002L, value); }
         }
 
         /* Void */
         public bool Fb5_2
         {
             get { return Bit.IsSet(_fb5, 0x00000004L); }
-            set { Bit.Set(_fb5, 0x00000004L, value); }
+            set { Bit.Set(ref _fb5, 0x00000004L, value); }
         }
 
         /* Void */
         public bool Fb5_3
         {
             get { return Bit.IsSet(_fb5, 0x00000008L); }
-            set { Bit.Set(_fb5, 0x00000008L, value); }
+            set { Bit.Set(ref _fb5, 0x00000008L, value); }
         }
 
         /* Void */
         public bool Fb5_4
         {
             get { return Bit.IsSet(_fb5, 0x00000010L); }
-            set { Bit.Set(_fb5, 0x00000010L, value); }
+            set { Bit.Set(ref _fb5, 0x00000010L, value); }
         }
 
         /* Void */
         public bool Fb5_5
         {
             get { return Bit.IsSet(_fb5, 0x00000020L); }
-            set { Bit.Set(_fb5, 0x00000020L, value); }
+            set { Bit.Set(ref _fb5, 0x00000020L, value); }
         }
 
         /* Void */
         public bool Fb5_6
         {
             get { return Bit.IsSet(_fb5, 0x00000040L); }
-            set { Bit.Set(_fb5, 0x00000040L, value); }
+            set { Bit.Set(ref _fb5, 0x00000040L, value); }
         }
 
         /* Void */
         public bool Fb5_7
         {
             get { return Bit.IsSet(_fb5, 0x00000080L); }
-            set { Bit.Set(_fb5, 0x00000080L, value); }
+            set { Bit.Set(ref _fb5, 0x00000080L, value); }
         }
 
         /// <summary>
@@ -1148,14 +1148,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         {
             // Bit 0 of the spare byte at offset 186. Only this bit and bit 1 have accessors.
             get { return Bit.IsSet(_fb6, 0x00000001L); }
-            set { Bit.Set(_fb6, 0x00000001L, value); }
+            set { Bit.Set(ref _fb6, 0x00000001L, value); }
         }
 
         /* Void */
         public bool Fb6_1
         {
             get { return Bit.IsSet(_fb6, 0x00000002L); }
-            set { Bit.Set(_fb6, 0x00000002L, value); }
+            set { Bit.Set(ref _fb6, 0x00000002L, value); }
         }
 
         /// <summary>

@@ -101,16 +101,16 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
 
         [FieldOffset(105)]
-        private fixed uint _tuid[40];
+        private fixed uint _tuid[10];
         public Span<uint> Tuid
         {
-            // The span length is 40 elements of uint, not bytes. Byte size is 40 * 4 = 160, which
+            // The span length is 10 elements of uint, not bytes. Byte size is 10 * 4 = 40, which
             // the note below records.
-            get => MemoryMarshal.CreateSpan(ref _tuid[0], 40);
+            get => MemoryMarshal.CreateSpan(ref _tuid[0], 10);
         }
 
         // offset: 105
-        // size: 160
+        // size: 40
         // type: Int
         // initial: [0]
 

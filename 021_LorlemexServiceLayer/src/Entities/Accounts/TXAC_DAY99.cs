@@ -145,49 +145,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb2_0
         {
             get { return Bit.IsSet(_fb2, 0x01); }
-            set { Bit.Set(_fb2, 0x01, value); }
+            set { Bit.Set(ref _fb2, 0x01, value); }
         }
 
         public bool Fb2_1
         {
             get { return Bit.IsSet(_fb2, 0x02); }
-            set { Bit.Set(_fb2, 0x02, value); }
+            set { Bit.Set(ref _fb2, 0x02, value); }
         }
 
         public bool Fb2_2
         {
             get { return Bit.IsSet(_fb2, 0x04); }
-            set { Bit.Set(_fb2, 0x04, value); }
+            set { Bit.Set(ref _fb2, 0x04, value); }
         }
 
         public bool Fb2_3
         {
             get { return Bit.IsSet(_fb2, 0x08); }
-            set { Bit.Set(_fb2, 0x08, value); }
+            set { Bit.Set(ref _fb2, 0x08, value); }
         }
 
         public bool Fb2_4
         {
             get { return Bit.IsSet(_fb2, 0x10); }
-            set { Bit.Set(_fb2, 0x10, value); }
+            set { Bit.Set(ref _fb2, 0x10, value); }
         }
 
         public bool Fb2_5
         {
             get { return Bit.IsSet(_fb2, 0x20); }
-            set { Bit.Set(_fb2, 0x20, value); }
+            set { Bit.Set(ref _fb2, 0x20, value); }
         }
 
         public bool Fb2_6
         {
             get { return Bit.IsSet(_fb2, 0x40); }
-            set { Bit.Set(_fb2, 0x40, value); }
+            set { Bit.Set(ref _fb2, 0x40, value); }
         }
 
         public bool Fb2_7
         {
             get { return Bit.IsSet(_fb2, 0x80); }
-            set { Bit.Set(_fb2, 0x80, value); }
+            set { Bit.Set(ref _fb2, 0x80, value); }
         }
 
         public byte Rtp
@@ -276,49 +276,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb4_0
         {
             get { return Bit.IsSet(_fb4, 0x01); }
-            set { Bit.Set(_fb4, 0x01, value); }
+            set { Bit.Set(ref _fb4, 0x01, value); }
         }
 
         public bool Fb4_1
         {
             get { return Bit.IsSet(_fb4, 0x02); }
-            set { Bit.Set(_fb4, 0x02, value); }
+            set { Bit.Set(ref _fb4, 0x02, value); }
         }
 
         public bool Fb4_2
         {
             get { return Bit.IsSet(_fb4, 0x04); }
-            set { Bit.Set(_fb4, 0x04, value); }
+            set { Bit.Set(ref _fb4, 0x04, value); }
         }
 
         public bool Fb4_3
         {
             get { return Bit.IsSet(_fb4, 0x08); }
-            set { Bit.Set(_fb4, 0x08, value); }
+            set { Bit.Set(ref _fb4, 0x08, value); }
         }
 
         public bool Fb4_4
         {
             get { return Bit.IsSet(_fb4, 0x10); }
-            set { Bit.Set(_fb4, 0x10, value); }
+            set { Bit.Set(ref _fb4, 0x10, value); }
         }
 
         public bool Fb4_5
         {
             get { return Bit.IsSet(_fb4, 0x20); }
-            set { Bit.Set(_fb4, 0x20, value); }
+            set { Bit.Set(ref _fb4, 0x20, value); }
         }
 
         public bool Fb4_6
         {
             get { return Bit.IsSet(_fb4, 0x40); }
-            set { Bit.Set(_fb4, 0x40, value); }
+            set { Bit.Set(ref _fb4, 0x40, value); }
         }
 
         public bool Fb4_7
         {
             get { return Bit.IsSet(_fb4, 0x80); }
-            set { Bit.Set(_fb4, 0x80, value); }
+            set { Bit.Set(ref _fb4, 0x80, value); }
         }
 
         public byte Dms
@@ -433,49 +433,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb1_0
         {
             get { return Bit.IsSet(_fb1, 0x01); }
-            set { Bit.Set(_fb1, 0x01, value); }
+            set { Bit.Set(ref _fb1, 0x01, value); }
         }
 
         public bool Fb1_1
         {
             get { return Bit.IsSet(_fb1, 0x02); }
-            set { Bit.Set(_fb1, 0x02, value); }
+            set { Bit.Set(ref _fb1, 0x02, value); }
         }
 
         public bool Fb1_2
         {
             get { return Bit.IsSet(_fb1, 0x04); }
-            set { Bit.Set(_fb1, 0x04, value); }
+            set { Bit.Set(ref _fb1, 0x04, value); }
         }
 
         public bool Fb1_3
         {
             get { return Bit.IsSet(_fb1, 0x08); }
-            set { Bit.Set(_fb1, 0x08, value); }
+            set { Bit.Set(ref _fb1, 0x08, value); }
         }
 
         public bool Fb1_4
         {
             get { return Bit.IsSet(_fb1, 0x10); }
-            set { Bit.Set(_fb1, 0x10, value); }
+            set { Bit.Set(ref _fb1, 0x10, value); }
         }
 
         public bool Fb1_5
         {
             get { return Bit.IsSet(_fb1, 0x20); }
-            set { Bit.Set(_fb1, 0x20, value); }
+            set { Bit.Set(ref _fb1, 0x20, value); }
         }
 
         public bool Fb1_6
         {
             get { return Bit.IsSet(_fb1, 0x40); }
-            set { Bit.Set(_fb1, 0x40, value); }
+            set { Bit.Set(ref _fb1, 0x40, value); }
         }
 
         public bool Fb1_7
         {
             get { return Bit.IsSet(_fb1, 0x80); }
-            set { Bit.Set(_fb1, 0x80, value); }
+            set { Bit.Set(ref _fb1, 0x80, value); }
         }
 
         public ushort Ina
@@ -532,31 +532,31 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb3_0
         {
             get { return Bit.IsSet(_fb3, 0x01); }
-            set { Bit.Set(_fb3, 0x01, value); }
+            set { Bit.Set(ref _fb3, 0x01, value); }
         }
 
         public bool Fb3_1
         {
             get { return Bit.IsSet(_fb3, 0x02); }
-            set { Bit.Set(_fb3, 0x02, value); }
+            set { Bit.Set(ref _fb3, 0x02, value); }
         }
 
         public bool Fb3_2
         {
             get { return Bit.IsSet(_fb3, 0x04); }
-            set { Bit.Set(_fb3, 0x04, value); }
+            set { Bit.Set(ref _fb3, 0x04, value); }
         }
 
         public bool Fb3_4
         {
             get { return Bit.IsSet(_fb3, 0x10); }
-            set { Bit.Set(_fb3, 0x10, value); }
+            set { Bit.Set(ref _fb3, 0x10, value); }
         }
 
         public bool Fb3_7
         {
             get { return Bit.IsSet(_fb3, 0x80); }
-            set { Bit.Set(_fb3, 0x80, value); }
+            set { Bit.Set(ref _fb3, 0x80, value); }
         }
 
         public Span<byte> Des2
@@ -686,49 +686,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb5_0
         {
             get { return Bit.IsSet(_fb5, 0x01); }
-            set { Bit.Set(_fb5, 0x01, value); }
+            set { Bit.Set(ref _fb5, 0x01, value); }
         }
 
         public bool Fb5_1
         {
             get { return Bit.IsSet(_fb5, 0x02); }
-            set { Bit.Set(_fb5, 0x02, value); }
+            set { Bit.Set(ref _fb5, 0x02, value); }
         }
 
         public bool Fb5_2
         {
             get { return Bit.IsSet(_fb5, 0x04); }
-            set { Bit.Set(_fb5, 0x04, value); }
+            set { Bit.Set(ref _fb5, 0x04, value); }
         }
 
         public bool Fb5_3
         {
             get { return Bit.IsSet(_fb5, 0x08); }
-            set { Bit.Set(_fb5, 0x08, value); }
+            set { Bit.Set(ref _fb5, 0x08, value); }
         }
 
         public bool Fb5_4
         {
             get { return Bit.IsSet(_fb5, 0x10); }
-            set { Bit.Set(_fb5, 0x10, value); }
+            set { Bit.Set(ref _fb5, 0x10, value); }
         }
 
         public bool Fb5_5
         {
             get { return Bit.IsSet(_fb5, 0x20); }
-            set { Bit.Set(_fb5, 0x20, value); }
+            set { Bit.Set(ref _fb5, 0x20, value); }
         }
 
         public bool Fb5_6
         {
             get { return Bit.IsSet(_fb5, 0x40); }
-            set { Bit.Set(_fb5, 0x40, value); }
+            set { Bit.Set(ref _fb5, 0x40, value); }
         }
 
         public bool Fb5_7
         {
             get { return Bit.IsSet(_fb5, 0x80); }
-            set { Bit.Set(_fb5, 0x80, value); }
+            set { Bit.Set(ref _fb5, 0x80, value); }
         }
 
         public byte Till

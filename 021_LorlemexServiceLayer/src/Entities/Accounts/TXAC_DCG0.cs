@@ -39,7 +39,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         {
             // Tests mask 1 of _fb1, so Fb1_0 means the lowest bit.
             get => Bit.IsSet(_fb1, 1);
-            set => Bit.Set(_fb1, 1, value);
+            set => Bit.Set(ref _fb1, 1, value);
         }
 
         /// <summary>

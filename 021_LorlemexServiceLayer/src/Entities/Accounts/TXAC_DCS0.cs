@@ -42,7 +42,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg_0
         {
             get => Bit.IsSet(_flg, 1);
-            set => Bit.Set(_flg, 1, value);
+            set => Bit.Set(ref _flg, 1, value);
         }
 
         /// <summary>

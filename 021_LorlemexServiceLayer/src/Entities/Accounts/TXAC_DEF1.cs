@@ -37,7 +37,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb1_0
         {
             get => Bit.IsSet(_fb1, 1);
-            set => Bit.Set(_fb1, 1, value);
+            set => Bit.Set(ref _fb1, 1, value);
         }
 
         /// <summary>

@@ -42,19 +42,19 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb1_0
         {
             get => Bit.IsSet(_fb1, 1);
-            set => Bit.Set(_fb1, 1, value);
+            set => Bit.Set(ref _fb1, 1, value);
         }
         public bool Fb1_1
         {
             // Mask 2, the second-lowest bit.
             get => Bit.IsSet(_fb1, 2);
-            set => Bit.Set(_fb1, 2, value);
+            set => Bit.Set(ref _fb1, 2, value);
         }
         public bool Fb1_2
         {
             // Mask 4. Each property touches only its own bit of _fb1.
             get => Bit.IsSet(_fb1, 4);
-            set => Bit.Set(_fb1, 4, value);
+            set => Bit.Set(ref _fb1, 4, value);
         }
 
         /// <summary>

@@ -57,43 +57,43 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg1_0
         {
             get => Bit.IsSet(_flg1, 1);
-            set => Bit.Set(_flg1, 1, value);
+            set => Bit.Set(ref _flg1, 1, value);
         }
         public bool Flg1_1
         {
             get => Bit.IsSet(_flg1, 2);
-            set => Bit.Set(_flg1, 2, value);
+            set => Bit.Set(ref _flg1, 2, value);
         }
         public bool Flg1_2
         {
             get => Bit.IsSet(_flg1, 4);
-            set => Bit.Set(_flg1, 4, value);
+            set => Bit.Set(ref _flg1, 4, value);
         }
         public bool Flg1_3
         {
             get => Bit.IsSet(_flg1, 8);
-            set => Bit.Set(_flg1, 8, value);
+            set => Bit.Set(ref _flg1, 8, value);
         }
         public bool Flg1_4
         {
             get => Bit.IsSet(_flg1, 16);
-            set => Bit.Set(_flg1, 16, value);
+            set => Bit.Set(ref _flg1, 16, value);
         }
         public bool Flg1_5
         {
             get => Bit.IsSet(_flg1, 32);
-            set => Bit.Set(_flg1, 32, value);
+            set => Bit.Set(ref _flg1, 32, value);
         }
         public bool Flg1_6
         {
             get => Bit.IsSet(_flg1, 64);
-            set => Bit.Set(_flg1, 64, value);
+            set => Bit.Set(ref _flg1, 64, value);
         }
         public bool Flg1_7
         {
             // Mask 128 is the top bit of _flg1.
             get => Bit.IsSet(_flg1, 128);
-            set => Bit.Set(_flg1, 128, value);
+            set => Bit.Set(ref _flg1, 128, value);
         }
 
         /// <summary>
@@ -112,38 +112,38 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg2_0
         {
             get => Bit.IsSet(_flg2, 1);
-            set => Bit.Set(_flg2, 1, value);
+            set => Bit.Set(ref _flg2, 1, value);
         }
         public bool Flg2_1
         {
             get => Bit.IsSet(_flg2, 2);
-            set => Bit.Set(_flg2, 2, value);
+            set => Bit.Set(ref _flg2, 2, value);
         }
         public bool Flg2_2
         {
             get => Bit.IsSet(_flg2, 4);
-            set => Bit.Set(_flg2, 4, value);
+            set => Bit.Set(ref _flg2, 4, value);
         }
         public bool Flg2_3
         {
             get => Bit.IsSet(_flg2, 8);
-            set => Bit.Set(_flg2, 8, value);
+            set => Bit.Set(ref _flg2, 8, value);
         }
         public bool Flg2_4
         {
             get => Bit.IsSet(_flg2, 16);
-            set => Bit.Set(_flg2, 16, value);
+            set => Bit.Set(ref _flg2, 16, value);
         }
         public bool Flg2_5
         {
             get => Bit.IsSet(_flg2, 32);
-            set => Bit.Set(_flg2, 32, value);
+            set => Bit.Set(ref _flg2, 32, value);
         }
         public bool Flg2_6
         {
             // Mask 64 is the highest flag exposed for _flg2.
             get => Bit.IsSet(_flg2, 64);
-            set => Bit.Set(_flg2, 64, value);
+            set => Bit.Set(ref _flg2, 64, value);
         }
 
         /// <summary>

@@ -48,23 +48,23 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg1_0
         {
             get => Bit.IsSet(_flg1, 1);
-            set => Bit.Set(_flg1, 1, value);
+            set => Bit.Set(ref _flg1, 1, value);
         }
         public bool Flg1_1
         {
             get => Bit.IsSet(_flg1, 2);
-            set => Bit.Set(_flg1, 2, value);
+            set => Bit.Set(ref _flg1, 2, value);
         }
         public bool Flg1_2
         {
             get => Bit.IsSet(_flg1, 4);
-            set => Bit.Set(_flg1, 4, value);
+            set => Bit.Set(ref _flg1, 4, value);
         }
         public bool Flg1_3
         {
             get => Bit.IsSet(_flg1, 8);
             // Mask 8 is the highest flag exposed for this byte.
-            set => Bit.Set(_flg1, 8, value);
+            set => Bit.Set(ref _flg1, 8, value);
         }
 
         /// <summary>

@@ -228,21 +228,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Fb1_5 tests 0b0010_0000, which is 0x20. All eight flags of a byte live in the same
         /// storage byte.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0b0000_0001); set => Bit.Set(_fb1, 0b0000_0001, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0b0000_0001); set => Bit.Set(ref _fb1, 0b0000_0001, value); }
 
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0b0000_0010); set => Bit.Set(_fb1, 0b0000_0010, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0b0000_0010); set => Bit.Set(ref _fb1, 0b0000_0010, value); }
 
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0b0000_0100); set => Bit.Set(_fb1, 0b0000_0100, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0b0000_0100); set => Bit.Set(ref _fb1, 0b0000_0100, value); }
 
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0b0000_1000); set => Bit.Set(_fb1, 0b0000_1000, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0b0000_1000); set => Bit.Set(ref _fb1, 0b0000_1000, value); }
 
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0b0001_0000); set => Bit.Set(_fb1, 0b0001_0000, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0b0001_0000); set => Bit.Set(ref _fb1, 0b0001_0000, value); }
 
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0b0010_0000); set => Bit.Set(_fb1, 0b0010_0000, value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0b0010_0000); set => Bit.Set(ref _fb1, 0b0010_0000, value); }
 
-        public bool Fb1_6 { get => Bit.IsSet(_fb1, 0b0100_0000); set => Bit.Set(_fb1, 0b0100_0000, value); }
+        public bool Fb1_6 { get => Bit.IsSet(_fb1, 0b0100_0000); set => Bit.Set(ref _fb1, 0b0100_0000, value); }
 
-        public bool Fb1_7 { get => Bit.IsSet(_fb1, 0b1000_0000); set => Bit.Set(_fb1, 0b1000_0000, value); }
+        public bool Fb1_7 { get => Bit.IsSet(_fb1, 0b1000_0000); set => Bit.Set(ref _fb1, 0b1000_0000, value); }
 
         public ushort Dashrfi { get => _dashrfi; set => _dashrfi = value; }
 
@@ -250,57 +250,57 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
         public byte Stksps { get => _stksps; set => _stksps = value; }
 
-        public bool Fb2_0 { get => Bit.IsSet(_fb2, 0b0000_0001); set => Bit.Set(_fb2, 0b0000_0001, value); }
+        public bool Fb2_0 { get => Bit.IsSet(_fb2, 0b0000_0001); set => Bit.Set(ref _fb2, 0b0000_0001, value); }
 
-        public bool Fb2_1 { get => Bit.IsSet(_fb2, 0b0000_0010); set => Bit.Set(_fb2, 0b0000_0010, value); }
+        public bool Fb2_1 { get => Bit.IsSet(_fb2, 0b0000_0010); set => Bit.Set(ref _fb2, 0b0000_0010, value); }
 
-        public bool Fb2_2 { get => Bit.IsSet(_fb2, 0b0000_0100); set => Bit.Set(_fb2, 0b0000_0100, value); }
+        public bool Fb2_2 { get => Bit.IsSet(_fb2, 0b0000_0100); set => Bit.Set(ref _fb2, 0b0000_0100, value); }
 
-        public bool Fb2_3 { get => Bit.IsSet(_fb2, 0b0000_1000); set => Bit.Set(_fb2, 0b0000_1000, value); }
+        public bool Fb2_3 { get => Bit.IsSet(_fb2, 0b0000_1000); set => Bit.Set(ref _fb2, 0b0000_1000, value); }
 
-        public bool Fb2_4 { get => Bit.IsSet(_fb2, 0b0001_0000); set => Bit.Set(_fb2, 0b0001_0000, value); }
+        public bool Fb2_4 { get => Bit.IsSet(_fb2, 0b0001_0000); set => Bit.Set(ref _fb2, 0b0001_0000, value); }
 
-        public bool Fb2_5 { get => Bit.IsSet(_fb2, 0b0010_0000); set => Bit.Set(_fb2, 0b0010_0000, value); }
+        public bool Fb2_5 { get => Bit.IsSet(_fb2, 0b0010_0000); set => Bit.Set(ref _fb2, 0b0010_0000, value); }
 
-        public bool Fb2_6 { get => Bit.IsSet(_fb2, 0b0100_0000); set => Bit.Set(_fb2, 0b0100_0000, value); }
+        public bool Fb2_6 { get => Bit.IsSet(_fb2, 0b0100_0000); set => Bit.Set(ref _fb2, 0b0100_0000, value); }
 
-        public bool Fb2_7 { get => Bit.IsSet(_fb2, 0b1000_0000); set => Bit.Set(_fb2, 0b1000_0000, value); }
+        public bool Fb2_7 { get => Bit.IsSet(_fb2, 0b1000_0000); set => Bit.Set(ref _fb2, 0b1000_0000, value); }
 
         public byte Ddprov { get => _ddprov; set => _ddprov = value; }
 
-        public bool Fb3_0 { get => Bit.IsSet(_fb3, 0b0000_0001); set => Bit.Set(_fb3, 0b0000_0001, value); }
+        public bool Fb3_0 { get => Bit.IsSet(_fb3, 0b0000_0001); set => Bit.Set(ref _fb3, 0b0000_0001, value); }
 
-        public bool Fb3_1 { get => Bit.IsSet(_fb3, 0b0000_0010); set => Bit.Set(_fb3, 0b0000_0010, value); }
+        public bool Fb3_1 { get => Bit.IsSet(_fb3, 0b0000_0010); set => Bit.Set(ref _fb3, 0b0000_0010, value); }
 
-        public bool Fb3_2 { get => Bit.IsSet(_fb3, 0b0000_0100); set => Bit.Set(_fb3, 0b0000_0100, value); }
+        public bool Fb3_2 { get => Bit.IsSet(_fb3, 0b0000_0100); set => Bit.Set(ref _fb3, 0b0000_0100, value); }
 
-        public bool Fb3_3 { get => Bit.IsSet(_fb3, 0b0000_1000); set => Bit.Set(_fb3, 0b0000_1000, value); }
+        public bool Fb3_3 { get => Bit.IsSet(_fb3, 0b0000_1000); set => Bit.Set(ref _fb3, 0b0000_1000, value); }
 
-        public bool Fb3_4 { get => Bit.IsSet(_fb3, 0b0001_0000); set => Bit.Set(_fb3, 0b0001_0000, value); }
+        public bool Fb3_4 { get => Bit.IsSet(_fb3, 0b0001_0000); set => Bit.Set(ref _fb3, 0b0001_0000, value); }
 
-        public bool Fb3_5 { get => Bit.IsSet(_fb3, 0b0010_0000); set => Bit.Set(_fb3, 0b0010_0000, value); }
+        public bool Fb3_5 { get => Bit.IsSet(_fb3, 0b0010_0000); set => Bit.Set(ref _fb3, 0b0010_0000, value); }
 
-        public bool Fb3_6 { get => Bit.IsSet(_fb3, 0b0100_0000); set => Bit.Set(_fb3, 0b0100_0000, value); }
+        public bool Fb3_6 { get => Bit.IsSet(_fb3, 0b0100_0000); set => Bit.Set(ref _fb3, 0b0100_0000, value); }
 
-        public bool Fb3_7 { get => Bit.IsSet(_fb3, 0b1000_0000); set => Bit.Set(_fb3, 0b1000_0000, value); }
+        public bool Fb3_7 { get => Bit.IsSet(_fb3, 0b1000_0000); set => Bit.Set(ref _fb3, 0b1000_0000, value); }
 
         public byte Afsopdd { get => _afsopdd; set => _afsopdd = value; }
 
-        public bool Fb4_0 { get => Bit.IsSet(_fb4, 0b0000_0001); set => Bit.Set(_fb4, 0b0000_0001, value); }
+        public bool Fb4_0 { get => Bit.IsSet(_fb4, 0b0000_0001); set => Bit.Set(ref _fb4, 0b0000_0001, value); }
 
-        public bool Fb4_1 { get => Bit.IsSet(_fb4, 0b0000_0010); set => Bit.Set(_fb4, 0b0000_0010, value); }
+        public bool Fb4_1 { get => Bit.IsSet(_fb4, 0b0000_0010); set => Bit.Set(ref _fb4, 0b0000_0010, value); }
 
-        public bool Fb4_2 { get => Bit.IsSet(_fb4, 0b0000_0100); set => Bit.Set(_fb4, 0b0000_0100, value); }
+        public bool Fb4_2 { get => Bit.IsSet(_fb4, 0b0000_0100); set => Bit.Set(ref _fb4, 0b0000_0100, value); }
 
-        public bool Fb4_3 { get => Bit.IsSet(_fb4, 0b0000_1000); set => Bit.Set(_fb4, 0b0000_1000, value); }
+        public bool Fb4_3 { get => Bit.IsSet(_fb4, 0b0000_1000); set => Bit.Set(ref _fb4, 0b0000_1000, value); }
 
-        public bool Fb4_4 { get => Bit.IsSet(_fb4, 0b0001_0000); set => Bit.Set(_fb4, 0b0001_0000, value); }
+        public bool Fb4_4 { get => Bit.IsSet(_fb4, 0b0001_0000); set => Bit.Set(ref _fb4, 0b0001_0000, value); }
 
-        public bool Fb4_5 { get => Bit.IsSet(_fb4, 0b0010_0000); set => Bit.Set(_fb4, 0b0010_0000, value); }
+        public bool Fb4_5 { get => Bit.IsSet(_fb4, 0b0010_0000); set => Bit.Set(ref _fb4, 0b0010_0000, value); }
 
-        public bool Fb4_6 { get => Bit.IsSet(_fb4, 0b0100_0000); set => Bit.Set(_fb4, 0b0100_0000, value); }
+        public bool Fb4_6 { get => Bit.IsSet(_fb4, 0b0100_0000); set => Bit.Set(ref _fb4, 0b0100_0000, value); }
 
-        public bool Fb4_7 { get => Bit.IsSet(_fb4, 0b1000_0000); set => Bit.Set(_fb4, 0b1000_0000, value); }
+        public bool Fb4_7 { get => Bit.IsSet(_fb4, 0b1000_0000); set => Bit.Set(ref _fb4, 0b1000_0000, value); }
 
         public byte Sladrtyp { get => _sladrtyp; set => _sladrtyp = value; }
 
@@ -308,21 +308,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
         public byte Grfwcm { get => _grfwcm; set => _grfwcm = value; }
 
-        public bool Fb5_0 { get => Bit.IsSet(_fb5, 0b0000_0001); set => Bit.Set(_fb5, 0b0000_0001, value); }
+        public bool Fb5_0 { get => Bit.IsSet(_fb5, 0b0000_0001); set => Bit.Set(ref _fb5, 0b0000_0001, value); }
 
-        public bool Fb5_1 { get => Bit.IsSet(_fb5, 0b0000_0010); set => Bit.Set(_fb5, 0b0000_0010, value); }
+        public bool Fb5_1 { get => Bit.IsSet(_fb5, 0b0000_0010); set => Bit.Set(ref _fb5, 0b0000_0010, value); }
 
-        public bool Fb5_2 { get => Bit.IsSet(_fb5, 0b0000_0100); set => Bit.Set(_fb5, 0b0000_0100, value); }
+        public bool Fb5_2 { get => Bit.IsSet(_fb5, 0b0000_0100); set => Bit.Set(ref _fb5, 0b0000_0100, value); }
 
-        public bool Fb5_3 { get => Bit.IsSet(_fb5, 0b0000_1000); set => Bit.Set(_fb5, 0b0000_1000, value); }
+        public bool Fb5_3 { get => Bit.IsSet(_fb5, 0b0000_1000); set => Bit.Set(ref _fb5, 0b0000_1000, value); }
 
-        public bool Fb5_4 { get => Bit.IsSet(_fb5, 0b0001_0000); set => Bit.Set(_fb5, 0b0001_0000, value); }
+        public bool Fb5_4 { get => Bit.IsSet(_fb5, 0b0001_0000); set => Bit.Set(ref _fb5, 0b0001_0000, value); }
 
-        public bool Fb5_5 { get => Bit.IsSet(_fb5, 0b0010_0000); set => Bit.Set(_fb5, 0b0010_0000, value); }
+        public bool Fb5_5 { get => Bit.IsSet(_fb5, 0b0010_0000); set => Bit.Set(ref _fb5, 0b0010_0000, value); }
 
-        public bool Fb5_6 { get => Bit.IsSet(_fb5, 0b0100_0000); set => Bit.Set(_fb5, 0b0100_0000, value); }
+        public bool Fb5_6 { get => Bit.IsSet(_fb5, 0b0100_0000); set => Bit.Set(ref _fb5, 0b0100_0000, value); }
 
-        public bool Fb5_7 { get => Bit.IsSet(_fb5, 0b1000_0000); set => Bit.Set(_fb5, 0b1000_0000, value); }
+        public bool Fb5_7 { get => Bit.IsSet(_fb5, 0b1000_0000); set => Bit.Set(ref _fb5, 0b1000_0000, value); }
 
         public byte Sdd { get => _sdd; set => _sdd = value; }
 
@@ -337,21 +337,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// </summary>
         public Span<byte> Maxup => MemoryMarshal.CreateSpan(ref _maxup[0], 2);
 
-        public bool Fb6_0 { get => Bit.IsSet(_fb6, 0b0000_0001); set => Bit.Set(_fb6, 0b0000_0001, value); }
+        public bool Fb6_0 { get => Bit.IsSet(_fb6, 0b0000_0001); set => Bit.Set(ref _fb6, 0b0000_0001, value); }
 
-        public bool Fb6_1 { get => Bit.IsSet(_fb6, 0b0000_0010); set => Bit.Set(_fb6, 0b0000_0010, value); }
+        public bool Fb6_1 { get => Bit.IsSet(_fb6, 0b0000_0010); set => Bit.Set(ref _fb6, 0b0000_0010, value); }
 
-        public bool Fb6_2 { get => Bit.IsSet(_fb6, 0b0000_0100); set => Bit.Set(_fb6, 0b0000_0100, value); }
+        public bool Fb6_2 { get => Bit.IsSet(_fb6, 0b0000_0100); set => Bit.Set(ref _fb6, 0b0000_0100, value); }
 
-        public bool Fb6_3 { get => Bit.IsSet(_fb6, 0b0000_1000); set => Bit.Set(_fb6, 0b0000_1000, value); }
+        public bool Fb6_3 { get => Bit.IsSet(_fb6, 0b0000_1000); set => Bit.Set(ref _fb6, 0b0000_1000, value); }
 
-        public bool Fb6_4 { get => Bit.IsSet(_fb6, 0b0001_0000); set => Bit.Set(_fb6, 0b0001_0000, value); }
+        public bool Fb6_4 { get => Bit.IsSet(_fb6, 0b0001_0000); set => Bit.Set(ref _fb6, 0b0001_0000, value); }
 
-        public bool Fb6_5 { get => Bit.IsSet(_fb6, 0b0010_0000); set => Bit.Set(_fb6, 0b0010_0000, value); }
+        public bool Fb6_5 { get => Bit.IsSet(_fb6, 0b0010_0000); set => Bit.Set(ref _fb6, 0b0010_0000, value); }
 
-        public bool Fb6_6 { get => Bit.IsSet(_fb6, 0b0100_0000); set => Bit.Set(_fb6, 0b0100_0000, value); }
+        public bool Fb6_6 { get => Bit.IsSet(_fb6, 0b0100_0000); set => Bit.Set(ref _fb6, 0b0100_0000, value); }
 
-        public bool Fb6_7 { get => Bit.IsSet(_fb6, 0b1000_0000); set => Bit.Set(_fb6, 0b1000_0000, value); }
+        public bool Fb6_7 { get => Bit.IsSet(_fb6, 0b1000_0000); set => Bit.Set(ref _fb6, 0b1000_0000, value); }
 
         public byte Pkexitr { get => _pkexitr; set => _pkexitr = value; }
 
@@ -361,37 +361,37 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
         public byte Palf { get => _palf; set => _palf = value; }
 
-        public bool Fb7_0 { get => Bit.IsSet(_fb7, 0b0000_0001); set => Bit.Set(_fb7, 0b0000_0001, value); }
+        public bool Fb7_0 { get => Bit.IsSet(_fb7, 0b0000_0001); set => Bit.Set(ref _fb7, 0b0000_0001, value); }
 
-        public bool Fb7_1 { get => Bit.IsSet(_fb7, 0b0000_0010); set => Bit.Set(_fb7, 0b0000_0010, value); }
+        public bool Fb7_1 { get => Bit.IsSet(_fb7, 0b0000_0010); set => Bit.Set(ref _fb7, 0b0000_0010, value); }
 
-        public bool Fb7_2 { get => Bit.IsSet(_fb7, 0b0000_0100); set => Bit.Set(_fb7, 0b0000_0100, value); }
+        public bool Fb7_2 { get => Bit.IsSet(_fb7, 0b0000_0100); set => Bit.Set(ref _fb7, 0b0000_0100, value); }
 
-        public bool Fb7_3 { get => Bit.IsSet(_fb7, 0b0000_1000); set => Bit.Set(_fb7, 0b0000_1000, value); }
+        public bool Fb7_3 { get => Bit.IsSet(_fb7, 0b0000_1000); set => Bit.Set(ref _fb7, 0b0000_1000, value); }
 
-        public bool Fb7_4 { get => Bit.IsSet(_fb7, 0b0001_0000); set => Bit.Set(_fb7, 0b0001_0000, value); }
+        public bool Fb7_4 { get => Bit.IsSet(_fb7, 0b0001_0000); set => Bit.Set(ref _fb7, 0b0001_0000, value); }
 
-        public bool Fb7_5 { get => Bit.IsSet(_fb7, 0b0010_0000); set => Bit.Set(_fb7, 0b0010_0000, value); }
+        public bool Fb7_5 { get => Bit.IsSet(_fb7, 0b0010_0000); set => Bit.Set(ref _fb7, 0b0010_0000, value); }
 
-        public bool Fb7_6 { get => Bit.IsSet(_fb7, 0b0100_0000); set => Bit.Set(_fb7, 0b0100_0000, value); }
+        public bool Fb7_6 { get => Bit.IsSet(_fb7, 0b0100_0000); set => Bit.Set(ref _fb7, 0b0100_0000, value); }
 
-        public bool Fb7_7 { get => Bit.IsSet(_fb7, 0b1000_0000); set => Bit.Set(_fb7, 0b1000_0000, value); }
+        public bool Fb7_7 { get => Bit.IsSet(_fb7, 0b1000_0000); set => Bit.Set(ref _fb7, 0b1000_0000, value); }
 
-        public bool Fb8_0 { get => Bit.IsSet(_fb8, 0b0000_0001); set => Bit.Set(_fb8, 0b0000_0001, value); }
+        public bool Fb8_0 { get => Bit.IsSet(_fb8, 0b0000_0001); set => Bit.Set(ref _fb8, 0b0000_0001, value); }
 
-        public bool Fb8_1 { get => Bit.IsSet(_fb8, 0b0000_0010); set => Bit.Set(_fb8, 0b0000_0010, value); }
+        public bool Fb8_1 { get => Bit.IsSet(_fb8, 0b0000_0010); set => Bit.Set(ref _fb8, 0b0000_0010, value); }
 
-        public bool Fb8_2 { get => Bit.IsSet(_fb8, 0b0000_0100); set => Bit.Set(_fb8, 0b0000_0100, value); }
+        public bool Fb8_2 { get => Bit.IsSet(_fb8, 0b0000_0100); set => Bit.Set(ref _fb8, 0b0000_0100, value); }
 
-        public bool Fb8_3 { get => Bit.IsSet(_fb8, 0b0000_1000); set => Bit.Set(_fb8, 0b0000_1000, value); }
+        public bool Fb8_3 { get => Bit.IsSet(_fb8, 0b0000_1000); set => Bit.Set(ref _fb8, 0b0000_1000, value); }
 
-        public bool Fb8_4 { get => Bit.IsSet(_fb8, 0b0001_0000); set => Bit.Set(_fb8, 0b0001_0000, value); }
+        public bool Fb8_4 { get => Bit.IsSet(_fb8, 0b0001_0000); set => Bit.Set(ref _fb8, 0b0001_0000, value); }
 
-        public bool Fb8_5 { get => Bit.IsSet(_fb8, 0b0010_0000); set => Bit.Set(_fb8, 0b0010_0000, value); }
+        public bool Fb8_5 { get => Bit.IsSet(_fb8, 0b0010_0000); set => Bit.Set(ref _fb8, 0b0010_0000, value); }
 
-        public bool Fb8_6 { get => Bit.IsSet(_fb8, 0b0100_0000); set => Bit.Set(_fb8, 0b0100_0000, value); }
+        public bool Fb8_6 { get => Bit.IsSet(_fb8, 0b0100_0000); set => Bit.Set(ref _fb8, 0b0100_0000, value); }
 
-        public bool Fb8_7 { get => Bit.IsSet(_fb8, 0b1000_0000); set => Bit.Set(_fb8, 0b1000_0000, value); }
+        public bool Fb8_7 { get => Bit.IsSet(_fb8, 0b1000_0000); set => Bit.Set(ref _fb8, 0b1000_0000, value); }
 
         public uint Pqpt { get => _pqpt; set => _pqpt = value; }
 
@@ -399,190 +399,190 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Only bits 0–6 of this byte have properties. No property reads or writes bit 7 (mask
         /// 0b1000_0000).
         /// </summary>
-        public bool Dtsp_cvt1_0 { get => Bit.IsSet(_dtsp_cvt1, 0b0000_0001); set => Bit.Set(_dtsp_cvt1, 0b0000_0001, value); }
+        public bool Dtsp_cvt1_0 { get => Bit.IsSet(_dtsp_cvt1, 0b0000_0001); set => Bit.Set(ref _dtsp_cvt1, 0b0000_0001, value); }
 
-        public bool Dtsp_cvt1_1 { get => Bit.IsSet(_dtsp_cvt1, 0b0000_0010); set => Bit.Set(_dtsp_cvt1, 0b0000_0010, value); }
+        public bool Dtsp_cvt1_1 { get => Bit.IsSet(_dtsp_cvt1, 0b0000_0010); set => Bit.Set(ref _dtsp_cvt1, 0b0000_0010, value); }
 
-        public bool Dtsp_cvt1_2 { get => Bit.IsSet(_dtsp_cvt1, 0b0000_0100); set => Bit.Set(_dtsp_cvt1, 0b0000_0100, value); }
+        public bool Dtsp_cvt1_2 { get => Bit.IsSet(_dtsp_cvt1, 0b0000_0100); set => Bit.Set(ref _dtsp_cvt1, 0b0000_0100, value); }
 
-        public bool Dtsp_cvt1_3 { get => Bit.IsSet(_dtsp_cvt1, 0b0000_1000); set => Bit.Set(_dtsp_cvt1, 0b0000_1000, value); }
+        public bool Dtsp_cvt1_3 { get => Bit.IsSet(_dtsp_cvt1, 0b0000_1000); set => Bit.Set(ref _dtsp_cvt1, 0b0000_1000, value); }
 
-        public bool Dtsp_cvt1_4 { get => Bit.IsSet(_dtsp_cvt1, 0b0001_0000); set => Bit.Set(_dtsp_cvt1, 0b0001_0000, value); }
+        public bool Dtsp_cvt1_4 { get => Bit.IsSet(_dtsp_cvt1, 0b0001_0000); set => Bit.Set(ref _dtsp_cvt1, 0b0001_0000, value); }
 
-        public bool Dtsp_cvt1_5 { get => Bit.IsSet(_dtsp_cvt1, 0b0010_0000); set => Bit.Set(_dtsp_cvt1, 0b0010_0000, value); }
+        public bool Dtsp_cvt1_5 { get => Bit.IsSet(_dtsp_cvt1, 0b0010_0000); set => Bit.Set(ref _dtsp_cvt1, 0b0010_0000, value); }
 
-        public bool Dtsp_cvt1_6 { get => Bit.IsSet(_dtsp_cvt1, 0b0100_0000); set => Bit.Set(_dtsp_cvt1, 0b0100_0000, value); }
+        public bool Dtsp_cvt1_6 { get => Bit.IsSet(_dtsp_cvt1, 0b0100_0000); set => Bit.Set(ref _dtsp_cvt1, 0b0100_0000, value); }
 
         public Date2 Add { get => _add; set => _add = value; }
 
         public byte Pkexitd { get => _pkexitd; set => _pkexitd = value; }
 
-        public bool Fb9_0 { get => Bit.IsSet(_fb9, 0b0000_0001); set => Bit.Set(_fb9, 0b0000_0001, value); }
+        public bool Fb9_0 { get => Bit.IsSet(_fb9, 0b0000_0001); set => Bit.Set(ref _fb9, 0b0000_0001, value); }
 
-        public bool Fb9_1 { get => Bit.IsSet(_fb9, 0b0000_0010); set => Bit.Set(_fb9, 0b0000_0010, value); }
+        public bool Fb9_1 { get => Bit.IsSet(_fb9, 0b0000_0010); set => Bit.Set(ref _fb9, 0b0000_0010, value); }
 
-        public bool Fb9_2 { get => Bit.IsSet(_fb9, 0b0000_0100); set => Bit.Set(_fb9, 0b0000_0100, value); }
+        public bool Fb9_2 { get => Bit.IsSet(_fb9, 0b0000_0100); set => Bit.Set(ref _fb9, 0b0000_0100, value); }
 
-        public bool Fb9_3 { get => Bit.IsSet(_fb9, 0b0000_1000); set => Bit.Set(_fb9, 0b0000_1000, value); }
+        public bool Fb9_3 { get => Bit.IsSet(_fb9, 0b0000_1000); set => Bit.Set(ref _fb9, 0b0000_1000, value); }
 
-        public bool Fb9_4 { get => Bit.IsSet(_fb9, 0b0001_0000); set => Bit.Set(_fb9, 0b0001_0000, value); }
+        public bool Fb9_4 { get => Bit.IsSet(_fb9, 0b0001_0000); set => Bit.Set(ref _fb9, 0b0001_0000, value); }
 
-        public bool Fb9_5 { get => Bit.IsSet(_fb9, 0b0010_0000); set => Bit.Set(_fb9, 0b0010_0000, value); }
+        public bool Fb9_5 { get => Bit.IsSet(_fb9, 0b0010_0000); set => Bit.Set(ref _fb9, 0b0010_0000, value); }
 
-        public bool Fb9_6 { get => Bit.IsSet(_fb9, 0b0100_0000); set => Bit.Set(_fb9, 0b0100_0000, value); }
+        public bool Fb9_6 { get => Bit.IsSet(_fb9, 0b0100_0000); set => Bit.Set(ref _fb9, 0b0100_0000, value); }
 
-        public bool Fb9_7 { get => Bit.IsSet(_fb9, 0b1000_0000); set => Bit.Set(_fb9, 0b1000_0000, value); }
+        public bool Fb9_7 { get => Bit.IsSet(_fb9, 0b1000_0000); set => Bit.Set(ref _fb9, 0b1000_0000, value); }
 
-        public bool Auto_oop_0 { get => Bit.IsSet(_auto_oop, 0b0000_0001); set => Bit.Set(_auto_oop, 0b0000_0001, value); }
+        public bool Auto_oop_0 { get => Bit.IsSet(_auto_oop, 0b0000_0001); set => Bit.Set(ref _auto_oop, 0b0000_0001, value); }
 
-        public bool Auto_oop_1 { get => Bit.IsSet(_auto_oop, 0b0000_0010); set => Bit.Set(_auto_oop, 0b0000_0010, value); }
+        public bool Auto_oop_1 { get => Bit.IsSet(_auto_oop, 0b0000_0010); set => Bit.Set(ref _auto_oop, 0b0000_0010, value); }
 
-        public bool Auto_oop_2 { get => Bit.IsSet(_auto_oop, 0b0000_0100); set => Bit.Set(_auto_oop, 0b0000_0100, value); }
+        public bool Auto_oop_2 { get => Bit.IsSet(_auto_oop, 0b0000_0100); set => Bit.Set(ref _auto_oop, 0b0000_0100, value); }
 
-        public bool Auto_oop_3 { get => Bit.IsSet(_auto_oop, 0b0000_1000); set => Bit.Set(_auto_oop, 0b0000_1000, value); }
+        public bool Auto_oop_3 { get => Bit.IsSet(_auto_oop, 0b0000_1000); set => Bit.Set(ref _auto_oop, 0b0000_1000, value); }
 
-        public bool Auto_oop_4 { get => Bit.IsSet(_auto_oop, 0b0001_0000); set => Bit.Set(_auto_oop, 0b0001_0000, value); }
+        public bool Auto_oop_4 { get => Bit.IsSet(_auto_oop, 0b0001_0000); set => Bit.Set(ref _auto_oop, 0b0001_0000, value); }
 
-        public bool Auto_oop_5 { get => Bit.IsSet(_auto_oop, 0b0010_0000); set => Bit.Set(_auto_oop, 0b0010_0000, value); }
+        public bool Auto_oop_5 { get => Bit.IsSet(_auto_oop, 0b0010_0000); set => Bit.Set(ref _auto_oop, 0b0010_0000, value); }
 
-        public bool Auto_oop_6 { get => Bit.IsSet(_auto_oop, 0b0100_0000); set => Bit.Set(_auto_oop, 0b0100_0000, value); }
+        public bool Auto_oop_6 { get => Bit.IsSet(_auto_oop, 0b0100_0000); set => Bit.Set(ref _auto_oop, 0b0100_0000, value); }
 
-        public bool Auto_oop_7 { get => Bit.IsSet(_auto_oop, 0b1000_0000); set => Bit.Set(_auto_oop, 0b1000_0000, value); }
+        public bool Auto_oop_7 { get => Bit.IsSet(_auto_oop, 0b1000_0000); set => Bit.Set(ref _auto_oop, 0b1000_0000, value); }
 
         /// <summary>
         /// Touch Retail Last UID
         /// </summary>
         public uint Touchretail_last_uid { get => _touchretail_last_uid; set => _touchretail_last_uid = value; }
 
-        public bool Fb10_0 { get => Bit.IsSet(_fb10, 0b0000_0001); set => Bit.Set(_fb10, 0b0000_0001, value); }
+        public bool Fb10_0 { get => Bit.IsSet(_fb10, 0b0000_0001); set => Bit.Set(ref _fb10, 0b0000_0001, value); }
 
-        public bool Fb10_1 { get => Bit.IsSet(_fb10, 0b0000_0010); set => Bit.Set(_fb10, 0b0000_0010, value); }
+        public bool Fb10_1 { get => Bit.IsSet(_fb10, 0b0000_0010); set => Bit.Set(ref _fb10, 0b0000_0010, value); }
 
-        public bool Fb10_2 { get => Bit.IsSet(_fb10, 0b0000_0100); set => Bit.Set(_fb10, 0b0000_0100, value); }
+        public bool Fb10_2 { get => Bit.IsSet(_fb10, 0b0000_0100); set => Bit.Set(ref _fb10, 0b0000_0100, value); }
 
-        public bool Fb10_3 { get => Bit.IsSet(_fb10, 0b0000_1000); set => Bit.Set(_fb10, 0b0000_1000, value); }
+        public bool Fb10_3 { get => Bit.IsSet(_fb10, 0b0000_1000); set => Bit.Set(ref _fb10, 0b0000_1000, value); }
 
-        public bool Fb10_4 { get => Bit.IsSet(_fb10, 0b0001_0000); set => Bit.Set(_fb10, 0b0001_0000, value); }
+        public bool Fb10_4 { get => Bit.IsSet(_fb10, 0b0001_0000); set => Bit.Set(ref _fb10, 0b0001_0000, value); }
 
-        public bool Fb10_5 { get => Bit.IsSet(_fb10, 0b0010_0000); set => Bit.Set(_fb10, 0b0010_0000, value); }
+        public bool Fb10_5 { get => Bit.IsSet(_fb10, 0b0010_0000); set => Bit.Set(ref _fb10, 0b0010_0000, value); }
 
-        public bool Fb10_6 { get => Bit.IsSet(_fb10, 0b0100_0000); set => Bit.Set(_fb10, 0b0100_0000, value); }
+        public bool Fb10_6 { get => Bit.IsSet(_fb10, 0b0100_0000); set => Bit.Set(ref _fb10, 0b0100_0000, value); }
 
-        public bool Fb10_7 { get => Bit.IsSet(_fb10, 0b1000_0000); set => Bit.Set(_fb10, 0b1000_0000, value); }
+        public bool Fb10_7 { get => Bit.IsSet(_fb10, 0b1000_0000); set => Bit.Set(ref _fb10, 0b1000_0000, value); }
 
         public byte Wjs { get => _wjs; set => _wjs = value; }
 
         public byte Wrsg { get => _wrsg; set => _wrsg = value; }
 
-        public bool Fb11_0 { get => Bit.IsSet(_fb11, 0b0000_0001); set => Bit.Set(_fb11, 0b0000_0001, value); }
+        public bool Fb11_0 { get => Bit.IsSet(_fb11, 0b0000_0001); set => Bit.Set(ref _fb11, 0b0000_0001, value); }
 
-        public bool Fb11_1 { get => Bit.IsSet(_fb11, 0b0000_0010); set => Bit.Set(_fb11, 0b0000_0010, value); }
+        public bool Fb11_1 { get => Bit.IsSet(_fb11, 0b0000_0010); set => Bit.Set(ref _fb11, 0b0000_0010, value); }
 
-        public bool Fb11_2 { get => Bit.IsSet(_fb11, 0b0000_0100); set => Bit.Set(_fb11, 0b0000_0100, value); }
+        public bool Fb11_2 { get => Bit.IsSet(_fb11, 0b0000_0100); set => Bit.Set(ref _fb11, 0b0000_0100, value); }
 
-        public bool Fb11_3 { get => Bit.IsSet(_fb11, 0b0000_1000); set => Bit.Set(_fb11, 0b0000_1000, value); }
+        public bool Fb11_3 { get => Bit.IsSet(_fb11, 0b0000_1000); set => Bit.Set(ref _fb11, 0b0000_1000, value); }
 
-        public bool Fb11_4 { get => Bit.IsSet(_fb11, 0b0001_0000); set => Bit.Set(_fb11, 0b0001_0000, value); }
+        public bool Fb11_4 { get => Bit.IsSet(_fb11, 0b0001_0000); set => Bit.Set(ref _fb11, 0b0001_0000, value); }
 
-        public bool Fb11_5 { get => Bit.IsSet(_fb11, 0b0010_0000); set => Bit.Set(_fb11, 0b0010_0000, value); }
+        public bool Fb11_5 { get => Bit.IsSet(_fb11, 0b0010_0000); set => Bit.Set(ref _fb11, 0b0010_0000, value); }
 
-        public bool Fb11_6 { get => Bit.IsSet(_fb11, 0b0100_0000); set => Bit.Set(_fb11, 0b0100_0000, value); }
+        public bool Fb11_6 { get => Bit.IsSet(_fb11, 0b0100_0000); set => Bit.Set(ref _fb11, 0b0100_0000, value); }
 
-        public bool Fb11_7 { get => Bit.IsSet(_fb11, 0b1000_0000); set => Bit.Set(_fb11, 0b1000_0000, value); }
+        public bool Fb11_7 { get => Bit.IsSet(_fb11, 0b1000_0000); set => Bit.Set(ref _fb11, 0b1000_0000, value); }
 
         public Span<byte> RESERVED => MemoryMarshal.CreateSpan(ref _RESERVED[0], 14);
 
-        public bool Fb12_0 { get => Bit.IsSet(_fb12, 0b0000_0001); set => Bit.Set(_fb12, 0b0000_0001, value); }
+        public bool Fb12_0 { get => Bit.IsSet(_fb12, 0b0000_0001); set => Bit.Set(ref _fb12, 0b0000_0001, value); }
 
-        public bool Fb12_1 { get => Bit.IsSet(_fb12, 0b0000_0010); set => Bit.Set(_fb12, 0b0000_0010, value); }
+        public bool Fb12_1 { get => Bit.IsSet(_fb12, 0b0000_0010); set => Bit.Set(ref _fb12, 0b0000_0010, value); }
 
-        public bool Fb12_2 { get => Bit.IsSet(_fb12, 0b0000_0100); set => Bit.Set(_fb12, 0b0000_0100, value); }
+        public bool Fb12_2 { get => Bit.IsSet(_fb12, 0b0000_0100); set => Bit.Set(ref _fb12, 0b0000_0100, value); }
 
-        public bool Fb12_3 { get => Bit.IsSet(_fb12, 0b0000_1000); set => Bit.Set(_fb12, 0b0000_1000, value); }
+        public bool Fb12_3 { get => Bit.IsSet(_fb12, 0b0000_1000); set => Bit.Set(ref _fb12, 0b0000_1000, value); }
 
-        public bool Fb12_4 { get => Bit.IsSet(_fb12, 0b0001_0000); set => Bit.Set(_fb12, 0b0001_0000, value); }
+        public bool Fb12_4 { get => Bit.IsSet(_fb12, 0b0001_0000); set => Bit.Set(ref _fb12, 0b0001_0000, value); }
 
-        public bool Fb12_5 { get => Bit.IsSet(_fb12, 0b0010_0000); set => Bit.Set(_fb12, 0b0010_0000, value); }
+        public bool Fb12_5 { get => Bit.IsSet(_fb12, 0b0010_0000); set => Bit.Set(ref _fb12, 0b0010_0000, value); }
 
-        public bool Fb12_6 { get => Bit.IsSet(_fb12, 0b0100_0000); set => Bit.Set(_fb12, 0b0100_0000, value); }
+        public bool Fb12_6 { get => Bit.IsSet(_fb12, 0b0100_0000); set => Bit.Set(ref _fb12, 0b0100_0000, value); }
 
-        public bool Fb12_7 { get => Bit.IsSet(_fb12, 0b1000_0000); set => Bit.Set(_fb12, 0b1000_0000, value); }
+        public bool Fb12_7 { get => Bit.IsSet(_fb12, 0b1000_0000); set => Bit.Set(ref _fb12, 0b1000_0000, value); }
 
-        public bool Hosl1_0 { get => Bit.IsSet(_hosl1, 0b0000_0001); set => Bit.Set(_hosl1, 0b0000_0001, value); }
+        public bool Hosl1_0 { get => Bit.IsSet(_hosl1, 0b0000_0001); set => Bit.Set(ref _hosl1, 0b0000_0001, value); }
 
-        public bool Hosl1_1 { get => Bit.IsSet(_hosl1, 0b0000_0010); set => Bit.Set(_hosl1, 0b0000_0010, value); }
+        public bool Hosl1_1 { get => Bit.IsSet(_hosl1, 0b0000_0010); set => Bit.Set(ref _hosl1, 0b0000_0010, value); }
 
-        public bool Hosl1_2 { get => Bit.IsSet(_hosl1, 0b0000_0100); set => Bit.Set(_hosl1, 0b0000_0100, value); }
+        public bool Hosl1_2 { get => Bit.IsSet(_hosl1, 0b0000_0100); set => Bit.Set(ref _hosl1, 0b0000_0100, value); }
 
-        public bool Hosl1_3 { get => Bit.IsSet(_hosl1, 0b0000_1000); set => Bit.Set(_hosl1, 0b0000_1000, value); }
+        public bool Hosl1_3 { get => Bit.IsSet(_hosl1, 0b0000_1000); set => Bit.Set(ref _hosl1, 0b0000_1000, value); }
 
-        public bool Hosl1_4 { get => Bit.IsSet(_hosl1, 0b0001_0000); set => Bit.Set(_hosl1, 0b0001_0000, value); }
+        public bool Hosl1_4 { get => Bit.IsSet(_hosl1, 0b0001_0000); set => Bit.Set(ref _hosl1, 0b0001_0000, value); }
 
-        public bool Hosl1_5 { get => Bit.IsSet(_hosl1, 0b0010_0000); set => Bit.Set(_hosl1, 0b0010_0000, value); }
+        public bool Hosl1_5 { get => Bit.IsSet(_hosl1, 0b0010_0000); set => Bit.Set(ref _hosl1, 0b0010_0000, value); }
 
-        public bool Hosl1_6 { get => Bit.IsSet(_hosl1, 0b0100_0000); set => Bit.Set(_hosl1, 0b0100_0000, value); }
+        public bool Hosl1_6 { get => Bit.IsSet(_hosl1, 0b0100_0000); set => Bit.Set(ref _hosl1, 0b0100_0000, value); }
 
-        public bool Hosl1_7 { get => Bit.IsSet(_hosl1, 0b1000_0000); set => Bit.Set(_hosl1, 0b1000_0000, value); }
+        public bool Hosl1_7 { get => Bit.IsSet(_hosl1, 0b1000_0000); set => Bit.Set(ref _hosl1, 0b1000_0000, value); }
 
         /// <summary>
         /// Only bits 0–3 of _hosl2 have properties. No property reads or writes bits 4–7.
         /// </summary>
-        public bool Hosl2_0 { get => Bit.IsSet(_hosl2, 0b0000_0001); set => Bit.Set(_hosl2, 0b0000_0001, value); }
+        public bool Hosl2_0 { get => Bit.IsSet(_hosl2, 0b0000_0001); set => Bit.Set(ref _hosl2, 0b0000_0001, value); }
 
-        public bool Hosl2_1 { get => Bit.IsSet(_hosl2, 0b0000_0010); set => Bit.Set(_hosl2, 0b0000_0010, value); }
+        public bool Hosl2_1 { get => Bit.IsSet(_hosl2, 0b0000_0010); set => Bit.Set(ref _hosl2, 0b0000_0010, value); }
 
-        public bool Hosl2_2 { get => Bit.IsSet(_hosl2, 0b0000_0100); set => Bit.Set(_hosl2, 0b0000_0100, value); }
+        public bool Hosl2_2 { get => Bit.IsSet(_hosl2, 0b0000_0100); set => Bit.Set(ref _hosl2, 0b0000_0100, value); }
 
-        public bool Hosl2_3 { get => Bit.IsSet(_hosl2, 0b0000_1000); set => Bit.Set(_hosl2, 0b0000_1000, value); }
+        public bool Hosl2_3 { get => Bit.IsSet(_hosl2, 0b0000_1000); set => Bit.Set(ref _hosl2, 0b0000_1000, value); }
 
         public Clock Sp_terminal_upto { get => _sp_terminal_upto; set => _sp_terminal_upto = value; }
 
         public byte Cdlf { get => _cdlf; set => _cdlf = value; }
 
-        public bool Languages_0 { get => Bit.IsSet(_languages, 0b0000_0001); set => Bit.Set(_languages, 0b0000_0001, value); }
+        public bool Languages_0 { get => Bit.IsSet(_languages, 0b0000_0001); set => Bit.Set(ref _languages, 0b0000_0001, value); }
 
-        public bool Languages_1 { get => Bit.IsSet(_languages, 0b0000_0010); set => Bit.Set(_languages, 0b0000_0010, value); }
+        public bool Languages_1 { get => Bit.IsSet(_languages, 0b0000_0010); set => Bit.Set(ref _languages, 0b0000_0010, value); }
 
-        public bool Languages_2 { get => Bit.IsSet(_languages, 0b0000_0100); set => Bit.Set(_languages, 0b0000_0100, value); }
+        public bool Languages_2 { get => Bit.IsSet(_languages, 0b0000_0100); set => Bit.Set(ref _languages, 0b0000_0100, value); }
 
-        public bool Languages_3 { get => Bit.IsSet(_languages, 0b0000_1000); set => Bit.Set(_languages, 0b0000_1000, value); }
+        public bool Languages_3 { get => Bit.IsSet(_languages, 0b0000_1000); set => Bit.Set(ref _languages, 0b0000_1000, value); }
 
-        public bool Languages_4 { get => Bit.IsSet(_languages, 0b0001_0000); set => Bit.Set(_languages, 0b0001_0000, value); }
+        public bool Languages_4 { get => Bit.IsSet(_languages, 0b0001_0000); set => Bit.Set(ref _languages, 0b0001_0000, value); }
 
-        public bool Languages_5 { get => Bit.IsSet(_languages, 0b0010_0000); set => Bit.Set(_languages, 0b0010_0000, value); }
+        public bool Languages_5 { get => Bit.IsSet(_languages, 0b0010_0000); set => Bit.Set(ref _languages, 0b0010_0000, value); }
 
-        public bool Languages_6 { get => Bit.IsSet(_languages, 0b0100_0000); set => Bit.Set(_languages, 0b0100_0000, value); }
+        public bool Languages_6 { get => Bit.IsSet(_languages, 0b0100_0000); set => Bit.Set(ref _languages, 0b0100_0000, value); }
 
-        public bool Languages_7 { get => Bit.IsSet(_languages, 0b1000_0000); set => Bit.Set(_languages, 0b1000_0000, value); }
+        public bool Languages_7 { get => Bit.IsSet(_languages, 0b1000_0000); set => Bit.Set(ref _languages, 0b1000_0000, value); }
 
         /// <summary>
         /// Only bits 0–4 of _languages2 have properties. No property reads or writes bits 5–7.
         /// </summary>
-        public bool Languages2_0 { get => Bit.IsSet(_languages2, 0b0000_0001); set => Bit.Set(_languages2, 0b0000_0001, value); }
+        public bool Languages2_0 { get => Bit.IsSet(_languages2, 0b0000_0001); set => Bit.Set(ref _languages2, 0b0000_0001, value); }
 
-        public bool Languages2_1 { get => Bit.IsSet(_languages2, 0b0000_0010); set => Bit.Set(_languages2, 0b0000_0010, value); }
+        public bool Languages2_1 { get => Bit.IsSet(_languages2, 0b0000_0010); set => Bit.Set(ref _languages2, 0b0000_0010, value); }
 
-        public bool Languages2_2 { get => Bit.IsSet(_languages2, 0b0000_0100); set => Bit.Set(_languages2, 0b0000_0100, value); }
+        public bool Languages2_2 { get => Bit.IsSet(_languages2, 0b0000_0100); set => Bit.Set(ref _languages2, 0b0000_0100, value); }
 
-        public bool Languages2_3 { get => Bit.IsSet(_languages2, 0b0000_1000); set => Bit.Set(_languages2, 0b0000_1000, value); }
+        public bool Languages2_3 { get => Bit.IsSet(_languages2, 0b0000_1000); set => Bit.Set(ref _languages2, 0b0000_1000, value); }
 
-        public bool Languages2_4 { get => Bit.IsSet(_languages2, 0b0001_0000); set => Bit.Set(_languages2, 0b0001_0000, value); }
+        public bool Languages2_4 { get => Bit.IsSet(_languages2, 0b0001_0000); set => Bit.Set(ref _languages2, 0b0001_0000, value); }
 
-        public bool Fb13_0 { get => Bit.IsSet(_fb13, 0b0000_0001); set => Bit.Set(_fb13, 0b0000_0001, value); }
+        public bool Fb13_0 { get => Bit.IsSet(_fb13, 0b0000_0001); set => Bit.Set(ref _fb13, 0b0000_0001, value); }
 
-        public bool Fb13_1 { get => Bit.IsSet(_fb13, 0b0000_0010); set => Bit.Set(_fb13, 0b0000_0010, value); }
+        public bool Fb13_1 { get => Bit.IsSet(_fb13, 0b0000_0010); set => Bit.Set(ref _fb13, 0b0000_0010, value); }
 
-        public bool Fb13_2 { get => Bit.IsSet(_fb13, 0b0000_0100); set => Bit.Set(_fb13, 0b0000_0100, value); }
+        public bool Fb13_2 { get => Bit.IsSet(_fb13, 0b0000_0100); set => Bit.Set(ref _fb13, 0b0000_0100, value); }
 
-        public bool Fb13_3 { get => Bit.IsSet(_fb13, 0b0000_1000); set => Bit.Set(_fb13, 0b0000_1000, value); }
+        public bool Fb13_3 { get => Bit.IsSet(_fb13, 0b0000_1000); set => Bit.Set(ref _fb13, 0b0000_1000, value); }
 
-        public bool Fb13_4 { get => Bit.IsSet(_fb13, 0b0001_0000); set => Bit.Set(_fb13, 0b0001_0000, value); }
+        public bool Fb13_4 { get => Bit.IsSet(_fb13, 0b0001_0000); set => Bit.Set(ref _fb13, 0b0001_0000, value); }
 
-        public bool Fb13_5 { get => Bit.IsSet(_fb13, 0b0010_0000); set => Bit.Set(_fb13, 0b0010_0000, value); }
+        public bool Fb13_5 { get => Bit.IsSet(_fb13, 0b0010_0000); set => Bit.Set(ref _fb13, 0b0010_0000, value); }
 
-        public bool Fb13_6 { get => Bit.IsSet(_fb13, 0b0100_0000); set => Bit.Set(_fb13, 0b0100_0000, value); }
+        public bool Fb13_6 { get => Bit.IsSet(_fb13, 0b0100_0000); set => Bit.Set(ref _fb13, 0b0100_0000, value); }
 
-        public bool Fb13_7 { get => Bit.IsSet(_fb13, 0b1000_0000); set => Bit.Set(_fb13, 0b1000_0000, value); }
+        public bool Fb13_7 { get => Bit.IsSet(_fb13, 0b1000_0000); set => Bit.Set(ref _fb13, 0b1000_0000, value); }
 
         public byte Apmd { get => _apmd; set => _apmd = value; }
 
@@ -594,21 +594,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
         public byte Dcmobr { get => _dcmobr; set => _dcmobr = value; }
 
-        public bool Fb14_0 { get => Bit.IsSet(_fb14, 0b0000_0001); set => Bit.Set(_fb14, 0b0000_0001, value); }
+        public bool Fb14_0 { get => Bit.IsSet(_fb14, 0b0000_0001); set => Bit.Set(ref _fb14, 0b0000_0001, value); }
 
-        public bool Fb14_1 { get => Bit.IsSet(_fb14, 0b0000_0010); set => Bit.Set(_fb14, 0b0000_0010, value); }
+        public bool Fb14_1 { get => Bit.IsSet(_fb14, 0b0000_0010); set => Bit.Set(ref _fb14, 0b0000_0010, value); }
 
-        public bool Fb14_2 { get => Bit.IsSet(_fb14, 0b0000_0100); set => Bit.Set(_fb14, 0b0000_0100, value); }
+        public bool Fb14_2 { get => Bit.IsSet(_fb14, 0b0000_0100); set => Bit.Set(ref _fb14, 0b0000_0100, value); }
 
-        public bool Fb14_3 { get => Bit.IsSet(_fb14, 0b0000_1000); set => Bit.Set(_fb14, 0b0000_1000, value); }
+        public bool Fb14_3 { get => Bit.IsSet(_fb14, 0b0000_1000); set => Bit.Set(ref _fb14, 0b0000_1000, value); }
 
-        public bool Fb14_4 { get => Bit.IsSet(_fb14, 0b0001_0000); set => Bit.Set(_fb14, 0b0001_0000, value); }
+        public bool Fb14_4 { get => Bit.IsSet(_fb14, 0b0001_0000); set => Bit.Set(ref _fb14, 0b0001_0000, value); }
 
-        public bool Fb14_5 { get => Bit.IsSet(_fb14, 0b0010_0000); set => Bit.Set(_fb14, 0b0010_0000, value); }
+        public bool Fb14_5 { get => Bit.IsSet(_fb14, 0b0010_0000); set => Bit.Set(ref _fb14, 0b0010_0000, value); }
 
-        public bool Fb14_6 { get => Bit.IsSet(_fb14, 0b0100_0000); set => Bit.Set(_fb14, 0b0100_0000, value); }
+        public bool Fb14_6 { get => Bit.IsSet(_fb14, 0b0100_0000); set => Bit.Set(ref _fb14, 0b0100_0000, value); }
 
-        public bool Fb14_7 { get => Bit.IsSet(_fb14, 0b1000_0000); set => Bit.Set(_fb14, 0b1000_0000, value); }
+        public bool Fb14_7 { get => Bit.IsSet(_fb14, 0b1000_0000); set => Bit.Set(ref _fb14, 0b1000_0000, value); }
 
         public ushort Lddbn { get => _lddbn; set => _lddbn = value; }
 

@@ -104,42 +104,42 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// mask 0x1 for Fb1_0 up to 0x80 for Fb1_7. A new flag here would need a free bit, and all
         /// eight are taken.
         /// </summary>
-        public Boolean Fb1_0 { get => Bit.IsSet(_fb1, 0x1); set => Bit.Set(_fb1, 0x1, value); }
+        public Boolean Fb1_0 { get => Bit.IsSet(_fb1, 0x1); set => Bit.Set(ref _fb1, 0x1, value); }
         
         /// <summary>
         /// FIFO Mutabakat? ?zel ?stisna
         /// </summary>
-        public Boolean Fb1_1 { get => Bit.IsSet(_fb1, 0x2); set => Bit.Set(_fb1, 0x2, value); }
+        public Boolean Fb1_1 { get => Bit.IsSet(_fb1, 0x2); set => Bit.Set(ref _fb1, 0x2, value); }
         
         /// <summary>
         /// Mutabakat ?ncesi Parametrik Program ?al??t?r Bit-3 (#eb_recon_level="B")
         /// </summary>
-        public Boolean Fb1_2 { get => Bit.IsSet(_fb1, 0x4); set => Bit.Set(_fb1, 0x4, value); }
+        public Boolean Fb1_2 { get => Bit.IsSet(_fb1, 0x4); set => Bit.Set(ref _fb1, 0x4, value); }
         
         /// <summary>
         /// Do?ruluk Kapp? %40 Uygula
         /// </summary>
-        public Boolean Fb1_3 { get => Bit.IsSet(_fb1, 0x8); set => Bit.Set(_fb1, 0x8, value); }
+        public Boolean Fb1_3 { get => Bit.IsSet(_fb1, 0x8); set => Bit.Set(ref _fb1, 0x8, value); }
         
         /// <summary>
         /// Kapsaml? (Ek Ayrnt?l? Kalemlerle) Varyans P.U Hesapla Sadece Kod-?rn
         /// </summary>
-        public Boolean Fb1_4 { get => Bit.IsSet(_fb1, 0x10); set => Bit.Set(_fb1, 0x10, value); }
+        public Boolean Fb1_4 { get => Bit.IsSet(_fb1, 0x10); set => Bit.Set(ref _fb1, 0x10, value); }
         
         /// <summary>
         /// Varyans Hesaplamal? Gelir/Gider Hesabndaki Hareketleri Kapsa
         /// </summary>
-        public Boolean Fb1_5 { get => Bit.IsSet(_fb1, 0x20); set => Bit.Set(_fb1, 0x20, value); }
+        public Boolean Fb1_5 { get => Bit.IsSet(_fb1, 0x20); set => Bit.Set(ref _fb1, 0x20, value); }
         
         /// <summary>
         /// Mutabakat Sonunda Faiz Hesapla
         /// </summary>
-        public Boolean Fb1_6 { get => Bit.IsSet(_fb1, 0x40); set => Bit.Set(_fb1, 0x40, value); }
+        public Boolean Fb1_6 { get => Bit.IsSet(_fb1, 0x40); set => Bit.Set(ref _fb1, 0x40, value); }
         
         /// <summary>
         /// Faiz Hesaplamada Fizce Deer Han?me Hesabn Kullan
         /// </summary>
-        public Boolean Fb1_7 { get => Bit.IsSet(_fb1, 0x80); set => Bit.Set(_fb1, 0x80, value); }
+        public Boolean Fb1_7 { get => Bit.IsSet(_fb1, 0x80); set => Bit.Set(ref _fb1, 0x80, value); }
         
 
 
@@ -294,37 +294,37 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// so 0x80 has no property. A raw copy keeps that bit, but these accessors never read or
         /// write it.
         /// </summary>
-        public Boolean Fb2_0 { get => Bit.IsSet(_fb2, 0x1); set => Bit.Set(_fb2, 0x1, value); }
+        public Boolean Fb2_0 { get => Bit.IsSet(_fb2, 0x1); set => Bit.Set(ref _fb2, 0x1, value); }
         
         /// <summary>
         /// Y?netim Say?klama Yok
         /// </summary>
-        public Boolean Fb2_1 { get => Bit.IsSet(_fb2, 0x2); set => Bit.Set(_fb2, 0x2, value); }
+        public Boolean Fb2_1 { get => Bit.IsSet(_fb2, 0x2); set => Bit.Set(ref _fb2, 0x2, value); }
         
         /// <summary>
         /// Son 15 G?n i?indeki Verileleri Takip Et
         /// </summary>
-        public Boolean Fb2_2 { get => Bit.IsSet(_fb2, 0x4); set => Bit.Set(_fb2, 0x4, value); }
+        public Boolean Fb2_2 { get => Bit.IsSet(_fb2, 0x4); set => Bit.Set(ref _fb2, 0x4, value); }
         
         /// <summary>
         /// Son 30 G?n i?indeki Verileri Takip Et
         /// </summary>
-        public Boolean Fb2_3 { get => Bit.IsSet(_fb2, 0x8); set => Bit.Set(_fb2, 0x8, value); }
+        public Boolean Fb2_3 { get => Bit.IsSet(_fb2, 0x8); set => Bit.Set(ref _fb2, 0x8, value); }
         
         /// <summary>
         /// Son 60 G?n i?indeki Verileri Takip Et
         /// </summary>
-        public Boolean Fb2_4 { get => Bit.IsSet(_fb2, 0x10); set => Bit.Set(_fb2, 0x10, value); }
+        public Boolean Fb2_4 { get => Bit.IsSet(_fb2, 0x10); set => Bit.Set(ref _fb2, 0x10, value); }
         
         /// <summary>
         /// Son 6 Ay ?ndeki Verileri Takip Et
         /// </summary>
-        public Boolean Fb2_5 { get => Bit.IsSet(_fb2, 0x20); set => Bit.Set(_fb2, 0x20, value); }
+        public Boolean Fb2_5 { get => Bit.IsSet(_fb2, 0x20); set => Bit.Set(ref _fb2, 0x20, value); }
         
         /// <summary>
         /// Materilze Edildi ?nayla Onayll Hesap Hareketleri Kapsa
         /// </summary>
-        public Boolean Fb2_6 { get => Bit.IsSet(_fb2, 0x40); set => Bit.Set(_fb2, 0x40, value); }
+        public Boolean Fb2_6 { get => Bit.IsSet(_fb2, 0x40); set => Bit.Set(ref _fb2, 0x40, value); }
         
 
 

@@ -73,27 +73,27 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Only bits 0x1–0x10 of _flg are mapped. The upper three bits are kept by raw copies but
         /// cannot be reached through these properties.
         /// </summary>
-        public Boolean Flg_0 { get => Bit.IsSet(_flg, 0x1); set => Bit.Set(_flg, 0x1, value); }
+        public Boolean Flg_0 { get => Bit.IsSet(_flg, 0x1); set => Bit.Set(ref _flg, 0x1, value); }
         
         /// <summary>
         /// SWIFT Hesab?
         /// </summary>
-        public Boolean Flg_1 { get => Bit.IsSet(_flg, 0x2); set => Bit.Set(_flg, 0x2, value); }
+        public Boolean Flg_1 { get => Bit.IsSet(_flg, 0x2); set => Bit.Set(ref _flg, 0x2, value); }
         
         /// <summary>
         /// Program Ad?
         /// </summary>
-        public Boolean Flg_2 { get => Bit.IsSet(_flg, 0x4); set => Bit.Set(_flg, 0x4, value); }
+        public Boolean Flg_2 { get => Bit.IsSet(_flg, 0x4); set => Bit.Set(ref _flg, 0x4, value); }
         
         /// <summary>
         /// Para Cinsine Duyarl? ve DB/CR Hesab?
         /// </summary>
-        public Boolean Flg_3 { get => Bit.IsSet(_flg, 0x8); set => Bit.Set(_flg, 0x8, value); }
+        public Boolean Flg_3 { get => Bit.IsSet(_flg, 0x8); set => Bit.Set(ref _flg, 0x8, value); }
         
         /// <summary>
         /// Toplam Hesap MT103C
         /// </summary>
-        public Boolean Flg_4 { get => Bit.IsSet(_flg, 0x10); set => Bit.Set(_flg, 0x10, value); }
+        public Boolean Flg_4 { get => Bit.IsSet(_flg, 0x10); set => Bit.Set(ref _flg, 0x10, value); }
         
 
 

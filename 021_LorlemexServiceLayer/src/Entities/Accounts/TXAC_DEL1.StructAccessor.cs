@@ -61,9 +61,9 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Only the two low bits of _flg are mapped. The other six are carried untouched by raw
         /// copies.
         /// </summary>
-        public Boolean Flg_0 { get => Bit.IsSet(_flg, 0x1); set => Bit.Set(_flg, 0x1, value); }
+        public Boolean Flg_0 { get => Bit.IsSet(_flg, 0x1); set => Bit.Set(ref _flg, 0x1, value); }
         
-        public Boolean Flg_1 { get => Bit.IsSet(_flg, 0x2); set => Bit.Set(_flg, 0x2, value); }
+        public Boolean Flg_1 { get => Bit.IsSet(_flg, 0x2); set => Bit.Set(ref _flg, 0x2, value); }
         
 
 

@@ -134,14 +134,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 				/// <summary>
 				/// Flg_n tests mask 1 &lt;&lt; n, so Flg_0 is mask 1 and Flg_7 is mask 128.
 				/// </summary>
-				public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(_flg, 1, value); }
-				public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(_flg, 2, value); }
-				public bool Flg_2 { get => Bit.IsSet(_flg, 4); set => Bit.Set(_flg, 4, value); }
-				public bool Flg_3 { get => Bit.IsSet(_flg, 8); set => Bit.Set(_flg, 8, value); }
-				public bool Flg_4 { get => Bit.IsSet(_flg, 16); set => Bit.Set(_flg, 16, value); }
-				public bool Flg_5 { get => Bit.IsSet(_flg, 32); set => Bit.Set(_flg, 32, value); }
-				public bool Flg_6 { get => Bit.IsSet(_flg, 64); set => Bit.Set(_flg, 64, value); }
-				public bool Flg_7 { get => Bit.IsSet(_flg, 128); set => Bit.Set(_flg, 128, value); }
+				public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(ref _flg, 1, value); }
+				public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(ref _flg, 2, value); }
+				public bool Flg_2 { get => Bit.IsSet(_flg, 4); set => Bit.Set(ref _flg, 4, value); }
+				public bool Flg_3 { get => Bit.IsSet(_flg, 8); set => Bit.Set(ref _flg, 8, value); }
+				public bool Flg_4 { get => Bit.IsSet(_flg, 16); set => Bit.Set(ref _flg, 16, value); }
+				public bool Flg_5 { get => Bit.IsSet(_flg, 32); set => Bit.Set(ref _flg, 32, value); }
+				public bool Flg_6 { get => Bit.IsSet(_flg, 64); set => Bit.Set(ref _flg, 64, value); }
+				public bool Flg_7 { get => Bit.IsSet(_flg, 128); set => Bit.Set(ref _flg, 128, value); }
 
 				#endregion
 			}
@@ -161,14 +161,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 				#region Properties
 
 				public Span<byte> Eqty => MemoryMarshal.CreateSpan(ref _eqty[0], 6);
-				public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(_flg, 1, value); }
-				public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(_flg, 2, value); }
-				public bool Flg_2 { get => Bit.IsSet(_flg, 4); set => Bit.Set(_flg, 4, value); }
-				public bool Flg_3 { get => Bit.IsSet(_flg, 8); set => Bit.Set(_flg, 8, value); }
-				public bool Flg_4 { get => Bit.IsSet(_flg, 16); set => Bit.Set(_flg, 16, value); }
-				public bool Flg_5 { get => Bit.IsSet(_flg, 32); set => Bit.Set(_flg, 32, value); }
-				public bool Flg_6 { get => Bit.IsSet(_flg, 64); set => Bit.Set(_flg, 64, value); }
-				public bool Flg_7 { get => Bit.IsSet(_flg, 128); set => Bit.Set(_flg, 128, value); }
+				public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(ref _flg, 1, value); }
+				public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(ref _flg, 2, value); }
+				public bool Flg_2 { get => Bit.IsSet(_flg, 4); set => Bit.Set(ref _flg, 4, value); }
+				public bool Flg_3 { get => Bit.IsSet(_flg, 8); set => Bit.Set(ref _flg, 8, value); }
+				public bool Flg_4 { get => Bit.IsSet(_flg, 16); set => Bit.Set(ref _flg, 16, value); }
+				public bool Flg_5 { get => Bit.IsSet(_flg, 32); set => Bit.Set(ref _flg, 32, value); }
+				public bool Flg_6 { get => Bit.IsSet(_flg, 64); set => Bit.Set(ref _flg, 64, value); }
+				public bool Flg_7 { get => Bit.IsSet(_flg, 128); set => Bit.Set(ref _flg, 128, value); }
 
 				#endregion
 			}

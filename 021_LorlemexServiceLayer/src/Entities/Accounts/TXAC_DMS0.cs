@@ -58,27 +58,27 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Flg_0..Flg_7 map bit masks 1 to 128 of the single _flg byte, so Flg_n is the bit with
         /// value 2^n.
         /// </summary>
-        public bool Flg_0 { get => Bit.IsSet(_flg, 1L); set => Bit.Set(_flg, 1L, value); }
-        public bool Flg_1 { get => Bit.IsSet(_flg, 2L); set => Bit.Set(_flg, 2L, value); }
-        public bool Flg_2 { get => Bit.IsSet(_flg, 4L); set => Bit.Set(_flg, 4L, value); }
-        public bool Flg_3 { get => Bit.IsSet(_flg, 8L); set => Bit.Set(_flg, 8L, value); }
-        public bool Flg_4 { get => Bit.IsSet(_flg, 16L); set => Bit.Set(_flg, 16L, value); }
-        public bool Flg_5 { get => Bit.IsSet(_flg, 32L); set => Bit.Set(_flg, 32L, value); }
-        public bool Flg_6 { get => Bit.IsSet(_flg, 64L); set => Bit.Set(_flg, 64L, value); }
-        public bool Flg_7 { get => Bit.IsSet(_flg, 128L); set => Bit.Set(_flg, 128L, value); }
+        public bool Flg_0 { get => Bit.IsSet(_flg, 1L); set => Bit.Set(ref _flg, 1L, value); }
+        public bool Flg_1 { get => Bit.IsSet(_flg, 2L); set => Bit.Set(ref _flg, 2L, value); }
+        public bool Flg_2 { get => Bit.IsSet(_flg, 4L); set => Bit.Set(ref _flg, 4L, value); }
+        public bool Flg_3 { get => Bit.IsSet(_flg, 8L); set => Bit.Set(ref _flg, 8L, value); }
+        public bool Flg_4 { get => Bit.IsSet(_flg, 16L); set => Bit.Set(ref _flg, 16L, value); }
+        public bool Flg_5 { get => Bit.IsSet(_flg, 32L); set => Bit.Set(ref _flg, 32L, value); }
+        public bool Flg_6 { get => Bit.IsSet(_flg, 64L); set => Bit.Set(ref _flg, 64L, value); }
+        public bool Flg_7 { get => Bit.IsSet(_flg, 128L); set => Bit.Set(ref _flg, 128L, value); }
         public byte Nolpp { get => _nolpp; set => _nolpp = value; }
         public Span<byte> Userid => MemoryMarshal.CreateSpan(ref _userid[0], 8);
         public byte Loc { get => _loc; set => _loc = value; }
         public Span<byte> Acmp => MemoryMarshal.CreateSpan(ref _acmp[0], 2);
         public byte Alf { get => _alf; set => _alf = value; }
-        public bool Fb2_0 { get => Bit.IsSet(_fb2, 1L); set => Bit.Set(_fb2, 1L, value); }
-        public bool Fb2_1 { get => Bit.IsSet(_fb2, 2L); set => Bit.Set(_fb2, 2L, value); }
-        public bool Fb2_2 { get => Bit.IsSet(_fb2, 4L); set => Bit.Set(_fb2, 4L, value); }
-        public bool Fb2_3 { get => Bit.IsSet(_fb2, 8L); set => Bit.Set(_fb2, 8L, value); }
-        public bool Fb2_4 { get => Bit.IsSet(_fb2, 16L); set => Bit.Set(_fb2, 16L, value); }
-        public bool Fb2_5 { get => Bit.IsSet(_fb2, 32L); set => Bit.Set(_fb2, 32L, value); }
-        public bool Fb2_6 { get => Bit.IsSet(_fb2, 64L); set => Bit.Set(_fb2, 64L, value); }
-        public bool Fb2_7 { get => Bit.IsSet(_fb2, 128L); set => Bit.Set(_fb2, 128L, value); }
+        public bool Fb2_0 { get => Bit.IsSet(_fb2, 1L); set => Bit.Set(ref _fb2, 1L, value); }
+        public bool Fb2_1 { get => Bit.IsSet(_fb2, 2L); set => Bit.Set(ref _fb2, 2L, value); }
+        public bool Fb2_2 { get => Bit.IsSet(_fb2, 4L); set => Bit.Set(ref _fb2, 4L, value); }
+        public bool Fb2_3 { get => Bit.IsSet(_fb2, 8L); set => Bit.Set(ref _fb2, 8L, value); }
+        public bool Fb2_4 { get => Bit.IsSet(_fb2, 16L); set => Bit.Set(ref _fb2, 16L, value); }
+        public bool Fb2_5 { get => Bit.IsSet(_fb2, 32L); set => Bit.Set(ref _fb2, 32L, value); }
+        public bool Fb2_6 { get => Bit.IsSet(_fb2, 64L); set => Bit.Set(ref _fb2, 64L, value); }
+        public bool Fb2_7 { get => Bit.IsSet(_fb2, 128L); set => Bit.Set(ref _fb2, 128L, value); }
         public byte Dtdm { get => _dtdm; set => _dtdm = value; }
         public Span<byte> Ccstk => MemoryMarshal.CreateSpan(ref _ccstk[0], 10);
         public byte Addtyp { get => _addtyp; set => _addtyp = value; }
@@ -88,10 +88,10 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Fb3 exposes only the low four bits (masks 1 to 8). The upper four bits of _fb3 are not
         /// reachable through these properties.
         /// </summary>
-        public bool Fb3_0 { get => Bit.IsSet(_fb3, 1L); set => Bit.Set(_fb3, 1L, value); }
-        public bool Fb3_1 { get => Bit.IsSet(_fb3, 2L); set => Bit.Set(_fb3, 2L, value); }
-        public bool Fb3_2 { get => Bit.IsSet(_fb3, 4L); set => Bit.Set(_fb3, 4L, value); }
-        public bool Fb3_3 { get => Bit.IsSet(_fb3, 8L); set => Bit.Set(_fb3, 8L, value); }
+        public bool Fb3_0 { get => Bit.IsSet(_fb3, 1L); set => Bit.Set(ref _fb3, 1L, value); }
+        public bool Fb3_1 { get => Bit.IsSet(_fb3, 2L); set => Bit.Set(ref _fb3, 2L, value); }
+        public bool Fb3_2 { get => Bit.IsSet(_fb3, 4L); set => Bit.Set(ref _fb3, 4L, value); }
+        public bool Fb3_3 { get => Bit.IsSet(_fb3, 8L); set => Bit.Set(ref _fb3, 8L, value); }
         public Span<byte> Ca_carrier_code => MemoryMarshal.CreateSpan(ref _ca_carrier_code[0], 30);
         public Span<byte> Ca_class_code => MemoryMarshal.CreateSpan(ref _ca_class_code[0], 30);
         public byte Dwc { get => _dwc; set => _dwc = value; }

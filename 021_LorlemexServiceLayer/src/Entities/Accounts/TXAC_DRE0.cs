@@ -42,42 +42,42 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             // The mask is written as a long literal, but only its low eight bits can match
             // anything in a one-byte field.
             get { return Bit.IsSet(_flgs, 0b0000_0000_0000_0001L);}
-            set { Bit.Set(_flgs,0b0000_0000_0000_0001L, value); }
+            set { Bit.Set(ref _flgs,0b0000_0000_0000_0001L, value); }
         }
         public bool Flgs_1
         {
             get { return Bit.IsSet(_flgs, 0b0000_0000_0000_0010L);}
-            set { Bit.Set(_flgs,0b0000_0000_0000_0010L, value); }
+            set { Bit.Set(ref _flgs,0b0000_0000_0000_0010L, value); }
         }
         public bool Flgs_2
         {
             get { return Bit.IsSet(_flgs, 0b0000_0000_0000_0100L);}
-            set { Bit.Set(_flgs,0b0000_0000_0000_0100L, value); }
+            set { Bit.Set(ref _flgs,0b0000_0000_0000_0100L, value); }
         }
         public bool Flgs_3
         {
             get { return Bit.IsSet(_flgs, 0b0000_0000_0000_1000L);}
-            set { Bit.Set(_flgs,0b0000_0000_0000_1000L, value); }
+            set { Bit.Set(ref _flgs,0b0000_0000_0000_1000L, value); }
         }
         public bool Flgs_4
         {
             get { return Bit.IsSet(_flgs, 0b0000_0000_0001_0000L);}
-            set { Bit.Set(_flgs,0b0000_0000_0001_0000L, value); }
+            set { Bit.Set(ref _flgs,0b0000_0000_0001_0000L, value); }
         }
         public bool Flgs_5
         {
             get { return Bit.IsSet(_flgs, 0b0000_0000_0010_0000L);}
-            set { Bit.Set(_flgs,0b0000_0000_0010_0000L, value); }
+            set { Bit.Set(ref _flgs,0b0000_0000_0010_0000L, value); }
         }
         public bool Flgs_6
         {
             get { return Bit.IsSet(_flgs, 0b0000_0000_0100_0000L);}
-            set { Bit.Set(_flgs,0b0000_0000_0100_0000L, value); }
+            set { Bit.Set(ref _flgs,0b0000_0000_0100_0000L, value); }
         }
         public bool Flgs_7
         {
             get { return Bit.IsSet(_flgs, 0b0000_0000_1000_0000L);}
-            set { Bit.Set(_flgs,0b0000_0000_1000_0000L, value); }
+            set { Bit.Set(ref _flgs,0b0000_0000_1000_0000L, value); }
         }
         /// <summary>
         /// Flags end at 52, so packed counts resume at 53. Pallets takes 3 bytes and Packages takes
@@ -151,42 +151,42 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flgs2_0
         {
             get { return Bit.IsSet(_flgs2, 0b0000_0000_0000_0001L);}
-            set { Bit.Set(_flgs2,0b0000_0000_0000_0001L, value); }
+            set { Bit.Set(ref _flgs2,0b0000_0000_0000_0001L, value); }
         }
         public bool Flgs2_1
         {
             get { return Bit.IsSet(_flgs2, 0b0000_0000_0000_0010L);}
-            set { Bit.Set(_flgs2,0b0000_0000_0000_0010L, value); }
+            set { Bit.Set(ref _flgs2,0b0000_0000_0000_0010L, value); }
         }
         public bool Flgs2_2
         {
             get { return Bit.IsSet(_flgs2, 0b0000_0000_0000_0100L);}
-            set { Bit.Set(_flgs2,0b0000_0000_0000_0100L, value); }
+            set { Bit.Set(ref _flgs2,0b0000_0000_0000_0100L, value); }
         }
         public bool Flgs2_3
         {
             get { return Bit.IsSet(_flgs2, 0b0000_0000_0000_1000L);}
-            set { Bit.Set(_flgs2,0b0000_0000_0000_1000L, value); }
+            set { Bit.Set(ref _flgs2,0b0000_0000_0000_1000L, value); }
         }
         public bool Flgs2_4
         {
             get { return Bit.IsSet(_flgs2, 0b0000_0000_0001_0000L);}
-            set { Bit.Set(_flgs2,0b0000_0000_0001_0000L, value); }
+            set { Bit.Set(ref _flgs2,0b0000_0000_0001_0000L, value); }
         }
         public bool Flgs2_5
         {
             get { return Bit.IsSet(_flgs2, 0b0000_0000_0010_0000L);}
-            set { Bit.Set(_flgs2,0b0000_0000_0010_0000L, value); }
+            set { Bit.Set(ref _flgs2,0b0000_0000_0010_0000L, value); }
         }
         public bool Flgs2_6
         {
             get { return Bit.IsSet(_flgs2, 0b0000_0000_0100_0000L);}
-            set { Bit.Set(_flgs2,0b0000_0000_0100_0000L, value); }
+            set { Bit.Set(ref _flgs2,0b0000_0000_0100_0000L, value); }
         }
         public bool Flgs2_7
         {
             get { return Bit.IsSet(_flgs2, 0b0000_0000_1000_0000L);}
-            set { Bit.Set(_flgs2,0b0000_0000_1000_0000L, value); }
+            set { Bit.Set(ref _flgs2,0b0000_0000_1000_0000L, value); }
         }
         /// <summary>
         /// Acost takes 3 bytes, so _flgs3 follows at 127.
@@ -200,42 +200,42 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flgs3_0
         {
             get { return Bit.IsSet(_flgs3, 0b0000_0000_0000_0001L);}
-            set { Bit.Set(_flgs3,0b0000_0000_0000_0001L, value); }
+            set { Bit.Set(ref _flgs3,0b0000_0000_0000_0001L, value); }
         }
         public bool Flgs3_1
         {
             get { return Bit.IsSet(_flgs3, 0b0000_0000_0000_0010L);}
-            set { Bit.Set(_flgs3,0b0000_0000_0000_0010L, value); }
+            set { Bit.Set(ref _flgs3,0b0000_0000_0000_0010L, value); }
         }
         public bool Flgs3_2
         {
             get { return Bit.IsSet(_flgs3, 0b0000_0000_0000_0100L);}
-            set { Bit.Set(_flgs3,0b0000_0000_0000_0100L, value); }
+            set { Bit.Set(ref _flgs3,0b0000_0000_0000_0100L, value); }
         }
         public bool Flgs3_3
         {
             get { return Bit.IsSet(_flgs3, 0b0000_0000_0000_1000L);}
-            set { Bit.Set(_flgs3,0b0000_0000_0000_1000L, value); }
+            set { Bit.Set(ref _flgs3,0b0000_0000_0000_1000L, value); }
         }
         public bool Flgs3_4
         {
             get { return Bit.IsSet(_flgs3, 0b0000_0000_0001_0000L);}
-            set { Bit.Set(_flgs3,0b0000_0000_0001_0000L, value); }
+            set { Bit.Set(ref _flgs3,0b0000_0000_0001_0000L, value); }
         }
         public bool Flgs3_5
         {
             get { return Bit.IsSet(_flgs3, 0b0000_0000_0010_0000L);}
-            set { Bit.Set(_flgs3,0b0000_0000_0010_0000L, value); }
+            set { Bit.Set(ref _flgs3,0b0000_0000_0010_0000L, value); }
         }
         public bool Flgs3_6
         {
             get { return Bit.IsSet(_flgs3, 0b0000_0000_0100_0000L);}
-            set { Bit.Set(_flgs3,0b0000_0000_0100_0000L, value); }
+            set { Bit.Set(ref _flgs3,0b0000_0000_0100_0000L, value); }
         }
         public bool Flgs3_7
         {
             get { return Bit.IsSet(_flgs3, 0b0000_0000_1000_0000L);}
-            set { Bit.Set(_flgs3,0b0000_0000_1000_0000L, value); }
+            set { Bit.Set(ref _flgs3,0b0000_0000_1000_0000L, value); }
         }
         /// <summary>
         /// Laclk fills 128 to 134 and Lauser starts at 135. A change in the Clock size would
@@ -305,17 +305,17 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flgs4_0
         {
             get { return Bit.IsSet(_flgs4, 0b0000_0000_0000_0001L);}
-            set { Bit.Set(_flgs4,0b0000_0000_0000_0001L, value); }
+            set { Bit.Set(ref _flgs4,0b0000_0000_0000_0001L, value); }
         }
         public bool Flgs4_1
         {
             get { return Bit.IsSet(_flgs4, 0b0000_0000_0000_0010L);}
-            set { Bit.Set(_flgs4,0b0000_0000_0000_0010L, value); }
+            set { Bit.Set(ref _flgs4,0b0000_0000_0000_0010L, value); }
         }
         public bool Flgs4_2
         {
             get { return Bit.IsSet(_flgs4, 0b0000_0000_0000_0100L);}
-            set { Bit.Set(_flgs4,0b0000_0000_0000_0100L, value); }
+            set { Bit.Set(ref _flgs4,0b0000_0000_0000_0100L, value); }
         }
         [FieldOffset(269)] private DtcBuffer _dtc;
         public System.Span<byte> Dtc => System.Runtime.InteropServices.MemoryMarshal.CreateSpan(ref _dtc.FixedElementField, 3);

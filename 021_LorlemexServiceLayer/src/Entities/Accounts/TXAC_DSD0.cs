@@ -41,7 +41,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flg_0
 		{
 			get => Bit.IsSet(this._flg, 0x1);
-			set => Bit.Set(this._flg, 0x1, value);
+			set => Bit.Set(ref this._flg, 0x1, value);
 		}
 		/// <summary>
 		/// Flag: Steuersatz nicht mehr für Eingangssteuer verwenden
@@ -49,7 +49,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flg_1
 		{
 			get => Bit.IsSet(this._flg, 0x2);
-			set => Bit.Set(this._flg, 0x2, value);
+			set => Bit.Set(ref this._flg, 0x2, value);
 		}
 		/// <summary>
 		/// Flag: Steuersatz nicht mehr für Ausgangssteuer verwenden
@@ -57,7 +57,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flg_2
 		{
 			get => Bit.IsSet(this._flg, 0x4);
-			set => Bit.Set(this._flg, 0x4, value);
+			set => Bit.Set(ref this._flg, 0x4, value);
 		}
 		/// <summary>
 		/// Flag: Steuersatz nur für 'Kleinmengenregelung'
@@ -65,7 +65,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flg_3
 		{
 			get => Bit.IsSet(this._flg, 0x8);
-			set => Bit.Set(this._flg, 0x8, value);
+			set => Bit.Set(ref this._flg, 0x8, value);
 		}
 		/// <summary>
 		/// Flag: Steuersatz mit fester Zuordnung zu einem bestimmten Sachkonto
@@ -73,7 +73,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flg_4
 		{
 			get => Bit.IsSet(this._flg, 0x10);
-			set => Bit.Set(this._flg, 0x10, value);
+			set => Bit.Set(ref this._flg, 0x10, value);
 		}
 		/// <summary>
 		/// Flag: Steuersatz für die Berechnung der Steuer wird von der
@@ -81,7 +81,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flg_5
 		{
 			get => Bit.IsSet(this._flg, 0x20);
-			set => Bit.Set(this._flg, 0x20, value);
+			set => Bit.Set(ref this._flg, 0x20, value);
 		}
 		/// <summary>
 		/// Flag: 
@@ -90,7 +90,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flg_6
 		{
 			get => Bit.IsSet(this._flg, 0x40);
-			set => Bit.Set(this._flg, 0x40, value);
+			set => Bit.Set(ref this._flg, 0x40, value);
 		}
 		/// <summary>
 		/// Flag: gleichbleibender Steuersatz bzw. Staffelsatz
@@ -98,7 +98,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flg_7
 		{
 			get => Bit.IsSet(this._flg, 0x80);
-			set => Bit.Set(this._flg, 0x80, value);
+			set => Bit.Set(ref this._flg, 0x80, value);
 		}
 
 		/// <summary>
@@ -127,7 +127,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb2_0
 		{
 			get => Bit.IsSet(this._fb2, 0x1);
-			set => Bit.Set(this._fb2, 0x1, value);
+			set => Bit.Set(ref this._fb2, 0x1, value);
 		}
 		/// <summary>
 		/// Flag: 2. Staffelsatz wird für Brutto-Nettoberechnung verwendet
@@ -135,7 +135,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb2_1
 		{
 			get => Bit.IsSet(this._fb2, 0x2);
-			set => Bit.Set(this._fb2, 0x2, value);
+			set => Bit.Set(ref this._fb2, 0x2, value);
 		}
 		/// <summary>
 		/// Flag: Roundung/Kleinmengenregelung
@@ -144,7 +144,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb2_2
 		{
 			get => Bit.IsSet(this._fb2, 0x4);
-			set => Bit.Set(this._fb2, 0x4, value);
+			set => Bit.Set(ref this._fb2, 0x4, value);
 		}
 		/// <summary>
 		/// Flag: Steuersatz ist aktuell außer Kraft gesetzt (Kleinbetragsrechnung)
@@ -152,7 +152,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb2_3
 		{
 			get => Bit.IsSet(this._fb2, 0x8);
-			set => Bit.Set(this._fb2, 0x8, value);
+			set => Bit.Set(ref this._fb2, 0x8, value);
 		}
 		/// <summary>
 		/// nur Fremdwährung: Prozentsatz in _preqrTax bezieht sich auf Net*EpcTxtCrc ohne Ausgleichsbeträge
@@ -160,7 +160,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb2_4
 		{
 			get => Bit.IsSet(this._fb2, 0x10);
-			set => Bit.Set(this._fb2, 0x10, value);
+			set => Bit.Set(ref this._fb2, 0x10, value);
 		}
 		/// <summary>
 		/// nur Fremdwährung: Wechselkurs bezieht sich immer auf 
@@ -168,7 +168,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb2_5
 		{
 			get => Bit.IsSet(this._fb2, 0x20);
-			set => Bit.Set(this._fb2, 0x20, value);
+			set => Bit.Set(ref this._fb2, 0x20, value);
 		}
 
 		/// <summary>

@@ -96,7 +96,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flag1_0
 		{
 			get => Bit.IsSet(this._flag1, 0x1);
-			set => Bit.Set(this._flag1, 0x1, value);
+			set => Bit.Set(ref this._flag1, 0x1, value);
 		}
 
 		[FieldOffset(86)]

@@ -81,7 +81,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flag1_0
 		{
 			get => Bit.IsSet(this._flag1, 0x1);
-			set => Bit.Set(this._flag1, 0x1, value);
+			set => Bit.Set(ref this._flag1, 0x1, value);
 		}
 		/// <summary>
 		/// Sonderlauf: aktualisiere PVP-Preis
@@ -89,7 +89,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flag1_1
 		{
 			get => Bit.IsSet(this._flag1, 0x2);
-			set => Bit.Set(this._flag1, 0x2, value);
+			set => Bit.Set(ref this._flag1, 0x2, value);
 		}
 		/// <summary>
 		/// Sonderlauf: aktualisiere Standardkonto
@@ -97,7 +97,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flag1_2
 		{
 			get => Bit.IsSet(this._flag1, 0x4);
-			set => Bit.Set(this._flag1, 0x4, value);
+			set => Bit.Set(ref this._flag1, 0x4, value);
 		}
 		/// <summary>
 		/// frei
@@ -105,7 +105,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flag1_3
 		{
 			get => Bit.IsSet(this._flag1, 0x8);
-			set => Bit.Set(this._flag1, 0x8, value);
+			set => Bit.Set(ref this._flag1, 0x8, value);
 		}
 		/// <summary>
 		/// Sonderlauf: Text ist änderbar (frei oder nicht)
@@ -113,7 +113,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flag1_4
 		{
 			get => Bit.IsSet(this._flag1, 0x10);
-			set => Bit.Set(this._flag1, 0x10, value);
+			set => Bit.Set(ref this._flag1, 0x10, value);
 		}
 
 		[FieldOffset(31)]

@@ -74,7 +74,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Flg1_0
 		{
 			get => Bit.IsSet(this._flg1, 0x1);
-			set => Bit.Set(this._flg1, 0x1, value);
+			set => Bit.Set(ref this._flg1, 0x1, value);
 		}
 
 		/// <summary>

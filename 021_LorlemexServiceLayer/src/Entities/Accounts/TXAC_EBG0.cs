@@ -40,25 +40,25 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb1_0 {
 			// lock with parent
 			get => Bit.IsSet(_fb1, 0x01);
-			set => Bit.Set(_fb1, 0x01, value);
+			set => Bit.Set(ref _fb1, 0x01, value);
 		}
 
 		public bool Fb1_1 {
 			// has one stock code with one order
 			get => Bit.IsSet(_fb1, 0x02);
-			set => Bit.Set(_fb1, 0x02, value);
+			set => Bit.Set(ref _fb1, 0x02, value);
 		}
 
 		public bool Fb1_2 {
 			// A kit of parts
 			get => Bit.IsSet(_fb1, 0x04);
-			set => Bit.Set(_fb1, 0x04, value);
+			set => Bit.Set(ref _fb1, 0x04, value);
 		}
 
 		public bool Fb1_3 {
 			// Serial Number
 			get => Bit.IsSet(_fb1, 0x08);
-			set => Bit.Set(_fb1, 0x08, value);
+			set => Bit.Set(ref _fb1, 0x08, value);
 		}
 
 		/// <summary>
@@ -68,23 +68,23 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb1_4 {
 			// A kit of parts - see ebgpar
 			get => Bit.IsSet(_fb1, 0x10);
-			set => Bit.Set(_fb1, 0x10, value);
+			set => Bit.Set(ref _fb1, 0x10, value);
 		}
 
 		public bool Fb1_5 {
 			get => Bit.IsSet(_fb1, 0x20);
-			set => Bit.Set(_fb1, 0x20, value);
+			set => Bit.Set(ref _fb1, 0x20, value);
 		}
 
 		public bool Fb1_6 {
 			get => Bit.IsSet(_fb1, 0x40);
-			set => Bit.Set(_fb1, 0x40, value);
+			set => Bit.Set(ref _fb1, 0x40, value);
 		}
 
 		public bool Fb1_7 {
 			// metric ( feet/metres etc )
 			get => Bit.IsSet(_fb1, 0x80);
-			set => Bit.Set(_fb1, 0x80, value);
+			set => Bit.Set(ref _fb1, 0x80, value);
 		}
 
 		/// <summary>
@@ -142,49 +142,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb2_0 {
 			// UNUSED
 			get => Bit.IsSet(_fb2, 0x01);
-			set => Bit.Set(_fb2, 0x01, value);
+			set => Bit.Set(ref _fb2, 0x01, value);
 		}
 
 		public bool Fb2_1 {
 			// UNUSED
 			get => Bit.IsSet(_fb2, 0x02);
-			set => Bit.Set(_fb2, 0x02, value);
+			set => Bit.Set(ref _fb2, 0x02, value);
 		}
 
 		public bool Fb2_2 {
 			// UNUSED
 			get => Bit.IsSet(_fb2, 0x04);
-			set => Bit.Set(_fb2, 0x04, value);
+			set => Bit.Set(ref _fb2, 0x04, value);
 		}
 
 		public bool Fb2_3 {
 			// UNUSED
 			get => Bit.IsSet(_fb2, 0x08);
-			set => Bit.Set(_fb2, 0x08, value);
+			set => Bit.Set(ref _fb2, 0x08, value);
 		}
 
 		public bool Fb2_4 {
 			// UNUSED
 			get => Bit.IsSet(_fb2, 0x10);
-			set => Bit.Set(_fb2, 0x10, value);
+			set => Bit.Set(ref _fb2, 0x10, value);
 		}
 
 		public bool Fb2_5 {
 			// UNUSED
 			get => Bit.IsSet(_fb2, 0x20);
-			set => Bit.Set(_fb2, 0x20, value);
+			set => Bit.Set(ref _fb2, 0x20, value);
 		}
 
 		public bool Fb2_6 {
 			// UNUSED
 			get => Bit.IsSet(_fb2, 0x40);
-			set => Bit.Set(_fb2, 0x40, value);
+			set => Bit.Set(ref _fb2, 0x40, value);
 		}
 
 		public bool Fb2_7 {
 			// UNUSED
 			get => Bit.IsSet(_fb2, 0x80);
-			set => Bit.Set(_fb2, 0x80, value);
+			set => Bit.Set(ref _fb2, 0x80, value);
 		}
 
 		[StructLayout(LayoutKind.Sequential, Size = 30)]
@@ -359,31 +359,31 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public bool Fb3_0 {
 			// lock journey end date
 			get => Bit.IsSet(_fb3, 0x01);
-			set => Bit.Set(_fb3, 0x01, value);
+			set => Bit.Set(ref _fb3, 0x01, value);
 		}
 
 		public bool Fb3_1 {
 			// force a back menu
 			get => Bit.IsSet(_fb3, 0x02);
-			set => Bit.Set(_fb3, 0x02, value);
+			set => Bit.Set(ref _fb3, 0x02, value);
 		}
 
 		public bool Fb3_2{
 			get => Bit.IsSet(_fb3, 0x04);
-			set => Bit.Set(_fb3, 0x04, value);
+			set => Bit.Set(ref _fb3, 0x04, value);
 		}
 
 
 		public bool Fb3_3 {
 			// UNUSED
 			get => Bit.IsSet(_fb3, 0x08);
-			set => Bit.Set(_fb3, 0x08, value);
+			set => Bit.Set(ref _fb3, 0x08, value);
 		}
 
 		public bool Fb3_4 {
 			// UNUSED
 			get => Bit.IsSet(_fb3, 0x10);
-			set => Bit.Set(_fb3, 0x10, value);
+			set => Bit.Set(ref _fb3, 0x10, value);
 		}
 
 		// Any fields listed as UNUSED can be reimplemented as required		

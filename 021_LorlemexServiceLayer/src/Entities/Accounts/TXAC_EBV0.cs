@@ -60,37 +60,37 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		// active
 		public bool Flagb1_0 {
 			get => Bit.IsSet(_flagb1, 0x01);
-			set => Bit.Set(_flagb1, 0x01, value);
+			set => Bit.Set(ref _flagb1, 0x01, value);
 		}
 
 		public bool Flagb1_1 {
 			// UNUSED
 			get => Bit.IsSet(_flagb1, 0x02);
-			set => Bit.Set(_flagb1, 0x02, value);
+			set => Bit.Set(ref _flagb1, 0x02, value);
 		}
 
 		public bool Flagb1_2 {
 			// UNUSED
 			get => Bit.IsSet(_flagb1, 0x04);
-			set => Bit.Set(_flagb1, 0x04, value);
+			set => Bit.Set(ref _flagb1, 0x04, value);
 		}
 
 		public bool Flagb1_3 {
 			// UNUSED
 			get => Bit.IsSet(_flagb1, 0x08);
-			set => Bit.Set(_flagb1, 0x08, value);
+			set => Bit.Set(ref _flagb1, 0x08, value);
 		}
 
 		public bool Flagb1_4 {
 			// UNUSED
 			get => Bit.IsSet(_flagb1, 0x10);
-			set => Bit.Set(_flagb1, 0x10, value);
+			set => Bit.Set(ref _flagb1, 0x10, value);
 		}
 
 		public bool Flagb1_5 {
 			// UNUSED
 			get => Bit.IsSet(_flagb1, 0x20);
-			set => Bit.Set(_flagb1, 0x20, value);
+			set => Bit.Set(ref _flagb1, 0x20, value);
 		}
 
 		// valid start date

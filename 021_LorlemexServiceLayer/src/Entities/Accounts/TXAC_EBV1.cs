@@ -55,7 +55,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		// active
 		public bool Flagb1_0 {
 			get => Bit.IsSet(_flagb1, 0x01);
-			set => Bit.Set(_flagb1, 0x01, value);
+			set => Bit.Set(ref _flagb1, 0x01, value);
 		}
 
 		[StructLayout(LayoutKind.Sequential, Size = 6)]

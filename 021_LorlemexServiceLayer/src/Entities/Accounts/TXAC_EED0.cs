@@ -60,7 +60,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         {
             // Tests bit 1 of _flg through Bit.IsSet; other bits of the byte are not exposed here.
             get { return Bit.IsSet(_flg, 1); }
-            set { Bit.Set(_flg, 1, value); }
+            set { Bit.Set(ref _flg, 1, value); }
         }
     
         /// <summary>

@@ -122,7 +122,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb1_0
         {
             get { return Bit.IsSet(_fb1, 1); }
-            set { Bit.Set(_fb1, 1, value); }
+            set { Bit.Set(ref _fb1, 1, value); }
         }
     
         /// <summary>

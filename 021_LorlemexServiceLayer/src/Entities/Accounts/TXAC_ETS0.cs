@@ -164,15 +164,15 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// <summary>
 		/// Fb1_0 through Fb1_4 map to bits 0–4 of _fb1, which are masks 1, 2, 4, 8 and 16.
 		/// </summary>
-		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
+		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
 
-		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
+		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
 
-		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(_fb1, 4, value); }
+		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(ref _fb1, 4, value); }
 
-		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(_fb1, 8, value); }
+		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(ref _fb1, 8, value); }
 
-		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(_fb1, 16, value); }
+		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(ref _fb1, 16, value); }
 
 		public byte Vrf { get => _vrf; set => _vrf = value; }
 

@@ -1144,7 +1144,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             {
                 // The flag byte and the bit mask are passed by value. Any change to the record
                 // byte depends entirely on how Set handles them.
-                Set(_fb1, 0x1, value);
+                Set(ref _fb1, 0x1, value);
             }
         }
 
@@ -1156,7 +1156,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Set(_fb1, 0x2, value);
+                Set(ref _fb1, 0x2, value);
             }
         }
 
@@ -1168,7 +1168,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             }
             set
             {
-                Set(_fb1, 0x4, value);
+                Set(ref _fb1, 0x4, value);
             }
         }
 

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Lorlemex.ServiceLayer.Entities.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// Explicit layout pins every field to a fixed byte offset so the struct maps directly onto one
     /// 512-byte record; the offsets must stay contiguous and sum to exactly 512.
@@ -81,7 +82,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             // Mask 1 tests the lowest bit of the flag byte; the other seven bits are not exposed
             // here.
             get { return Kernel.Datatypes.Bit.IsSet(_fb1, 1); }
-            set { Kernel.Datatypes.Bit.Set(_fb1, 1, value); }
+            set { Kernel.Datatypes.Bit.Set(ref _fb1, 1, value); }
         }
 
         public byte Typ

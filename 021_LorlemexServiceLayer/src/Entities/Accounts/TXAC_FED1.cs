@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Lorlemex.ServiceLayer.Entities.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// Same 14-byte header as the generic feed record, so both views read the same leading bytes of
     /// one buffer.
@@ -73,19 +74,19 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             // Mask 1, 2 and 4 select bits 0, 1 and 2; the property suffix is the bit index, not
             // the mask value.
             get { return Kernel.Datatypes.Bit.IsSet(_flg, 1); }
-            set { Kernel.Datatypes.Bit.Set(_flg, 1, value); }
+            set { Kernel.Datatypes.Bit.Set(ref _flg, 1, value); }
         }
 
         public bool Flg_1
         {
             get { return Kernel.Datatypes.Bit.IsSet(_flg, 2); }
-            set { Kernel.Datatypes.Bit.Set(_flg, 2, value); }
+            set { Kernel.Datatypes.Bit.Set(ref _flg, 2, value); }
         }
 
         public bool Flg_2
         {
             get { return Kernel.Datatypes.Bit.IsSet(_flg, 4); }
-            set { Kernel.Datatypes.Bit.Set(_flg, 4, value); }
+            set { Kernel.Datatypes.Bit.Set(ref _flg, 4, value); }
         }
 
         public byte Osd

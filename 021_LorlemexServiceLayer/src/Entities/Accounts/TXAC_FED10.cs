@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Lorlemex.ServiceLayer.Entities.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// Same 14-byte header as the other feed records; here the manufacturer is a ushort, unlike the
     /// byte-wide one in TXAC_FED1.
@@ -78,13 +79,13 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             // Mask 1 is bit 0 and mask 2 is bit 1; only these two bits of the flag byte are
             // exposed.
             get { return Kernel.Datatypes.Bit.IsSet(_flg, 1); }
-            set { Kernel.Datatypes.Bit.Set(_flg, 1, value); }
+            set { Kernel.Datatypes.Bit.Set(ref _flg, 1, value); }
         }
 
         public bool Flg_1
         {
             get { return Kernel.Datatypes.Bit.IsSet(_flg, 2); }
-            set { Kernel.Datatypes.Bit.Set(_flg, 2, value); }
+            set { Kernel.Datatypes.Bit.Set(ref _flg, 2, value); }
         }
 
         public Span<byte> Sp1

@@ -94,7 +94,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg_0
         {
             get => Bit.IsSet(_flg, 1L);
-            set => Bit.Set(_flg, 1L, value);
+            set => Bit.Set(ref _flg, 1L, value);
         }
 
         public byte Avails

@@ -109,25 +109,25 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg_0
         {
             get => Bit.IsSet(_flg, 1L);
-            set => Bit.Set(_flg, 1L, value);
+            set => Bit.Set(ref _flg, 1L, value);
         }
 
         public bool Flg_1
         {
             get => Bit.IsSet(_flg, 2L);
-            set => Bit.Set(_flg, 2L, value);
+            set => Bit.Set(ref _flg, 2L, value);
         }
 
         public bool Flg_2
         {
             get => Bit.IsSet(_flg, 4L);
-            set => Bit.Set(_flg, 4L, value);
+            set => Bit.Set(ref _flg, 4L, value);
         }
 
         public bool Flg_3
         {
             get => Bit.IsSet(_flg, 8L);
-            set => Bit.Set(_flg, 8L, value);
+            set => Bit.Set(ref _flg, 8L, value);
         }
 
         public byte Osd

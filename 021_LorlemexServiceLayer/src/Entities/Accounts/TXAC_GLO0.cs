@@ -120,49 +120,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         {
             // All eight bits of _fb2 are exposed, from mask 1 through mask 128.
             get => Bit.IsSet(_fb2, 1L); // 1-st
-            set => Bit.Set(_fb2, 1L, value);
+            set => Bit.Set(ref _fb2, 1L, value);
         }
 
         public bool Fb2_1
         {
             get => Bit.IsSet(_fb2, 2L); // 2-nd
-            set => Bit.Set(_fb2, 2L, value);
+            set => Bit.Set(ref _fb2, 2L, value);
         }
 
         public bool Fb2_2
         {
             get => Bit.IsSet(_fb2, 4L);
-            set => Bit.Set(_fb2, 4L, value);
+            set => Bit.Set(ref _fb2, 4L, value);
         }
 
         public bool Fb2_3
         {
             get => Bit.IsSet(_fb2, 8L);
-            set => Bit.Set(_fb2, 8L, value);
+            set => Bit.Set(ref _fb2, 8L, value);
         }
 
         public bool Fb2_4
         {
             get => Bit.IsSet(_fb2, 16L);
-            set => Bit.Set(_fb2, 16L, value);
+            set => Bit.Set(ref _fb2, 16L, value);
         }
 
         public bool Fb2_5
         {
             get => Bit.IsSet(_fb2, 32L);
-            set => Bit.Set(_fb2, 32L, value);
+            set => Bit.Set(ref _fb2, 32L, value);
         }
 
         public bool Fb2_6
         {
             get => Bit.IsSet(_fb2, 64L);
-            set => Bit.Set(_fb2, 64L, value);
+            set => Bit.Set(ref _fb2, 64L, value);
         }
 
         public bool Fb2_7
         {
             get => Bit.IsSet(_fb2, 128L);
-            set => Bit.Set(_fb2, 128L, value);
+            set => Bit.Set(ref _fb2, 128L, value);
         }
 
         public byte Rtp { get => _rtp; set => _rtp = value; }
@@ -191,31 +191,31 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb4_0
         {
             get => Bit.IsSet(_fb4, 1L); // 1-st
-            set => Bit.Set(_fb4, 1L, value);
+            set => Bit.Set(ref _fb4, 1L, value);
         }
 
         public bool Fb4_1
         {
             get => Bit.IsSet(_fb4, 2L); // 2-nd
-            set => Bit.Set(_fb4, 2L, value);
+            set => Bit.Set(ref _fb4, 2L, value);
         }
 
         public bool Fb4_2
         {
             get => Bit.IsSet(_fb4, 4L);
-            set => Bit.Set(_fb4, 4L, value);
+            set => Bit.Set(ref _fb4, 4L, value);
         }
 
         public bool Fb4_3
         {
             get => Bit.IsSet(_fb4, 8L);
-            set => Bit.Set(_fb4, 8L, value);
+            set => Bit.Set(ref _fb4, 8L, value);
         }
 
         public bool Fb4_4
         {
             get => Bit.IsSet(_fb4, 16L);
-            set => Bit.Set(_fb4, 16L, value);
+            set => Bit.Set(ref _fb4, 16L, value);
         }
 
         public byte Dep { get => _dep; set => _dep = value; }
@@ -237,32 +237,32 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb1_0
         {
             get => Bit.IsSet(_fb1, 1L); // 1-st
-            set => Bit.Set(_fb1, 1L, value);
+            set => Bit.Set(ref _fb1, 1L, value);
         }
 
         public bool Fb1_1
         {
             get => Bit.IsSet(_fb1, 2L); // 2-nd
-            set => Bit.Set(_fb1, 2L, value);
+            set => Bit.Set(ref _fb1, 2L, value);
         }
 
         public bool Fb1_2
         {
             get => Bit.IsSet(_fb1, 4L);
-            set => Bit.Set(_fb1, 4L, value);
+            set => Bit.Set(ref _fb1, 4L, value);
         }
 
         public bool Fb1_5
         {
             get => Bit.IsSet(_fb1, 32L);
-            set => Bit.Set(_fb1, 32L, value);
+            set => Bit.Set(ref _fb1, 32L, value);
         }
 
         public bool Fb1_7
         {
             // Mask 128 is bit 7, the top bit of the byte.
             get => Bit.IsSet(_fb1, 128L); // 8dt
-            set => Bit.Set(_fb1, 128L, value);
+            set => Bit.Set(ref _fb1, 128L, value);
         }
 
         public ushort Cac { get => _cac; set => _cac = value; }
@@ -293,49 +293,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb3_0
         {
             get => Bit.IsSet(_fb3, 1L); // 1-st
-            set => Bit.Set(_fb3, 1L, value);
+            set => Bit.Set(ref _fb3, 1L, value);
         }
 
         public bool Fb3_1
         {
             get => Bit.IsSet(_fb3, 2L); // 2-nd
-            set => Bit.Set(_fb3, 2L, value);
+            set => Bit.Set(ref _fb3, 2L, value);
         }
 
         public bool Fb3_2
         {
             get => Bit.IsSet(_fb3, 4L);
-            set => Bit.Set(_fb3, 4L, value);
+            set => Bit.Set(ref _fb3, 4L, value);
         }
 
         public bool Fb3_3
         {
             get => Bit.IsSet(_fb3, 8L);
-            set => Bit.Set(_fb3, 8L, value);
+            set => Bit.Set(ref _fb3, 8L, value);
         }
 
         public bool Fb3_4
         {
             get => Bit.IsSet(_fb3, 16L);
-            set => Bit.Set(_fb3, 16L, value);
+            set => Bit.Set(ref _fb3, 16L, value);
         }
 
         public bool Fb3_5
         {
             get => Bit.IsSet(_fb3, 32L);
-            set => Bit.Set(_fb3, 32L, value);
+            set => Bit.Set(ref _fb3, 32L, value);
         }
 
         public bool Fb3_6
         {
             get => Bit.IsSet(_fb3, 64L);
-            set => Bit.Set(_fb3, 64L, value);
+            set => Bit.Set(ref _fb3, 64L, value);
         }
 
         public bool Fb3_7
         {
             get => Bit.IsSet(_fb3, 128L);
-            set => Bit.Set(_fb3, 128L, value);
+            set => Bit.Set(ref _fb3, 128L, value);
         }
 
         public Span<byte> Vrt => MemoryMarshal.CreateSpan(ref _vrt.FixedElementField, 3);
@@ -346,37 +346,37 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb5_0
         {
             get => Bit.IsSet(_fb5, 1L); // 1-st
-            set => Bit.Set(_fb5, 1L, value);
+            set => Bit.Set(ref _fb5, 1L, value);
         }
 
         public bool Fb5_1
         {
             get => Bit.IsSet(_fb5, 2L); // 2-nd
-            set => Bit.Set(_fb5, 2L, value);
+            set => Bit.Set(ref _fb5, 2L, value);
         }
 
         public bool Fb5_2
         {
             get => Bit.IsSet(_fb5, 4L);
-            set => Bit.Set(_fb5, 4L, value);
+            set => Bit.Set(ref _fb5, 4L, value);
         }
 
         public bool Fb5_3
         {
             get => Bit.IsSet(_fb5, 8L);
-            set => Bit.Set(_fb5, 8L, value);
+            set => Bit.Set(ref _fb5, 8L, value);
         }
 
         public bool Fb5_4
         {
             get => Bit.IsSet(_fb5, 16L);
-            set => Bit.Set(_fb5, 16L, value);
+            set => Bit.Set(ref _fb5, 16L, value);
         }
 
         public bool Fb5_5
         {
             get => Bit.IsSet(_fb5, 32L);
-            set => Bit.Set(_fb5, 32L, value);
+            set => Bit.Set(ref _fb5, 32L, value);
         }
 
         public Span<byte> Sp3 => MemoryMarshal.CreateSpan(ref _sp3.FixedElementField, 4);

@@ -118,7 +118,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts {
             get => Bit.IsSet(_fb2,32);
             // The byte is passed by value, not by ref. Whether the stored byte changes therefore
             // depends on what Bit.Set does with it.
-            set => Bit.Set(_fb2, 32, value);
+            set => Bit.Set(ref _fb2, 32, value);
         }
         public byte Rtp { get { return _rtp; } set { _rtp = value; } }
         public byte Typ { get { return _typ; } set { _typ = value; } }
@@ -163,19 +163,19 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts {
         /// </summary>
         public bool Fb1_2 {
             get => Bit.IsSet(_fb1,4);
-            set => Bit.Set(_fb1, 4, value);
+            set => Bit.Set(ref _fb1, 4, value);
                                 }
         public bool Fb1_5 {
             get => Bit.IsSet(_fb1,32);
-            set => Bit.Set(_fb1, 32, value);
+            set => Bit.Set(ref _fb1, 32, value);
         }
         public bool Fb1_6 {
             get => Bit.IsSet(_fb1,64);
-            set => Bit.Set(_fb1, 64, value);
+            set => Bit.Set(ref _fb1, 64, value);
         }
         public bool Fb1_7 {
             get => Bit.IsSet(_fb1,128);
-            set => Bit.Set(_fb1, 128, value);
+            set => Bit.Set(ref _fb1, 128, value);
         }
         public ushort Ito { get { return _ito; } set { _ito = value; } }
         public ushort Dto { get { return _dto; } set { _dto = value; } }
@@ -191,7 +191,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts {
         /// </summary>
         public bool Fb3_4 {
             get => Bit.IsSet(_fb3,16);
-            set => Bit.Set(_fb3, 16, value);
+            set => Bit.Set(ref _fb3, 16, value);
         }
         /// <summary>
         /// Five consecutive uints at 128, 132, 136, 140 and 144. They are the only naturally
@@ -228,27 +228,27 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts {
         /// </summary>
         public bool Fb5_0 {
             get => Bit.IsSet(_fb5,1);
-            set => Bit.Set(_fb5, 1, value);
+            set => Bit.Set(ref _fb5, 1, value);
         }
         public bool Fb5_1 {
             get => Bit.IsSet(_fb5,2);
-            set => Bit.Set(_fb5, 2, value);
+            set => Bit.Set(ref _fb5, 2, value);
         }
         public bool Fb5_2 {
             get => Bit.IsSet(_fb5,4);
-            set => Bit.Set(_fb5, 4, value);
+            set => Bit.Set(ref _fb5, 4, value);
         }
         public bool Fb5_3 {
             get => Bit.IsSet(_fb5,8);
-            set => Bit.Set(_fb5, 8, value);
+            set => Bit.Set(ref _fb5, 8, value);
         }
         public bool Fb5_4 {
             get => Bit.IsSet(_fb5,16);
-            set => Bit.Set(_fb5, 16, value);
+            set => Bit.Set(ref _fb5, 16, value);
         }
         public bool Fb5_5 {
             get => Bit.IsSet(_fb5,32);
-            set => Bit.Set(_fb5, 32, value);
+            set => Bit.Set(ref _fb5, 32, value);
         }
         /// <summary>
         /// Only 2 bytes (237–238), unlike the Sp2 block in the line record. The type name is shared

@@ -132,7 +132,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Mask 1 is the lowest bit of fb1. The other seven bits of the byte are left for other
         /// flags.
         /// </summary>
-        public bool Fb1_0 { get { return Bit.IsSet(_fb1, 1); } set { Bit.Set(_fb1, 1, value); } }
+        public bool Fb1_0 { get { return Bit.IsSet(_fb1, 1); } set { Bit.Set(ref _fb1, 1, value); } }
 
         #endregion
 

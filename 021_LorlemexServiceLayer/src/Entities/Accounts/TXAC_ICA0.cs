@@ -28,7 +28,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// Bit 0 of flg, tested with mask 1.
         /// </summary>
-        public bool Flg_0 { get { return Bit.IsSet(_flg, 1); } set { Bit.Set(_flg, 1, value); } }
+        public bool Flg_0 { get { return Bit.IsSet(_flg, 1); } set { Bit.Set(ref _flg, 1, value); } }
 
         #endregion
 

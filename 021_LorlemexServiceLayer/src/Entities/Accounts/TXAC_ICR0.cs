@@ -59,7 +59,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(9)]
         private byte _flg;
 
-        public bool Flg_0 { get { return Bit.IsSet(_flg, 1); } set { Bit.Set(_flg, 1, value); } }
+        public bool Flg_0 { get { return Bit.IsSet(_flg, 1); } set { Bit.Set(ref _flg, 1, value); } }
 
         #endregion
 
@@ -69,7 +69,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// This flag has no field of its own. It shares the flg byte at offset 9 with Flg_0.
         /// </summary>
-        public bool Flg_1 { get { return Bit.IsSet(_flg, 2); } set { Bit.Set(_flg, 2, value); } }
+        public bool Flg_1 { get { return Bit.IsSet(_flg, 2); } set { Bit.Set(ref _flg, 2, value); } }
 
         #endregion
 

@@ -84,7 +84,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// Bit 0 of fb1, mask 1.
         /// </summary>
-        public bool Fb1_0 { get { return Bit.IsSet(_fb1, 1); } set { Bit.Set(_fb1, 1, value); } }
+        public bool Fb1_0 { get { return Bit.IsSet(_fb1, 1); } set { Bit.Set(ref _fb1, 1, value); } }
 
         #endregion
 

@@ -59,7 +59,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// Flg_0 and Flg_1 share the flg byte at offset 15, using masks 1 and 2.
         /// </summary>
-        public bool Flg_0 { get { return Bit.IsSet(_flg, 1); } set { Bit.Set(_flg, 1, value); } }
+        public bool Flg_0 { get { return Bit.IsSet(_flg, 1); } set { Bit.Set(ref _flg, 1, value); } }
 
         #endregion
 
@@ -69,7 +69,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// There is no separate field for this flag. It reads bit 1 of the same flg byte.
         /// </summary>
-        public bool Flg_1 { get { return Bit.IsSet(_flg, 2); } set { Bit.Set(_flg, 2, value); } }
+        public bool Flg_1 { get { return Bit.IsSet(_flg, 2); } set { Bit.Set(ref _flg, 2, value); } }
 
         #endregion
 

@@ -19,22 +19,22 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts {
         /// exposes all eight bits, Fb2 only bits 0 to 4, and Fb3 only bit 0. Unexposed bits are
         /// kept in the byte but have no accessor.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1);  set => Bit.Set(_fb1, 1, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(_fb1, 4, value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(_fb1, 8, value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(_fb1, 16, value); }
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(_fb1, 32, value); }
-        public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(_fb1, 64, value); }
-        public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(_fb1, 128, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1);  set => Bit.Set(ref _fb1, 1, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(ref _fb1, 4, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(ref _fb1, 8, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(ref _fb1, 16, value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(ref _fb1, 32, value); }
+        public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(ref _fb1, 64, value); }
+        public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(ref _fb1, 128, value); }
 
-        public bool Fb2_0 { get => Bit.IsSet(_fb2, 1); set => Bit.Set(_fb2, 1, value); }
-        public bool Fb2_1 { get => Bit.IsSet(_fb2, 2); set => Bit.Set(_fb2, 2, value); }
-        public bool Fb2_2 { get => Bit.IsSet(_fb2, 4); set => Bit.Set(_fb2, 4, value); }
-        public bool Fb2_3 { get => Bit.IsSet(_fb2, 8); set => Bit.Set(_fb2, 8, value); }
-        public bool Fb2_4 { get => Bit.IsSet(_fb2, 16); set => Bit.Set(_fb2, 16, value); }
+        public bool Fb2_0 { get => Bit.IsSet(_fb2, 1); set => Bit.Set(ref _fb2, 1, value); }
+        public bool Fb2_1 { get => Bit.IsSet(_fb2, 2); set => Bit.Set(ref _fb2, 2, value); }
+        public bool Fb2_2 { get => Bit.IsSet(_fb2, 4); set => Bit.Set(ref _fb2, 4, value); }
+        public bool Fb2_3 { get => Bit.IsSet(_fb2, 8); set => Bit.Set(ref _fb2, 8, value); }
+        public bool Fb2_4 { get => Bit.IsSet(_fb2, 16); set => Bit.Set(ref _fb2, 16, value); }
 
-        public bool Fb3_0 { get => Bit.IsSet(_fb3, 1); set => Bit.Set(_fb3, 1, value); }
+        public bool Fb3_0 { get => Bit.IsSet(_fb3, 1); set => Bit.Set(ref _fb3, 1, value); }
 
         public Span<byte> Sp1 { get => MemoryMarshal.CreateSpan(ref _sp1[0], 29); }
     }

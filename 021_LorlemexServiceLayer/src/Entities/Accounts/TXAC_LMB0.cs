@@ -31,9 +31,9 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts {
         public Byte Loc { get => _loc; set => _loc = value; }
         public Span<byte> Bin { get => MemoryMarshal.CreateSpan(ref _bin[0], 10); }
         public Byte Cat { get => _cat; set => _cat = value; }
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(_fb1, 4, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(ref _fb1, 4, value); }
         public Span<byte> Stk { get => MemoryMarshal.CreateSpan(ref _stk[0], 10); }
         public Span<byte> Cap { get => MemoryMarshal.CreateSpan(ref _cap[0], 5); }
         public UInt32 Depth { get => _depth; set => _depth = value; }

@@ -105,34 +105,34 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		// Filler1 bits: 
 		// 0: Flag to indicate when an account location is in use for consignment stock processing. 
 		// 1: Flag to indicate that the location may not be used for accounts management (in a warehouse within the solution).
-		public bool Fb1_0 { get => Bit.IsSet(_fb1, 0b1 << 0); set => Bit.Set(_fb1, 0b1 << 0, value); }
+		public bool Fb1_0 { get => Bit.IsSet(_fb1, 0b1 << 0); set => Bit.Set(ref _fb1, 0b1 << 0, value); }
 		/// <summary>
 		/// Bit 1 is the highest bit in this byte with a documented meaning.
 		/// </summary>
-		public bool Fb1_1 { get => Bit.IsSet(_fb1, 0b1 << 1); set => Bit.Set(_fb1, 0b1 << 1, value); }
-		public bool Fb1_2 { get => Bit.IsSet(_fb1, 0b1 << 2); set => Bit.Set(_fb1, 0b1 << 2, value); }
-		public bool Fb1_3 { get => Bit.IsSet(_fb1, 0b1 << 3); set => Bit.Set(_fb1, 0b1 << 3, value); }
-		public bool Fb1_4 { get => Bit.IsSet(_fb1, 0b1 << 4); set => Bit.Set(_fb1, 0b1 << 4, value); }
-		public bool Fb1_5 { get => Bit.IsSet(_fb1, 0b1 << 5); set => Bit.Set(_fb1, 0b1 << 5, value); }
-		public bool Fb1_6 { get => Bit.IsSet(_fb1, 0b1 << 6); set => Bit.Set(_fb1, 0b1 << 6, value); }
-		public bool Fb1_7 { get => Bit.IsSet(_fb1, 0b1 << 7); set => Bit.Set(_fb1, 0b1 << 7, value); }
+		public bool Fb1_1 { get => Bit.IsSet(_fb1, 0b1 << 1); set => Bit.Set(ref _fb1, 0b1 << 1, value); }
+		public bool Fb1_2 { get => Bit.IsSet(_fb1, 0b1 << 2); set => Bit.Set(ref _fb1, 0b1 << 2, value); }
+		public bool Fb1_3 { get => Bit.IsSet(_fb1, 0b1 << 3); set => Bit.Set(ref _fb1, 0b1 << 3, value); }
+		public bool Fb1_4 { get => Bit.IsSet(_fb1, 0b1 << 4); set => Bit.Set(ref _fb1, 0b1 << 4, value); }
+		public bool Fb1_5 { get => Bit.IsSet(_fb1, 0b1 << 5); set => Bit.Set(ref _fb1, 0b1 << 5, value); }
+		public bool Fb1_6 { get => Bit.IsSet(_fb1, 0b1 << 6); set => Bit.Set(ref _fb1, 0b1 << 6, value); }
+		public bool Fb1_7 { get => Bit.IsSet(_fb1, 0b1 << 7); set => Bit.Set(ref _fb1, 0b1 << 7, value); }
 		public uint Del { get => _del; set => _del = value; } // Number of days from f13 for which items of stock at this location will be kept awaiting arrival on exceptional circumstances
 		public byte Aloc { get => _aloc; set => _aloc = value; } // Movement allocation strategy for the account location: Zero (0) for primary location, 1 for secondary, 2 for tertiary.
 		public uint Gfkid { get => _gfkid; set => _gfkid = value; } // Generic foreign key identifier
 		// Filler2 bits
 		// 0 – Flag to indicate the location is in use within the Sync (External) receipt process (user specific)
 		// 1 – Flag to indicate the location is in use within the Sync (External) de-stock process (user specific)
-		public bool Fb2_0 { get => Bit.IsSet(_fb2, 0b1 << 0); set => Bit.Set(_fb2, 0b1 << 0, value); }
+		public bool Fb2_0 { get => Bit.IsSet(_fb2, 0b1 << 0); set => Bit.Set(ref _fb2, 0b1 << 0, value); }
 		/// <summary>
 		/// Bit 0 covers the external receipt process and bit 1 the external de-stock process.
 		/// </summary>
-		public bool Fb2_1 { get => Bit.IsSet(_fb2, 0b1 << 1); set => Bit.Set(_fb2, 0b1 << 1, value); }
-		public bool Fb2_2 { get => Bit.IsSet(_fb2, 0b1 << 2); set => Bit.Set(_fb2, 0b1 << 2, value); }
-		public bool Fb2_3 { get => Bit.IsSet(_fb2, 0b1 << 3); set => Bit.Set(_fb2, 0b1 << 3, value); }
-		public bool Fb2_4 { get => Bit.IsSet(_fb2, 0b1 << 4); set => Bit.Set(_fb2, 0b1 << 4, value); }
-		public bool Fb2_5 { get => Bit.IsSet(_fb2, 0b1 << 5); set => Bit.Set(_fb2, 0b1 << 5, value); }
-		public bool Fb2_6 { get => Bit.IsSet(_fb2, 0b1 << 6); set => Bit.Set(_fb2, 0b1 << 6, value); }
-		public bool Fb2_7 { get => Bit.IsSet(_fb2, 0b1 << 7); set => Bit.Set(_fb2, 0b1 << 7, value); }
+		public bool Fb2_1 { get => Bit.IsSet(_fb2, 0b1 << 1); set => Bit.Set(ref _fb2, 0b1 << 1, value); }
+		public bool Fb2_2 { get => Bit.IsSet(_fb2, 0b1 << 2); set => Bit.Set(ref _fb2, 0b1 << 2, value); }
+		public bool Fb2_3 { get => Bit.IsSet(_fb2, 0b1 << 3); set => Bit.Set(ref _fb2, 0b1 << 3, value); }
+		public bool Fb2_4 { get => Bit.IsSet(_fb2, 0b1 << 4); set => Bit.Set(ref _fb2, 0b1 << 4, value); }
+		public bool Fb2_5 { get => Bit.IsSet(_fb2, 0b1 << 5); set => Bit.Set(ref _fb2, 0b1 << 5, value); }
+		public bool Fb2_6 { get => Bit.IsSet(_fb2, 0b1 << 6); set => Bit.Set(ref _fb2, 0b1 << 6, value); }
+		public bool Fb2_7 { get => Bit.IsSet(_fb2, 0b1 << 7); set => Bit.Set(ref _fb2, 0b1 << 7, value); }
 		/// <summary>
 		/// The span covers the full 180 bytes, even though the comment describes the data as about
 		/// 8 bytes.
@@ -148,14 +148,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		// 0	Override account location min/max to 0/0, regardless of what is entered in the account management file – for doing will calls only 
 		// 1	Allow reservation without the need to check availability
 		// 2	Flag to indicate that stock control is turned off at this location (in a warehouse within the solution with an account location flagged for accounts management)
-		public bool Fb3_0 { get => Bit.IsSet(_fb3, 0b1 << 0); set => Bit.Set(_fb3, 0b1 << 0, value); }
-		public bool Fb3_1 { get => Bit.IsSet(_fb3, 0b1 << 1); set => Bit.Set(_fb3, 0b1 << 1, value); }
-		public bool Fb3_2 { get => Bit.IsSet(_fb3, 0b1 << 2); set => Bit.Set(_fb3, 0b1 << 2, value); }
-		public bool Fb3_3 { get => Bit.IsSet(_fb3, 0b1 << 3); set => Bit.Set(_fb3, 0b1 << 3, value); }
-		public bool Fb3_4 { get => Bit.IsSet(_fb3, 0b1 << 4); set => Bit.Set(_fb3, 0b1 << 4, value); }
-		public bool Fb3_5 { get => Bit.IsSet(_fb3, 0b1 << 5); set => Bit.Set(_fb3, 0b1 << 5, value); }
-		public bool Fb3_6 { get => Bit.IsSet(_fb3, 0b1 << 6); set => Bit.Set(_fb3, 0b1 << 6, value); }
-		public bool Fb3_7 { get => Bit.IsSet(_fb3, 0b1 << 7); set => Bit.Set(_fb3, 0b1 << 7, value); }
+		public bool Fb3_0 { get => Bit.IsSet(_fb3, 0b1 << 0); set => Bit.Set(ref _fb3, 0b1 << 0, value); }
+		public bool Fb3_1 { get => Bit.IsSet(_fb3, 0b1 << 1); set => Bit.Set(ref _fb3, 0b1 << 1, value); }
+		public bool Fb3_2 { get => Bit.IsSet(_fb3, 0b1 << 2); set => Bit.Set(ref _fb3, 0b1 << 2, value); }
+		public bool Fb3_3 { get => Bit.IsSet(_fb3, 0b1 << 3); set => Bit.Set(ref _fb3, 0b1 << 3, value); }
+		public bool Fb3_4 { get => Bit.IsSet(_fb3, 0b1 << 4); set => Bit.Set(ref _fb3, 0b1 << 4, value); }
+		public bool Fb3_5 { get => Bit.IsSet(_fb3, 0b1 << 5); set => Bit.Set(ref _fb3, 0b1 << 5, value); }
+		public bool Fb3_6 { get => Bit.IsSet(_fb3, 0b1 << 6); set => Bit.Set(ref _fb3, 0b1 << 6, value); }
+		public bool Fb3_7 { get => Bit.IsSet(_fb3, 0b1 << 7); set => Bit.Set(ref _fb3, 0b1 << 7, value); }
 		public byte Vrf { get => _vrf; set => _vrf = value; } // Reserved for expansion – Not used at present
 		public byte Release_mode { get => _release_mode; set => _release_mode = value; } // Reserved for expansion – Not used at present
 		public byte Intransloc { get => _intransloc; set => _intransloc = value; } // Reserved for expansion – Not used at present
@@ -168,14 +168,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		// 0	Flag to indicate the template DB range is in use (instead of percentage values)
 		// 1	On Hand Mixed Case Insensitive Reason Validation
 		// 2	Forward Warehouse Proofing At Requisition Level
-		public bool Fb4_0 { get => Bit.IsSet(_fb4, 0b1 << 0); set => Bit.Set(_fb4, 0b1 << 0, value); }
-		public bool Fb4_1 { get => Bit.IsSet(_fb4, 0b1 << 1); set => Bit.Set(_fb4, 0b1 << 1, value); }
-		public bool Fb4_2 { get => Bit.IsSet(_fb4, 0b1 << 2); set => Bit.Set(_fb4, 0b1 << 2, value); }
-		public bool Fb4_3 { get => Bit.IsSet(_fb4, 0b1 << 3); set => Bit.Set(_fb4, 0b1 << 3, value); }
-		public bool Fb4_4 { get => Bit.IsSet(_fb4, 0b1 << 4); set => Bit.Set(_fb4, 0b1 << 4, value); }
-		public bool Fb4_5 { get => Bit.IsSet(_fb4, 0b1 << 5); set => Bit.Set(_fb4, 0b1 << 5, value); }
-		public bool Fb4_6 { get => Bit.IsSet(_fb4, 0b1 << 6); set => Bit.Set(_fb4, 0b1 << 6, value); }
-		public bool Fb4_7 { get => Bit.IsSet(_fb4, 0b1 << 7); set => Bit.Set(_fb4, 0b1 << 7, value); }
+		public bool Fb4_0 { get => Bit.IsSet(_fb4, 0b1 << 0); set => Bit.Set(ref _fb4, 0b1 << 0, value); }
+		public bool Fb4_1 { get => Bit.IsSet(_fb4, 0b1 << 1); set => Bit.Set(ref _fb4, 0b1 << 1, value); }
+		public bool Fb4_2 { get => Bit.IsSet(_fb4, 0b1 << 2); set => Bit.Set(ref _fb4, 0b1 << 2, value); }
+		public bool Fb4_3 { get => Bit.IsSet(_fb4, 0b1 << 3); set => Bit.Set(ref _fb4, 0b1 << 3, value); }
+		public bool Fb4_4 { get => Bit.IsSet(_fb4, 0b1 << 4); set => Bit.Set(ref _fb4, 0b1 << 4, value); }
+		public bool Fb4_5 { get => Bit.IsSet(_fb4, 0b1 << 5); set => Bit.Set(ref _fb4, 0b1 << 5, value); }
+		public bool Fb4_6 { get => Bit.IsSet(_fb4, 0b1 << 6); set => Bit.Set(ref _fb4, 0b1 << 6, value); }
+		public bool Fb4_7 { get => Bit.IsSet(_fb4, 0b1 << 7); set => Bit.Set(ref _fb4, 0b1 << 7, value); }
 		public byte Cfh_sln { get => _cfh_sln; set => _cfh_sln = value; } // Cascade From Header – List Number
 		public uint Cfh_cus { get => _cfh_cus; set => _cfh_cus = value; } // Cascade From Header – Customer Number
 		public ushort Db_min { get => _db_min; set => _db_min = value; } // DB Range Minimum Value
@@ -191,7 +191,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public byte Pkexit_pnd { get => _pkexit_pnd; set => _pkexit_pnd = value; } // Account Location Pick Exit Override – to control IDE processing
 		// Filler bits
 		// 0 - Flag to indicate location is in use for ECS Usage.
-		public bool Fb5_0 { get => Bit.IsSet(_fb5, 0b1 << 0); set => Bit.Set(_fb5, 0b1 << 0, value); }
+		public bool Fb5_0 { get => Bit.IsSet(_fb5, 0b1 << 0); set => Bit.Set(ref _fb5, 0b1 << 0, value); }
 		public unsafe Span<byte> Sp1 => MemoryMarshal.CreateSpan(ref _sp1[0], 222); // Spare bytes to round sub-record to even numbered multiple of 16 - defined as zero until later
 	}
 }

@@ -51,7 +51,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public unsafe Span<byte> Time => MemoryMarshal.CreateSpan(ref _time[0], 2); // Last Movement Time Processed
 		// Stock Control at Account Location (1 en))
 		// Show onhand’s below buffer or minimum at this location (user specific). 
-		public bool Flags_0 { get => Bit.IsSet(_flags, 0b1 << 0); set => Bit.Set(_flags, 0b1 << 0, value); }
+		public bool Flags_0 { get => Bit.IsSet(_flags, 0b1 << 0); set => Bit.Set(ref _flags, 0b1 << 0, value); }
 		public unsafe Span<byte> Lcref => MemoryMarshal.CreateSpan(ref _lcref[0], 10); // Last Proof Reference
 		public unsafe Span<byte> Sp1 => MemoryMarshal.CreateSpan(ref _sp1[0], 31); // Spare bytes to round sub-record to even numbered multiple of 16 - defined as zero until later
 	}

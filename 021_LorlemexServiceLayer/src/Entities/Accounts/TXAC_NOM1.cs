@@ -79,7 +79,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// The flag byte at offset 51 sits between the 4-byte spare block ending at 50 and the
         /// first date at 52. Flg_0 reads and writes it with the mask 1L.
         /// </summary>
-        public bool Flg_0 { get { return Bit.IsSet(_flg, 1L); } set { Bit.Set(_flg, 1L, value); } }
+        public bool Flg_0 { get { return Bit.IsSet(_flg, 1L); } set { Bit.Set(ref _flg, 1L, value); } }
 
         /// <summary>
         /// The date fields are given 3 bytes each: the next field starts at 55, three bytes after

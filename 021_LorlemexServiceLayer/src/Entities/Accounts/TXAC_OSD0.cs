@@ -62,13 +62,13 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Only bits 0 to 6 of _flg have accessors. Bit 7 is never read or written here, so
         /// whatever value it holds passes through unchanged.
         /// </summary>
-        public bool Flg_0 { get => Bit.IsSet(_flg, 0B_0000_0001); set => Bit.Set(_flg, 0B_0000_0001, value); }
-        public bool Flg_1 { get => Bit.IsSet(_flg, 0B_0000_0010); set => Bit.Set(_flg, 0B_0000_0010, value); }
-        public bool Flg_2 { get => Bit.IsSet(_flg, 0B_0000_0100); set => Bit.Set(_flg, 0B_0000_0100, value); }
-        public bool Flg_3 { get => Bit.IsSet(_flg, 0B_0000_1000); set => Bit.Set(_flg, 0B_0000_1000, value); }
-        public bool Flg_4 { get => Bit.IsSet(_flg, 0B_0001_0000); set => Bit.Set(_flg, 0B_0001_0000, value); }
-        public bool Flg_5 { get => Bit.IsSet(_flg, 0B_0010_0000); set => Bit.Set(_flg, 0B_0010_0000, value); }
-        public bool Flg_6 { get => Bit.IsSet(_flg, 0B_0100_0000); set => Bit.Set(_flg, 0B_0100_0000, value); }
+        public bool Flg_0 { get => Bit.IsSet(_flg, 0B_0000_0001); set => Bit.Set(ref _flg, 0B_0000_0001, value); }
+        public bool Flg_1 { get => Bit.IsSet(_flg, 0B_0000_0010); set => Bit.Set(ref _flg, 0B_0000_0010, value); }
+        public bool Flg_2 { get => Bit.IsSet(_flg, 0B_0000_0100); set => Bit.Set(ref _flg, 0B_0000_0100, value); }
+        public bool Flg_3 { get => Bit.IsSet(_flg, 0B_0000_1000); set => Bit.Set(ref _flg, 0B_0000_1000, value); }
+        public bool Flg_4 { get => Bit.IsSet(_flg, 0B_0001_0000); set => Bit.Set(ref _flg, 0B_0001_0000, value); }
+        public bool Flg_5 { get => Bit.IsSet(_flg, 0B_0010_0000); set => Bit.Set(ref _flg, 0B_0010_0000, value); }
+        public bool Flg_6 { get => Bit.IsSet(_flg, 0B_0100_0000); set => Bit.Set(ref _flg, 0B_0100_0000, value); }
         /// <summary>
         /// The five rate slots and four margin slots are raw 4-byte fields; any numeric meaning
         /// comes from the code that reads them. Rate5 has no matching margin, and the single spare

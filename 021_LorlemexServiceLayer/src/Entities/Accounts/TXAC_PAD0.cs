@@ -120,13 +120,13 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Only bits 0 to 6 of _fb1 are exposed, so bit 7 keeps whatever value the stored record
         /// had.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0B_0000_0001); set => Bit.Set(_fb1, 0B_0000_0001, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0B_0000_0010); set => Bit.Set(_fb1, 0B_0000_0010, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0B_0000_0100); set => Bit.Set(_fb1, 0B_0000_0100, value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0B_0000_1000); set => Bit.Set(_fb1, 0B_0000_1000, value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0B_0001_0000); set => Bit.Set(_fb1, 0B_0001_0000, value); }
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0B_0010_0000); set => Bit.Set(_fb1, 0B_0010_0000, value); }
-        public bool Fb1_6 { get => Bit.IsSet(_fb1, 0B_0100_0000); set => Bit.Set(_fb1, 0B_0100_0000, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0B_0000_0001); set => Bit.Set(ref _fb1, 0B_0000_0001, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0B_0000_0010); set => Bit.Set(ref _fb1, 0B_0000_0010, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0B_0000_0100); set => Bit.Set(ref _fb1, 0B_0000_0100, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0B_0000_1000); set => Bit.Set(ref _fb1, 0B_0000_1000, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0B_0001_0000); set => Bit.Set(ref _fb1, 0B_0001_0000, value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0B_0010_0000); set => Bit.Set(ref _fb1, 0B_0010_0000, value); }
+        public bool Fb1_6 { get => Bit.IsSet(_fb1, 0B_0100_0000); set => Bit.Set(ref _fb1, 0B_0100_0000, value); }
         public uint Doc_uid { get => _doc_uid; set => _doc_uid = value; }
         public byte Test_status { get => _test_status; set => _test_status = value; }
         public byte Cheque_eft_status { get => _cheque_eft_status; set => _cheque_eft_status = value; }

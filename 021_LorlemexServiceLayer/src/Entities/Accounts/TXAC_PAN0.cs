@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Lorlemex.ServiceLayer.Entities.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// Offsets are fixed by the stored 512-byte record and must not move: fields run back to back
     /// with no padding, ending at 508 + 4 = 512. Multi-byte fields such as Sup at 31 sit on
@@ -37,8 +38,8 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// One flag byte at 47 shared by Fb1_0 and Fb1_1; they pass 1 and 2 as the second argument
         /// to Bit, so both live in the same byte.
         /// </summary>
-        [FieldOffset(47)] private byte _fb1; public bool Fb1_0 { get => Kernel.Datatypes.Bit.IsSet(_fb1, 1); set => Kernel.Datatypes.Bit.Set(_fb1, 1, value); }
-        public bool Fb1_1 { get => Kernel.Datatypes.Bit.IsSet(_fb1, 2); set => Kernel.Datatypes.Bit.Set(_fb1, 2, value); }
+        [FieldOffset(47)] private byte _fb1; public bool Fb1_0 { get => Kernel.Datatypes.Bit.IsSet(_fb1, 1); set => Kernel.Datatypes.Bit.Set(ref _fb1, 1, value); }
+        public bool Fb1_1 { get => Kernel.Datatypes.Bit.IsSet(_fb1, 2); set => Kernel.Datatypes.Bit.Set(ref _fb1, 2, value); }
 
         //    1
         [FieldOffset(48)] private byte _loc; public byte Loc { get => _loc; set => _loc = value; }
@@ -101,7 +102,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Single flag byte at 238 with only the argument 1 used; the other bits of this byte are
         /// not exposed here.
         /// </summary>
-        [FieldOffset(238)] private byte _fb2; public bool Fb2_0 { get => Kernel.Datatypes.Bit.IsSet(_fb2, 1); set => Kernel.Datatypes.Bit.Set(_fb2, 1, value); }
+        [FieldOffset(238)] private byte _fb2; public bool Fb2_0 { get => Kernel.Datatypes.Bit.IsSet(_fb2, 1); set => Kernel.Datatypes.Bit.Set(ref _fb2, 1, value); }
 
         //    4
         [FieldOffset(239)] private uint _uid; public uint Uid { get => _uid; set => _uid = value; }
@@ -140,10 +141,10 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// Flag byte at 417 shared by Fb3_0 to Fb3_3, which pass 1, 2, 4 and 8 to Bit.
         /// </summary>
-        [FieldOffset(417)] private byte _fb3; public bool Fb3_0 { get => Kernel.Datatypes.Bit.IsSet(_fb3, 1); set => Kernel.Datatypes.Bit.Set(_fb3, 1, value); }
-        public bool Fb3_1 { get => Kernel.Datatypes.Bit.IsSet(_fb3, 2); set => Kernel.Datatypes.Bit.Set(_fb3, 2, value); }
-        public bool Fb3_2 { get => Kernel.Datatypes.Bit.IsSet(_fb3, 4); set => Kernel.Datatypes.Bit.Set(_fb3, 4, value); }
-        public bool Fb3_3 { get => Kernel.Datatypes.Bit.IsSet(_fb3, 8); set => Kernel.Datatypes.Bit.Set(_fb3, 8, value); }
+        [FieldOffset(417)] private byte _fb3; public bool Fb3_0 { get => Kernel.Datatypes.Bit.IsSet(_fb3, 1); set => Kernel.Datatypes.Bit.Set(ref _fb3, 1, value); }
+        public bool Fb3_1 { get => Kernel.Datatypes.Bit.IsSet(_fb3, 2); set => Kernel.Datatypes.Bit.Set(ref _fb3, 2, value); }
+        public bool Fb3_2 { get => Kernel.Datatypes.Bit.IsSet(_fb3, 4); set => Kernel.Datatypes.Bit.Set(ref _fb3, 4, value); }
+        public bool Fb3_3 { get => Kernel.Datatypes.Bit.IsSet(_fb3, 8); set => Kernel.Datatypes.Bit.Set(ref _fb3, 8, value); }
 
         //    30
         [FieldOffset(418)] private fixed byte _ser2[30]; public Span<byte> Ser2 => MemoryMarshal.CreateSpan<byte>(ref _ser2[0], 30);

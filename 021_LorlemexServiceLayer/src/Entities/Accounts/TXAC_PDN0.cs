@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace Lorlemex.ServiceLayer.Entities.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// Layout totals 512 bytes: 1 + 10 + 6 + 14 + 1 for the header, then 480 bytes of text from
     /// offset 32.
@@ -26,7 +27,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// One flag byte at 31; only the argument 1 is exposed, as Flg_0.
         /// </summary>
-        [FieldOffset(31)] private byte _flg; public bool Flg_0 { get => Kernel.Datatypes.Bit.IsSet(_flg, 1); set => Kernel.Datatypes.Bit.Set(_flg, 1, value); }
+        [FieldOffset(31)] private byte _flg; public bool Flg_0 { get => Kernel.Datatypes.Bit.IsSet(_flg, 1); set => Kernel.Datatypes.Bit.Set(ref _flg, 1, value); }
 
         //    480
         [FieldOffset(32)] private fixed byte _text[480]; public Span<byte> Text => MemoryMarshal.CreateSpan<byte>(ref _text[0], 480);

@@ -60,14 +60,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Each flag reads or writes one bit of the single byte at offset 15, with bit 0 as the
         /// lowest bit.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L << 0); set => Bit.Set(_fb1, 1L << 0, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 1L << 1); set => Bit.Set(_fb1, 1L << 1, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 1L << 2); set => Bit.Set(_fb1, 1L << 2, value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 1L << 3); set => Bit.Set(_fb1, 1L << 3, value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 1L << 4); set => Bit.Set(_fb1, 1L << 4, value); }
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, 1L << 5); set => Bit.Set(_fb1, 1L << 5, value); }
-        public bool Fb1_6 { get => Bit.IsSet(_fb1, 1L << 6); set => Bit.Set(_fb1, 1L << 6, value); }
-        public bool Fb1_7 { get => Bit.IsSet(_fb1, 1L << 7); set => Bit.Set(_fb1, 1L << 7, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L << 0); set => Bit.Set(ref _fb1, 1L << 0, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 1L << 1); set => Bit.Set(ref _fb1, 1L << 1, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 1L << 2); set => Bit.Set(ref _fb1, 1L << 2, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 1L << 3); set => Bit.Set(ref _fb1, 1L << 3, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 1L << 4); set => Bit.Set(ref _fb1, 1L << 4, value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, 1L << 5); set => Bit.Set(ref _fb1, 1L << 5, value); }
+        public bool Fb1_6 { get => Bit.IsSet(_fb1, 1L << 6); set => Bit.Set(ref _fb1, 1L << 6, value); }
+        public bool Fb1_7 { get => Bit.IsSet(_fb1, 1L << 7); set => Bit.Set(ref _fb1, 1L << 7, value); }
         public Span<byte> Mmp => MemoryMarshal.CreateSpan(ref _mmp[0], 4);
         public Span<byte> Ccup => MemoryMarshal.CreateSpan(ref _ccup[0], 4);
         public Span<byte> Scup => MemoryMarshal.CreateSpan(ref _scup[0], 4);
@@ -82,14 +82,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// These flags share the byte at offset 56, which sits between the 4-byte group ending at
         /// 56 and the 5-byte group that starts at 57.
         /// </summary>
-        public bool Fb2_0 { get => Bit.IsSet(_fb2, 1L << 0); set => Bit.Set(_fb2, 1L << 0, value); }
-        public bool Fb2_1 { get => Bit.IsSet(_fb2, 1L << 1); set => Bit.Set(_fb2, 1L << 1, value); }
-        public bool Fb2_2 { get => Bit.IsSet(_fb2, 1L << 2); set => Bit.Set(_fb2, 1L << 2, value); }
-        public bool Fb2_3 { get => Bit.IsSet(_fb2, 1L << 3); set => Bit.Set(_fb2, 1L << 3, value); }
-        public bool Fb2_4 { get => Bit.IsSet(_fb2, 1L << 4); set => Bit.Set(_fb2, 1L << 4, value); }
-        public bool Fb2_5 { get => Bit.IsSet(_fb2, 1L << 5); set => Bit.Set(_fb2, 1L << 5, value); }
-        public bool Fb2_6 { get => Bit.IsSet(_fb2, 1L << 6); set => Bit.Set(_fb2, 1L << 6, value); }
-        public bool Fb2_7 { get => Bit.IsSet(_fb2, 1L << 7); set => Bit.Set(_fb2, 1L << 7, value); }
+        public bool Fb2_0 { get => Bit.IsSet(_fb2, 1L << 0); set => Bit.Set(ref _fb2, 1L << 0, value); }
+        public bool Fb2_1 { get => Bit.IsSet(_fb2, 1L << 1); set => Bit.Set(ref _fb2, 1L << 1, value); }
+        public bool Fb2_2 { get => Bit.IsSet(_fb2, 1L << 2); set => Bit.Set(ref _fb2, 1L << 2, value); }
+        public bool Fb2_3 { get => Bit.IsSet(_fb2, 1L << 3); set => Bit.Set(ref _fb2, 1L << 3, value); }
+        public bool Fb2_4 { get => Bit.IsSet(_fb2, 1L << 4); set => Bit.Set(ref _fb2, 1L << 4, value); }
+        public bool Fb2_5 { get => Bit.IsSet(_fb2, 1L << 5); set => Bit.Set(ref _fb2, 1L << 5, value); }
+        public bool Fb2_6 { get => Bit.IsSet(_fb2, 1L << 6); set => Bit.Set(ref _fb2, 1L << 6, value); }
+        public bool Fb2_7 { get => Bit.IsSet(_fb2, 1L << 7); set => Bit.Set(ref _fb2, 1L << 7, value); }
         /// <summary>
         /// Eight 5-byte fields fill 57 to 97 back to back: 57 + 8 × 5 = 97.
         /// </summary>

@@ -50,9 +50,9 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public Span<byte> Serial => MemoryMarshal.CreateSpan(ref _serial[0], 30);
         public Clock Tmdt { get => _tmdt; set => _tmdt = value; }
         public Span<byte> Target => MemoryMarshal.CreateSpan(ref _target[0], 5);
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L << 0); set => Bit.Set(_fb1, 1L << 0, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 1L << 1); set => Bit.Set(_fb1, 1L << 1, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 1L << 2); set => Bit.Set(_fb1, 1L << 2, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L << 0); set => Bit.Set(ref _fb1, 1L << 0, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 1L << 1); set => Bit.Set(ref _fb1, 1L << 1, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 1L << 2); set => Bit.Set(ref _fb1, 1L << 2, value); }
         public Span<byte> Bin => MemoryMarshal.CreateSpan(ref _bin[0], 10);
         public byte Doctyp { get => _doctyp; set => _doctyp = value; }
         public uint Fromscm { get => _fromscm; set => _fromscm = value; }

@@ -27,8 +27,8 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public Span<byte> Des => MemoryMarshal.CreateSpan(ref _des[0], 35);
         public Span<byte> Cds => MemoryMarshal.CreateSpan(ref _cds[0], 15);
         public byte Oldfno { get => _oldfno; set => _oldfno = value; }
-        public bool Flg_0 { get => Bit.IsSet(_flg, 1L << 0); set => Bit.Set(_flg, 1L << 0, value); }
-        public bool Flg_1 { get => Bit.IsSet(_flg, 1L << 1); set => Bit.Set(_flg, 1L << 1, value); }
+        public bool Flg_0 { get => Bit.IsSet(_flg, 1L << 0); set => Bit.Set(ref _flg, 1L << 0, value); }
+        public bool Flg_1 { get => Bit.IsSet(_flg, 1L << 1); set => Bit.Set(ref _flg, 1L << 1, value); }
         public Span<byte> Sp1 => MemoryMarshal.CreateSpan(ref _sp1[0], 4);
     }
 }

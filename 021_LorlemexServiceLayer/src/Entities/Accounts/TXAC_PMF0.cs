@@ -65,20 +65,20 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts {
 		/// The suffix is the bit number, and the mask is 1 &lt;&lt; n. For example, Fb1_3 uses mask
 		/// 8.
 		/// </summary>
-		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
-		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
-		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(_fb1, 4, value); }
-		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(_fb1, 8, value); }
-		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(_fb1, 16, value); }
-		public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(_fb1, 32, value); }
-		public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(_fb1, 64, value); }
-		public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(_fb1, 128, value); }
+		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
+		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
+		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(ref _fb1, 4, value); }
+		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(ref _fb1, 8, value); }
+		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(ref _fb1, 16, value); }
+		public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(ref _fb1, 32, value); }
+		public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(ref _fb1, 64, value); }
+		public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(ref _fb1, 128, value); }
 		/// <summary>
 		/// Only the low three bits of _purpose are exposed. The other bits are kept as stored.
 		/// </summary>
-		public bool Purpose_0 { get => Bit.IsSet(_purpose, 1); set => Bit.Set(_purpose, 1, value); }
-		public bool Purpose_1 { get => Bit.IsSet(_purpose, 2); set => Bit.Set(_purpose, 2, value); }
-		public bool Purpose_2 { get => Bit.IsSet(_purpose, 4); set => Bit.Set(_purpose, 4, value); }
+		public bool Purpose_0 { get => Bit.IsSet(_purpose, 1); set => Bit.Set(ref _purpose, 1, value); }
+		public bool Purpose_1 { get => Bit.IsSet(_purpose, 2); set => Bit.Set(ref _purpose, 2, value); }
+		public bool Purpose_2 { get => Bit.IsSet(_purpose, 4); set => Bit.Set(ref _purpose, 4, value); }
 		public Span<byte> Ccode { get { fixed (byte* p = _ccode) return new Span<byte>(p, 3); } }
 		public byte Psp { get => _psp; set => _psp = value; }
 		public byte Till_no { get => _till_no; set => _till_no = value; }
@@ -98,10 +98,10 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts {
 		/// Only the low four bits of _fb2 are exposed. Bits with masks 16 to 128 are kept as
 		/// stored.
 		/// </summary>
-		public bool Fb2_0 { get => Bit.IsSet(_fb2, 1); set => Bit.Set(_fb2, 1, value); }
-		public bool Fb2_1 { get => Bit.IsSet(_fb2, 2); set => Bit.Set(_fb2, 2, value); }
-		public bool Fb2_2 { get => Bit.IsSet(_fb2, 4); set => Bit.Set(_fb2, 4, value); }
-		public bool Fb2_3 { get => Bit.IsSet(_fb2, 8); set => Bit.Set(_fb2, 8, value); }
+		public bool Fb2_0 { get => Bit.IsSet(_fb2, 1); set => Bit.Set(ref _fb2, 1, value); }
+		public bool Fb2_1 { get => Bit.IsSet(_fb2, 2); set => Bit.Set(ref _fb2, 2, value); }
+		public bool Fb2_2 { get => Bit.IsSet(_fb2, 4); set => Bit.Set(ref _fb2, 4, value); }
+		public bool Fb2_3 { get => Bit.IsSet(_fb2, 8); set => Bit.Set(ref _fb2, 8, value); }
 		public Span<byte> Sp2 { get { fixed (byte* p = _sp2) return new Span<byte>(p, 240); } }
 
 		/// <summary>

@@ -1,6 +1,4 @@
 using Lorlemex.Kernel.Datatypes;
-using Lorlemex.Kernel.Exceptions;
-using Lorlemex.Kernel.FileManager.Data;
 using System;
 using System.Runtime.InteropServices;
 
@@ -96,14 +94,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// 8. Whether Bit.Set writes back into _fb2 depends on how Bit.Set takes its first
         /// argument.
         /// </summary>
-        public bool Fb2_0 { get => Bit.IsSet(_fb2, 1); set => Bit.Set(_fb2, 1, value); }
-        public bool Fb2_1 { get => Bit.IsSet(_fb2, 2); set => Bit.Set(_fb2, 2, value); }
-        public bool Fb2_2 { get => Bit.IsSet(_fb2, 4); set => Bit.Set(_fb2, 4, value); }
-        public bool Fb2_3 { get => Bit.IsSet(_fb2, 8); set => Bit.Set(_fb2, 8, value); }
-        public bool Fb2_4 { get => Bit.IsSet(_fb2, 16); set => Bit.Set(_fb2, 16, value); }
-        public bool Fb2_5 { get => Bit.IsSet(_fb2, 32); set => Bit.Set(_fb2, 32, value); }
-        public bool Fb2_6 { get => Bit.IsSet(_fb2, 64); set => Bit.Set(_fb2, 64, value); }
-        public bool Fb2_7 { get => Bit.IsSet(_fb2, 128); set => Bit.Set(_fb2, 128, value); }
+        public bool Fb2_0 { get => Bit.IsSet(_fb2, 1); set => Bit.Set(ref _fb2, 1, value); }
+        public bool Fb2_1 { get => Bit.IsSet(_fb2, 2); set => Bit.Set(ref _fb2, 2, value); }
+        public bool Fb2_2 { get => Bit.IsSet(_fb2, 4); set => Bit.Set(ref _fb2, 4, value); }
+        public bool Fb2_3 { get => Bit.IsSet(_fb2, 8); set => Bit.Set(ref _fb2, 8, value); }
+        public bool Fb2_4 { get => Bit.IsSet(_fb2, 16); set => Bit.Set(ref _fb2, 16, value); }
+        public bool Fb2_5 { get => Bit.IsSet(_fb2, 32); set => Bit.Set(ref _fb2, 32, value); }
+        public bool Fb2_6 { get => Bit.IsSet(_fb2, 64); set => Bit.Set(ref _fb2, 64, value); }
+        public bool Fb2_7 { get => Bit.IsSet(_fb2, 128); set => Bit.Set(ref _fb2, 128, value); }
         public byte Rtp { get => _rtp; set => _rtp = value; }
         /// <summary>
         /// Each span aliases the fixed buffer inside this struct rather than a copy, so writes
@@ -140,24 +138,24 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public Span<byte> Val => MemoryMarshal.CreateSpan(ref _val[0], 5);
         public Span<byte> Dis => MemoryMarshal.CreateSpan(ref _dis[0], 6);
         public Span<byte> Tai => MemoryMarshal.CreateSpan(ref _tai[0], 5);
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(_fb1, 4, value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(_fb1, 8, value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(_fb1, 16, value); }
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(_fb1, 32, value); }
-        public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(_fb1, 64, value); }
-        public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(_fb1, 128, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(ref _fb1, 4, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(ref _fb1, 8, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(ref _fb1, 16, value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(ref _fb1, 32, value); }
+        public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(ref _fb1, 64, value); }
+        public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(ref _fb1, 128, value); }
         public uint Ptr { get => _ptr; set => _ptr = value; }
         public Span<byte> Sp4 => MemoryMarshal.CreateSpan(ref _sp4[0], 5);
         /// <summary>
         /// Only the low four bits of _fb3 (masks 1, 2, 4 and 8) have accessors; bits 4 to 7 remain
         /// reachable only through the raw byte.
         /// </summary>
-        public bool Fb3_0 { get => Bit.IsSet(_fb3, 1); set => Bit.Set(_fb3, 1, value); }
-        public bool Fb3_1 { get => Bit.IsSet(_fb3, 2); set => Bit.Set(_fb3, 2, value); }
-        public bool Fb3_2 { get => Bit.IsSet(_fb3, 4); set => Bit.Set(_fb3, 4, value); }
-        public bool Fb3_3 { get => Bit.IsSet(_fb3, 8); set => Bit.Set(_fb3, 8, value); }
+        public bool Fb3_0 { get => Bit.IsSet(_fb3, 1); set => Bit.Set(ref _fb3, 1, value); }
+        public bool Fb3_1 { get => Bit.IsSet(_fb3, 2); set => Bit.Set(ref _fb3, 2, value); }
+        public bool Fb3_2 { get => Bit.IsSet(_fb3, 4); set => Bit.Set(ref _fb3, 4, value); }
+        public bool Fb3_3 { get => Bit.IsSet(_fb3, 8); set => Bit.Set(ref _fb3, 8, value); }
         public byte Gloc { get => _gloc; set => _gloc = value; }
         public Date2 Rdate { get => _rdate; set => _rdate = value; }
         public Date2 Due { get => _due; set => _due = value; }

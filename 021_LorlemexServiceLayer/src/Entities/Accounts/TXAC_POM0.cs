@@ -157,36 +157,36 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// <summary>
 		/// The masks are powers of two that match the _n suffix. Fb1_0 uses 1, and Fb1_7 uses 128.
 		/// </summary>
-		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
-		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
-		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(_fb1, 4, value); }
-		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(_fb1, 8, value); }
-		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(_fb1, 16, value); }
-		public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(_fb1, 32, value); }
-		public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(_fb1, 64, value); }
-		public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(_fb1, 128, value); }
-		public bool Fb2_0 { get => Bit.IsSet(_fb2, 1); set => Bit.Set(_fb2, 1, value); }
-		public bool Fb2_1 { get => Bit.IsSet(_fb2, 2); set => Bit.Set(_fb2, 2, value); }
-		public bool Fb2_2 { get => Bit.IsSet(_fb2, 4); set => Bit.Set(_fb2, 4, value); }
-		public bool Fb2_3 { get => Bit.IsSet(_fb2, 8); set => Bit.Set(_fb2, 8, value); }
-		public bool Fb2_4 { get => Bit.IsSet(_fb2, 16); set => Bit.Set(_fb2, 16, value); }
-		public bool Fb2_5 { get => Bit.IsSet(_fb2, 32); set => Bit.Set(_fb2, 32, value); }
-		public bool Fb2_6 { get => Bit.IsSet(_fb2, 64); set => Bit.Set(_fb2, 64, value); }
-		public bool Fb2_7 { get => Bit.IsSet(_fb2, 128); set => Bit.Set(_fb2, 128, value); }
+		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
+		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
+		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(ref _fb1, 4, value); }
+		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(ref _fb1, 8, value); }
+		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(ref _fb1, 16, value); }
+		public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(ref _fb1, 32, value); }
+		public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(ref _fb1, 64, value); }
+		public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(ref _fb1, 128, value); }
+		public bool Fb2_0 { get => Bit.IsSet(_fb2, 1); set => Bit.Set(ref _fb2, 1, value); }
+		public bool Fb2_1 { get => Bit.IsSet(_fb2, 2); set => Bit.Set(ref _fb2, 2, value); }
+		public bool Fb2_2 { get => Bit.IsSet(_fb2, 4); set => Bit.Set(ref _fb2, 4, value); }
+		public bool Fb2_3 { get => Bit.IsSet(_fb2, 8); set => Bit.Set(ref _fb2, 8, value); }
+		public bool Fb2_4 { get => Bit.IsSet(_fb2, 16); set => Bit.Set(ref _fb2, 16, value); }
+		public bool Fb2_5 { get => Bit.IsSet(_fb2, 32); set => Bit.Set(ref _fb2, 32, value); }
+		public bool Fb2_6 { get => Bit.IsSet(_fb2, 64); set => Bit.Set(ref _fb2, 64, value); }
+		public bool Fb2_7 { get => Bit.IsSet(_fb2, 128); set => Bit.Set(ref _fb2, 128, value); }
 		/// <summary>
 		/// The span length must match the buffer size declared above, 50 here, or reads and writes
 		/// would run into the neighbouring field.
 		/// </summary>
 		public Span<byte> Dsc => MemoryMarshal.CreateSpan(ref _dsc[0], 50);
 		public Span<byte> Ins => MemoryMarshal.CreateSpan(ref _ins[0], 80);
-		public bool Fb3_0 { get => Bit.IsSet(_fb3, 1); set => Bit.Set(_fb3, 1, value); }
-		public bool Fb3_1 { get => Bit.IsSet(_fb3, 2); set => Bit.Set(_fb3, 2, value); }
-		public bool Fb3_2 { get => Bit.IsSet(_fb3, 4); set => Bit.Set(_fb3, 4, value); }
-		public bool Fb3_3 { get => Bit.IsSet(_fb3, 8); set => Bit.Set(_fb3, 8, value); }
-		public bool Fb3_4 { get => Bit.IsSet(_fb3, 16); set => Bit.Set(_fb3, 16, value); }
-		public bool Fb3_5 { get => Bit.IsSet(_fb3, 32); set => Bit.Set(_fb3, 32, value); }
-		public bool Fb3_6 { get => Bit.IsSet(_fb3, 64); set => Bit.Set(_fb3, 64, value); }
-		public bool Fb3_7 { get => Bit.IsSet(_fb3, 128); set => Bit.Set(_fb3, 128, value); }
+		public bool Fb3_0 { get => Bit.IsSet(_fb3, 1); set => Bit.Set(ref _fb3, 1, value); }
+		public bool Fb3_1 { get => Bit.IsSet(_fb3, 2); set => Bit.Set(ref _fb3, 2, value); }
+		public bool Fb3_2 { get => Bit.IsSet(_fb3, 4); set => Bit.Set(ref _fb3, 4, value); }
+		public bool Fb3_3 { get => Bit.IsSet(_fb3, 8); set => Bit.Set(ref _fb3, 8, value); }
+		public bool Fb3_4 { get => Bit.IsSet(_fb3, 16); set => Bit.Set(ref _fb3, 16, value); }
+		public bool Fb3_5 { get => Bit.IsSet(_fb3, 32); set => Bit.Set(ref _fb3, 32, value); }
+		public bool Fb3_6 { get => Bit.IsSet(_fb3, 64); set => Bit.Set(ref _fb3, 64, value); }
+		public bool Fb3_7 { get => Bit.IsSet(_fb3, 128); set => Bit.Set(ref _fb3, 128, value); }
 		public Span<byte> Bno => MemoryMarshal.CreateSpan(ref _bno[0], 2);
 		public Span<byte> Job => MemoryMarshal.CreateSpan(ref _job[0], 10);
 		public byte Loc { get => _loc; set => _loc = value; }
@@ -197,12 +197,12 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public Span<byte> Edc => MemoryMarshal.CreateSpan(ref _edc[0], 4);
 		public Span<byte> Delexp => MemoryMarshal.CreateSpan(ref _delexp[0], 5);
 		public Span<byte> Delact => MemoryMarshal.CreateSpan(ref _delact[0], 5);
-		public bool Fb4_0 { get => Bit.IsSet(_fb4, 1); set => Bit.Set(_fb4, 1, value); }
-		public bool Fb4_1 { get => Bit.IsSet(_fb4, 2); set => Bit.Set(_fb4, 2, value); }
-		public bool Fb4_2 { get => Bit.IsSet(_fb4, 4); set => Bit.Set(_fb4, 4, value); }
-		public bool Fb4_3 { get => Bit.IsSet(_fb4, 8); set => Bit.Set(_fb4, 8, value); }
-		public bool Fb4_4 { get => Bit.IsSet(_fb4, 16); set => Bit.Set(_fb4, 16, value); }
-		public bool Fb4_5 { get => Bit.IsSet(_fb4, 32); set => Bit.Set(_fb4, 32, value); }
+		public bool Fb4_0 { get => Bit.IsSet(_fb4, 1); set => Bit.Set(ref _fb4, 1, value); }
+		public bool Fb4_1 { get => Bit.IsSet(_fb4, 2); set => Bit.Set(ref _fb4, 2, value); }
+		public bool Fb4_2 { get => Bit.IsSet(_fb4, 4); set => Bit.Set(ref _fb4, 4, value); }
+		public bool Fb4_3 { get => Bit.IsSet(_fb4, 8); set => Bit.Set(ref _fb4, 8, value); }
+		public bool Fb4_4 { get => Bit.IsSet(_fb4, 16); set => Bit.Set(ref _fb4, 16, value); }
+		public bool Fb4_5 { get => Bit.IsSet(_fb4, 32); set => Bit.Set(ref _fb4, 32, value); }
 		public byte Dms { get => _dms; set => _dms = value; }
 		public Time Duetime { get => _duetime; set => _duetime = value; }
 		public uint Del_uid { get => _del_uid; set => _del_uid = value; }

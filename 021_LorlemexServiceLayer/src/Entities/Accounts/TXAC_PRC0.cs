@@ -109,14 +109,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// The eight Fb1 properties share one byte, each owning the single bit given by its mask
         /// (0x1 through 0x80).
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0x1); set => Bit.Set(_fb1, 0x1, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0x2); set => Bit.Set(_fb1, 0x2, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0x4); set => Bit.Set(_fb1, 0x4, value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0x8); set => Bit.Set(_fb1, 0x8, value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0x10); set => Bit.Set(_fb1, 0x10, value); }
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0x20); set => Bit.Set(_fb1, 0x20, value); }
-        public bool Fb1_6 { get => Bit.IsSet(_fb1, 0x40); set => Bit.Set(_fb1, 0x40, value); }
-        public bool Fb1_7 { get => Bit.IsSet(_fb1, 0x80); set => Bit.Set(_fb1, 0x80, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0x1); set => Bit.Set(ref _fb1, 0x1, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0x2); set => Bit.Set(ref _fb1, 0x2, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0x4); set => Bit.Set(ref _fb1, 0x4, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0x8); set => Bit.Set(ref _fb1, 0x8, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0x10); set => Bit.Set(ref _fb1, 0x10, value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0x20); set => Bit.Set(ref _fb1, 0x20, value); }
+        public bool Fb1_6 { get => Bit.IsSet(_fb1, 0x40); set => Bit.Set(ref _fb1, 0x40, value); }
+        public bool Fb1_7 { get => Bit.IsSet(_fb1, 0x80); set => Bit.Set(ref _fb1, 0x80, value); }
         public uint Uid { get => _uid; set => _uid = value; }
         /// <summary>
         /// Per is two raw bytes, not a ushort, so no byte order is applied when reading it.

@@ -57,9 +57,9 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public Span<byte> Tlu { get => MemoryMarshal.CreateSpan(ref _tlu[0], 2); }
         public Date2 Dlo { get => _dlo; set => _dlo = value; }
         public Date2 Dlc { get => _dlc; set => _dlc = value; }
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0x1); set => Bit.Set(_fb1, 0x1, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0x2); set => Bit.Set(_fb1, 0x2, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0x4); set => Bit.Set(_fb1, 0x4, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0x1); set => Bit.Set(ref _fb1, 0x1, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0x2); set => Bit.Set(ref _fb1, 0x2, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0x4); set => Bit.Set(ref _fb1, 0x4, value); }
         public byte Cpl { get => _cpl; set => _cpl = value; }
         public Span<byte> Olt { get => MemoryMarshal.CreateSpan(ref _olt[0], 2); }
         public byte Bro { get => _bro; set => _bro = value; }

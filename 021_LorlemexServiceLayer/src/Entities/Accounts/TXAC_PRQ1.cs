@@ -88,18 +88,18 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public Span<byte> Qreq { get => MemoryMarshal.CreateSpan(ref _qreq[0], 5); }
         public Span<byte> Qor { get => MemoryMarshal.CreateSpan(ref _qor[0], 5); }
         public Span<byte> Price { get => MemoryMarshal.CreateSpan(ref _price[0], 5); }
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0x1); set => Bit.Set(_fb1, 0x1, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0x2); set => Bit.Set(_fb1, 0x2, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0x4); set => Bit.Set(_fb1, 0x4, value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0x8); set => Bit.Set(_fb1, 0x8, value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0x10); set => Bit.Set(_fb1, 0x10, value); }
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0x20); set => Bit.Set(_fb1, 0x20, value); }
-        public bool Fb1_6 { get => Bit.IsSet(_fb1, 0x40); set => Bit.Set(_fb1, 0x40, value); }
-        public bool Fb1_7 { get => Bit.IsSet(_fb1, 0x80); set => Bit.Set(_fb1, 0x80, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0x1); set => Bit.Set(ref _fb1, 0x1, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0x2); set => Bit.Set(ref _fb1, 0x2, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0x4); set => Bit.Set(ref _fb1, 0x4, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0x8); set => Bit.Set(ref _fb1, 0x8, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0x10); set => Bit.Set(ref _fb1, 0x10, value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0x20); set => Bit.Set(ref _fb1, 0x20, value); }
+        public bool Fb1_6 { get => Bit.IsSet(_fb1, 0x40); set => Bit.Set(ref _fb1, 0x40, value); }
+        public bool Fb1_7 { get => Bit.IsSet(_fb1, 0x80); set => Bit.Set(ref _fb1, 0x80, value); }
         public byte Loc { get => _loc; set => _loc = value; }
         public Span<byte> Psoh { get => MemoryMarshal.CreateSpan(ref _psoh[0], 5); }
-        public bool Fb2_0 { get => Bit.IsSet(_fb2, 0x1); set => Bit.Set(_fb2, 0x1, value); }
-        public bool Fb2_1 { get => Bit.IsSet(_fb2, 0x2); set => Bit.Set(_fb2, 0x2, value); }
+        public bool Fb2_0 { get => Bit.IsSet(_fb2, 0x1); set => Bit.Set(ref _fb2, 0x1, value); }
+        public bool Fb2_1 { get => Bit.IsSet(_fb2, 0x2); set => Bit.Set(ref _fb2, 0x2, value); }
         public Span<byte> Wono { get => MemoryMarshal.CreateSpan(ref _wono[0], 6); }
         public uint Cusac { get => _cusac; set => _cusac = value; }
         public Span<byte> Binno { get => MemoryMarshal.CreateSpan(ref _binno[0], 10); }

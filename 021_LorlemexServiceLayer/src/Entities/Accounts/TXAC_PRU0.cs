@@ -65,23 +65,23 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Each flag maps to one bit of _fb1. Fb1_0 is bit value 1, and each following flag doubles
         /// the value, up to 128 for Fb1_7.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, flag: 1); set => Bit.Set(_fb1, flag: 1, value: value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, flag: 2); set => Bit.Set(_fb1, flag: 2, value: value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, flag: 4); set => Bit.Set(_fb1, flag: 4, value: value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, flag: 8); set => Bit.Set(_fb1, flag: 8, value: value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, flag: 16); set => Bit.Set(_fb1, flag: 16, value: value); }
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, flag: 32); set => Bit.Set(_fb1, flag: 32, value: value); }
-        public bool Fb1_6 { get => Bit.IsSet(_fb1, flag: 64); set => Bit.Set(_fb1, flag: 64, value: value); }
-        public bool Fb1_7 { get => Bit.IsSet(_fb1, flag: 128); set => Bit.Set(_fb1, flag: 128, value: value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, flag: 1); set => Bit.Set(ref _fb1, flag: 1, value: value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, flag: 2); set => Bit.Set(ref _fb1, flag: 2, value: value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, flag: 4); set => Bit.Set(ref _fb1, flag: 4, value: value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, flag: 8); set => Bit.Set(ref _fb1, flag: 8, value: value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, flag: 16); set => Bit.Set(ref _fb1, flag: 16, value: value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, flag: 32); set => Bit.Set(ref _fb1, flag: 32, value: value); }
+        public bool Fb1_6 { get => Bit.IsSet(_fb1, flag: 64); set => Bit.Set(ref _fb1, flag: 64, value: value); }
+        public bool Fb1_7 { get => Bit.IsSet(_fb1, flag: 128); set => Bit.Set(ref _fb1, flag: 128, value: value); }
         /// <summary>
         /// Only the six low bits of _fb2 (values 1 to 32) have accessors.
         /// </summary>
-        public bool Fb2_0 { get => Bit.IsSet(_fb2, flag: 1); set => Bit.Set(_fb2, flag: 1, value: value); }
-        public bool Fb2_1 { get => Bit.IsSet(_fb2, flag: 2); set => Bit.Set(_fb2, flag: 2, value: value); }
-        public bool Fb2_2 { get => Bit.IsSet(_fb2, flag: 4); set => Bit.Set(_fb2, flag: 4, value: value); }
-        public bool Fb2_3 { get => Bit.IsSet(_fb2, flag: 8); set => Bit.Set(_fb2, flag: 8, value: value); }
-        public bool Fb2_4 { get => Bit.IsSet(_fb2, flag: 16); set => Bit.Set(_fb2, flag: 16, value: value); }
-        public bool Fb2_5 { get => Bit.IsSet(_fb2, flag: 32); set => Bit.Set(_fb2, flag: 32, value: value); }
+        public bool Fb2_0 { get => Bit.IsSet(_fb2, flag: 1); set => Bit.Set(ref _fb2, flag: 1, value: value); }
+        public bool Fb2_1 { get => Bit.IsSet(_fb2, flag: 2); set => Bit.Set(ref _fb2, flag: 2, value: value); }
+        public bool Fb2_2 { get => Bit.IsSet(_fb2, flag: 4); set => Bit.Set(ref _fb2, flag: 4, value: value); }
+        public bool Fb2_3 { get => Bit.IsSet(_fb2, flag: 8); set => Bit.Set(ref _fb2, flag: 8, value: value); }
+        public bool Fb2_4 { get => Bit.IsSet(_fb2, flag: 16); set => Bit.Set(ref _fb2, flag: 16, value: value); }
+        public bool Fb2_5 { get => Bit.IsSet(_fb2, flag: 32); set => Bit.Set(ref _fb2, flag: 32, value: value); }
         public Span<byte> Sp2 { get { return MemoryMarshal.CreateSpan<byte>(ref _sp2[0], 58); } }
 
         /// <summary>

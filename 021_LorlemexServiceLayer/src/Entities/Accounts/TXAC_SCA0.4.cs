@@ -281,16 +281,16 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         }
         public byte Defit { get => _defit; set => _defit = value; }
         /// <summary>
-        /// Twenty ushort elements, so this view spans 40 bytes of the record. Like the other array
+        /// Ten ushort elements, so this view spans the 20 bytes of its field. Like the other array
         /// views, it aliases the struct's storage, and its length is fixed by the count given here
         /// rather than by the buffer declaration. The two must be kept equal, or the span will
         /// reach into the neighbouring fields.
         /// </summary>
-        public Span<ushort> Csca => MemoryMarshal.CreateSpan(ref _csca.FixedElementField, 20);
-        public Span<ushort> Cscqa => MemoryMarshal.CreateSpan(ref _cscqa.FixedElementField, 20);
-        public Span<ushort> Cscca => MemoryMarshal.CreateSpan(ref _cscca.FixedElementField, 20);
-        public Span<ushort> Csdca => MemoryMarshal.CreateSpan(ref _csdca.FixedElementField, 20);
-        public Span<ushort> Ocsa => MemoryMarshal.CreateSpan(ref _ocsa.FixedElementField, 20);
+        public Span<ushort> Csca => MemoryMarshal.CreateSpan(ref _csca.FixedElementField, 10);
+        public Span<ushort> Cscqa => MemoryMarshal.CreateSpan(ref _cscqa.FixedElementField, 10);
+        public Span<ushort> Cscca => MemoryMarshal.CreateSpan(ref _cscca.FixedElementField, 10);
+        public Span<ushort> Csdca => MemoryMarshal.CreateSpan(ref _csdca.FixedElementField, 10);
+        public Span<ushort> Ocsa => MemoryMarshal.CreateSpan(ref _ocsa.FixedElementField, 10);
         /// <summary>
         /// The four single-byte settings that follow are independent fields. Changing one never
         /// touches the others.
@@ -305,9 +305,9 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// </summary>
         public Span<byte> Csloc => MemoryMarshal.CreateSpan(ref _csloc.FixedElementField, 10);
         /// <summary>
-        /// Twenty ushorts, or 40 bytes, like Csca and the other ushort arrays in this part.
+        /// Ten ushorts, or 20 bytes, like Csca and the other ushort arrays in this part.
         /// </summary>
-        public Span<ushort> Cscus => MemoryMarshal.CreateSpan(ref _cscus.FixedElementField, 20);
+        public Span<ushort> Cscus => MemoryMarshal.CreateSpan(ref _cscus.FixedElementField, 10);
         public bool Flg24_0
         {
             get => _flg24.IsSet(0x00000001);

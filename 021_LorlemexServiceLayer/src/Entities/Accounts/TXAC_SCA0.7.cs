@@ -14,7 +14,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg54_5                              // BIT(32,H'20') / Table subfields can be updated
         {
             get => Bit.IsSet(_flg54, 32);
-            set => Bit.Set(_flg54, 32, value);
+            set => Bit.Set(ref _flg54, 32, value);
         }
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg54_6                              // BIT(32,H'40')
         {
             get => Bit.IsSet(_flg54, 64);
-            set => Bit.Set(_flg54, 64, value);
+            set => Bit.Set(ref _flg54, 64, value);
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg54_7                              // BIT(32,H'80')
         {
             get => Bit.IsSet(_flg54, 128);
-            set => Bit.Set(_flg54, 128, value);
+            set => Bit.Set(ref _flg54, 128, value);
         }
 
         /// <summary>
@@ -226,37 +226,37 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg55_0                              // BIT(64,H'1') / YES - UnitOfMeasure
         {
             get => Bit.IsSet(_flg55, 1);
-            set => Bit.Set(_flg55, 1, value);
+            set => Bit.Set(ref _flg55, 1, value);
         }
 
         public bool Flg55_1                              // BIT(64,H'2') / ALPHA - Last Name First
         {
             get => Bit.IsSet(_flg55, 2);
-            set => Bit.Set(_flg55, 2, value);
+            set => Bit.Set(ref _flg55, 2, value);
         }
 
         public bool Flg55_2                              // BIT(64,H'4') / Invalid Account Lookup Allowed
         {
             get => Bit.IsSet(_flg55, 4);
-            set => Bit.Set(_flg55, 4, value);
+            set => Bit.Set(ref _flg55, 4, value);
         }
 
         public bool Flg55_3                              // BIT(64,H'8') / Timed PTA
         {
             get => Bit.IsSet(_flg55, 8);
-            set => Bit.Set(_flg55, 8, value);
+            set => Bit.Set(ref _flg55, 8, value);
         }
 
         public bool Flg55_4                              // BIT(64,H'10') / DEFAULT ADDRESS IN SHELL
         {
             get => Bit.IsSet(_flg55, 16);
-            set => Bit.Set(_flg55, 16, value);
+            set => Bit.Set(ref _flg55, 16, value);
         }
 
         public bool Flg55_5                              // BIT(64,H'20') / PUSH/POP TO AVAILABLE
         {
             get => Bit.IsSet(_flg55, 32);
-            set => Bit.Set(_flg55, 32, value);
+            set => Bit.Set(ref _flg55, 32, value);
         }
 
         /// <summary>
@@ -266,13 +266,13 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg55_6                              // BIT(64,H'40') / BIT(64,H'40')
         {
             get => Bit.IsSet(_flg55, 64);
-            set => Bit.Set(_flg55, 64, value);
+            set => Bit.Set(ref _flg55, 64, value);
         }
 
         public bool Flg55_7                              // BIT(64,H'80') / BIT(64,H'80')
         {
             get => Bit.IsSet(_flg55, 128);
-            set => Bit.Set(_flg55, 128, value);
+            set => Bit.Set(ref _flg55, 128, value);
         }
 
         /// <summary>
@@ -299,49 +299,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg56_0                              // BIT(64,H'1') / PTS USING A/R 301
         {
             get => Bit.IsSet(_flg56, 1);
-            set => Bit.Set(_flg56, 1, value);
+            set => Bit.Set(ref _flg56, 1, value);
         }
 
         public bool Flg56_1                              // BIT(64,H'2') / ALLOW TIED ACCTS
         {
             get => Bit.IsSet(_flg56, 2);
-            set => Bit.Set(_flg56, 2, value);
+            set => Bit.Set(ref _flg56, 2, value);
         }
 
         public bool Flg56_2                              // BIT(64,H'4') / BIT(64,H'4')
         {
             get => Bit.IsSet(_flg56, 4);
-            set => Bit.Set(_flg56, 4, value);
+            set => Bit.Set(ref _flg56, 4, value);
         }
 
         public bool Flg56_3                              // BIT(64,H'8') / BIT(64,H'8')
         {
             get => Bit.IsSet(_flg56, 8);
-            set => Bit.Set(_flg56, 8, value);
+            set => Bit.Set(ref _flg56, 8, value);
         }
 
         public bool Flg56_4                              // BIT(64,H'10') / BIT(64,H'10')
         {
             get => Bit.IsSet(_flg56, 16);
-            set => Bit.Set(_flg56, 16, value);
+            set => Bit.Set(ref _flg56, 16, value);
         }
 
         public bool Flg56_5                              // BIT(64,H'20') / BIT(64,H'20')
         {
             get => Bit.IsSet(_flg56, 32);
-            set => Bit.Set(_flg56, 32, value);
+            set => Bit.Set(ref _flg56, 32, value);
         }
 
         public bool Flg56_6                              // BIT(64,H'40') / BIT(64,H'40')
         {
             get => Bit.IsSet(_flg56, 64);
-            set => Bit.Set(_flg56, 64, value);
+            set => Bit.Set(ref _flg56, 64, value);
         }
 
         public bool Flg56_7                              // BIT(64,H'80') / BIT(64,H'80')
         {
             get => Bit.IsSet(_flg56, 128);
-            set => Bit.Set(_flg56, 128, value);
+            set => Bit.Set(ref _flg56, 128, value);
         }
 
         /// <summary>
@@ -369,25 +369,25 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg57_0                              // BIT(64,H'1') / NAME IDENTIFIER
         {
             get => Bit.IsSet(_flg57, 1);
-            set => Bit.Set(_flg57, 1, value);
+            set => Bit.Set(ref _flg57, 1, value);
         }
 
         public bool Flg57_1                              // BIT(64,H'2') / EARLIEST SEVEN DAY
         {
             get => Bit.IsSet(_flg57, 2);
-            set => Bit.Set(_flg57, 2, value);
+            set => Bit.Set(ref _flg57, 2, value);
         }
 
         public bool Flg57_2                              // BIT(64,H'4') / EARLIEST SEVEN DAY
         {
             get => Bit.IsSet(_flg57, 4);
-            set => Bit.Set(_flg57, 4, value);
+            set => Bit.Set(ref _flg57, 4, value);
         }
 
         public bool Flg57_3                              // BIT(64,H'8') / Allow for checking the balance growth on an account
         {
             get => Bit.IsSet(_flg57, 8);
-            set => Bit.Set(_flg57, 8, value);
+            set => Bit.Set(ref _flg57, 8, value);
         }
 
         /// <summary>
@@ -397,25 +397,25 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg57_4                              // BIT(64,H'10') / Do not allow balance minus deposits growth to exceed set amount
         {
             get => Bit.IsSet(_flg57, 16);
-            set => Bit.Set(_flg57, 16, value);
+            set => Bit.Set(ref _flg57, 16, value);
         }
 
         public bool Flg57_5                              // BIT(64,H'20') / Balance minus deposits will include hold balances
         {
             get => Bit.IsSet(_flg57, 32);
-            set => Bit.Set(_flg57, 32, value);
+            set => Bit.Set(ref _flg57, 32, value);
         }
 
         public bool Flg57_6                              // BIT(64,H'40') /  balance minus deposits will include current balance plus prepay balance
         {
             get => Bit.IsSet(_flg57, 64);
-            set => Bit.Set(_flg57, 64, value);
+            set => Bit.Set(ref _flg57, 64, value);
         }
 
         public bool Flg57_7                              // BIT(64,H'80') / home phone number for an individual account has been set to a 555 number
         {
             get => Bit.IsSet(_flg57, 128);
-            set => Bit.Set(_flg57, 128, value);
+            set => Bit.Set(ref _flg57, 128, value);
         }
 
         /// <summary>
@@ -425,49 +425,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg58_0                              // BIT(64,H'1') / BIT(64,H'1')
         {
             get => Bit.IsSet(_flg58, 1);
-            set => Bit.Set(_flg58, 1, value);
+            set => Bit.Set(ref _flg58, 1, value);
         }
 
         public bool Flg58_1                              // BIT(64,H'2') / BIT(64,H'2')
         {
             get => Bit.IsSet(_flg58, 2);
-            set => Bit.Set(_flg58, 2, value);
+            set => Bit.Set(ref _flg58, 2, value);
         }
 
         public bool Flg58_2                              // BIT(64,H'4') / BIT(64,H'4')
         {
             get => Bit.IsSet(_flg58, 4);
-            set => Bit.Set(_flg58, 4, value);
+            set => Bit.Set(ref _flg58, 4, value);
         }
 
         public bool Flg58_3                              // BIT(64,H'8') / BIT(64,H'8')
         {
             get => Bit.IsSet(_flg58, 8);
-            set => Bit.Set(_flg58, 8, value);
+            set => Bit.Set(ref _flg58, 8, value);
         }
 
         public bool Flg58_4                              // BIT(64,H'10') / BIT(64,H'10')
         {
             get => Bit.IsSet(_flg58, 16);
-            set => Bit.Set(_flg58, 16, value);
+            set => Bit.Set(ref _flg58, 16, value);
         }
 
         public bool Flg58_5                              // BIT(64,H'20') / BIT(64,H'20')
         {
             get => Bit.IsSet(_flg58, 32);
-            set => Bit.Set(_flg58, 32, value);
+            set => Bit.Set(ref _flg58, 32, value);
         }
 
         public bool Flg58_6                              // BIT(64,H'40') / BIT(64,H'40')
         {
             get => Bit.IsSet(_flg58, 64);
-            set => Bit.Set(_flg58, 64, value);
+            set => Bit.Set(ref _flg58, 64, value);
         }
 
         public bool Flg58_7                              // BIT(64,H'80') / BIT(64,H'80')
         {
             get => Bit.IsSet(_flg58, 128);
-            set => Bit.Set(_flg58, 128, value);
+            set => Bit.Set(ref _flg58, 128, value);
         }
 
         /// <summary>
@@ -501,49 +501,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg59_0                              // BIT(64,H'1') / BOOLEAN TO INDICATE IF LANGUAGE ISO CODES ARE VALID
         {
             get => Bit.IsSet(_flg59, 1);
-            set => Bit.Set(_flg59, 1, value);
+            set => Bit.Set(ref _flg59, 1, value);
         }
 
         public bool Flg59_1                              // BIT(64,H'2') / BIT(64,H'2')
         {
             get => Bit.IsSet(_flg59, 2);
-            set => Bit.Set(_flg59, 2, value);
+            set => Bit.Set(ref _flg59, 2, value);
         }
 
         public bool Flg59_2                              // BIT(64,H'4') / BIT(64,H'4')
         {
             get => Bit.IsSet(_flg59, 4);
-            set => Bit.Set(_flg59, 4, value);
+            set => Bit.Set(ref _flg59, 4, value);
         }
 
         public bool Flg59_3                              // BIT(64,H'8') / BIT(64,H'8')
         {
             get => Bit.IsSet(_flg59, 8);
-            set => Bit.Set(_flg59, 8, value);
+            set => Bit.Set(ref _flg59, 8, value);
         }
 
         public bool Flg59_4                              // BIT(64,H'10') / BIT(64,H'10')
         {
             get => Bit.IsSet(_flg59, 16);
-            set => Bit.Set(_flg59, 16, value);
+            set => Bit.Set(ref _flg59, 16, value);
         }
 
         public bool Flg59_5                              // BIT(64,H'20') / BIT(64,H'20')
         {
             get => Bit.IsSet(_flg59, 32);
-            set => Bit.Set(_flg59, 32, value);
+            set => Bit.Set(ref _flg59, 32, value);
         }
 
         public bool Flg59_6                              // BIT(64,H'40') / BIT(64,H'40')
         {
             get => Bit.IsSet(_flg59, 64);
-            set => Bit.Set(_flg59, 64, value);
+            set => Bit.Set(ref _flg59, 64, value);
         }
 
         public bool Flg59_7                              // BIT(64,H'80') / BIT(64,H'80')
         {
             get => Bit.IsSet(_flg59, 128);
-            set => Bit.Set(_flg59, 128, value);
+            set => Bit.Set(ref _flg59, 128, value);
         }
 
         /// <summary>
@@ -569,49 +569,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg60_0                              // BIT(64,H'1') /  use the reporting service charges programming on this member. - used by Hierarchy Cost Study
         {
             get => Bit.IsSet(_flg60, 1);
-            set => Bit.Set(_flg60, 1, value);
+            set => Bit.Set(ref _flg60, 1, value);
         }
 
         public bool Flg60_1                              // BIT(64,H'2') / BIT(64,H'2')
         {
             get => Bit.IsSet(_flg60, 2);
-            set => Bit.Set(_flg60, 2, value);
+            set => Bit.Set(ref _flg60, 2, value);
         }
 
         public bool Flg60_2                              // BIT(64,H'4') / BIT(64,H'4')
         {
             get => Bit.IsSet(_flg60, 4);
-            set => Bit.Set(_flg60, 4, value);
+            set => Bit.Set(ref _flg60, 4, value);
         }
 
         public bool Flg60_3                              // BIT(64,H'8') / BIT(64,H'8')
         {
             get => Bit.IsSet(_flg60, 8);
-            set => Bit.Set(_flg60, 8, value);
+            set => Bit.Set(ref _flg60, 8, value);
         }
 
         public bool Flg60_4                              // BIT(64,H'10') / BIT(64,H'10')
         {
             get => Bit.IsSet(_flg60, 16);
-            set => Bit.Set(_flg60, 16, value);
+            set => Bit.Set(ref _flg60, 16, value);
         }
 
         public bool Flg60_5                              // BIT(64,H'20') / BIT(64,H'20')
         {
             get => Bit.IsSet(_flg60, 32);
-            set => Bit.Set(_flg60, 32, value);
+            set => Bit.Set(ref _flg60, 32, value);
         }
 
         public bool Flg60_6                              // BIT(64,H'40') / BIT(64,H'40')
         {
             get => Bit.IsSet(_flg60, 64);
-            set => Bit.Set(_flg60, 64, value);
+            set => Bit.Set(ref _flg60, 64, value);
         }
 
         public bool Flg60_7                              // BIT(64,H'80') / BIT(64,H'80')
         {
             get => Bit.IsSet(_flg60, 128);
-            set => Bit.Set(_flg60, 128, value);
+            set => Bit.Set(ref _flg60, 128, value);
         }
 
         /// <summary>
@@ -637,43 +637,43 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg61_0                              // BIT(64,H'1') /  Bad debt 3 - Bad debt 6 months
         {
             get => Bit.IsSet(_flg61, 1);
-            set => Bit.Set(_flg61, 1, value);
+            set => Bit.Set(ref _flg61, 1, value);
         }
 
         public bool Flg61_1                              // BIT(64,H'2') / FLG61_1 REQUIRED ID ON
         {
             get => Bit.IsSet(_flg61, 2);
-            set => Bit.Set(_flg61, 2, value);
+            set => Bit.Set(ref _flg61, 2, value);
         }
 
         public bool Flg61_2                              // BIT(64,H'4') / BIT(64,H'4')
         {
             get => Bit.IsSet(_flg61, 4);
-            set => Bit.Set(_flg61, 4, value);
+            set => Bit.Set(ref _flg61, 4, value);
         }
 
         public bool Flg61_3                              // BIT(64,H'8') / BIT(64,H'8')
         {
             get => Bit.IsSet(_flg61, 8);
-            set => Bit.Set(_flg61, 8, value);
+            set => Bit.Set(ref _flg61, 8, value);
         }
 
         public bool Flg61_4                              // BIT(64,H'10') / BIT(64,H'10')
         {
             get => Bit.IsSet(_flg61, 16);
-            set => Bit.Set(_flg61, 16, value);
+            set => Bit.Set(ref _flg61, 16, value);
         }
 
         public bool Flg61_5                              // BIT(64,H'20') / BIT(64,H'20')
         {
             get => Bit.IsSet(_flg61, 32);
-            set => Bit.Set(_flg61, 32, value);
+            set => Bit.Set(ref _flg61, 32, value);
         }
 
         public bool Flg61_6                              // BIT(64,H'40') / BIT(64,H'40')
         {
             get => Bit.IsSet(_flg61, 64);
-            set => Bit.Set(_flg61, 64, value);
+            set => Bit.Set(ref _flg61, 64, value);
         }
 
         // BIT(64,H'80') / Do not search on a Company Group Number by the One of the Account Numbers within the Company Group
@@ -681,7 +681,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         {
             // Bit 7 of _flg61 is mask 128, the top bit of the byte.
             get => Bit.IsSet(_flg61, 128);
-            set => Bit.Set(_flg61, 128, value);
+            set => Bit.Set(ref _flg61, 128, value);
         }
 
         /// <summary>
@@ -691,31 +691,31 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg62_0                              // BIT(64,H'1') / TELEPHONE-IN INBOUND
         {
             get => Bit.IsSet(_flg62, 1);
-            set => Bit.Set(_flg62, 1, value);
+            set => Bit.Set(ref _flg62, 1, value);
         }
 
         public bool Flg62_1                              // BIT(64,H'2') / BIT(64,H'2')
         {
             get => Bit.IsSet(_flg62, 2);
-            set => Bit.Set(_flg62, 2, value);
+            set => Bit.Set(ref _flg62, 2, value);
         }
 
         public bool Flg62_2                              // BIT(64,H'4') / BIT(64,H'4')
         {
             get => Bit.IsSet(_flg62, 4);
-            set => Bit.Set(_flg62, 4, value);
+            set => Bit.Set(ref _flg62, 4, value);
         }
 
         public bool Flg62_3                              // BIT(64,H'8') / BIT(64,H'8')
         {
             get => Bit.IsSet(_flg62, 8);
-            set => Bit.Set(_flg62, 8, value);
+            set => Bit.Set(ref _flg62, 8, value);
         }
 
         public bool Flg62_4                              // BIT(64,H'10') / BIT(64,H'10')
         {
             get => Bit.IsSet(_flg62, 16);
-            set => Bit.Set(_flg62, 16, value);
+            set => Bit.Set(ref _flg62, 16, value);
         }
 
         /// <summary>
@@ -724,19 +724,19 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg62_5                              // BIT(64,H'20') / 2004 FORMAT SWITCH - WHEN ON, ALLOW NON-REQUIRED FIELDS TO BE BLANK IN TIED ACCOUNTS
         {
             get => Bit.IsSet(_flg62, 32);
-            set => Bit.Set(_flg62, 32, value);
+            set => Bit.Set(ref _flg62, 32, value);
         }
 
         public bool Flg62_6                              // BIT(64,H'40') / BIT(64,H'40')
         {
             get => Bit.IsSet(_flg62, 64);
-            set => Bit.Set(_flg62, 64, value);
+            set => Bit.Set(ref _flg62, 64, value);
         }
 
         public bool Flg62_7                              // BIT(64,H'80') / BIT(64,H'80') RESERVED - TROUBLE CODE COUNT LIMIT FLAG
         {
             get => Bit.IsSet(_flg62, 128);
-            set => Bit.Set(_flg62, 128, value);
+            set => Bit.Set(ref _flg62, 128, value);
         }
 
         /// <summary>
@@ -746,49 +746,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg63_0                              // BIT(64,H'1') / TELEPHONE-IN OUTBOUND
         {
             get => Bit.IsSet(_flg63, 1);
-            set => Bit.Set(_flg63, 1, value);
+            set => Bit.Set(ref _flg63, 1, value);
         }
 
         public bool Flg63_1                              // BIT(64,H'2') / IN-SHOP
         {
             get => Bit.IsSet(_flg63, 2);
-            set => Bit.Set(_flg63, 2, value);
+            set => Bit.Set(ref _flg63, 2, value);
         }
 
         public bool Flg63_2                              // BIT(64,H'4') / REFER CUSTOMER TO AGENCY
         {
             get => Bit.IsSet(_flg63, 4);
-            set => Bit.Set(_flg63, 4, value);
+            set => Bit.Set(ref _flg63, 4, value);
         }
 
         public bool Flg63_3                              // BIT(64,H'8') / BIT(64,H'8') DPA FINALLY PAID
         {
             get => Bit.IsSet(_flg63, 8);
-            set => Bit.Set(_flg63, 8, value);
+            set => Bit.Set(ref _flg63, 8, value);
         }
 
         public bool Flg63_4                              // BIT(64,H'10') / II
         {
             get => Bit.IsSet(_flg63, 16);
-            set => Bit.Set(_flg63, 16, value);
+            set => Bit.Set(ref _flg63, 16, value);
         }
 
         public bool Flg63_5                              // BIT(64,H'20') / BIT(64,H'20')
         {
             get => Bit.IsSet(_flg63, 32);
-            set => Bit.Set(_flg63, 32, value);
+            set => Bit.Set(ref _flg63, 32, value);
         }
 
         public bool Flg63_6                              // BIT(64,H'40') / BIT(64,H'40')
         {
             get => Bit.IsSet(_flg63, 64);
-            set => Bit.Set(_flg63, 64, value);
+            set => Bit.Set(ref _flg63, 64, value);
         }
 
         public bool Flg63_7                              // BIT(64,H'80') / BIT(64,H'80')
         {
             get => Bit.IsSet(_flg63, 128);
-            set => Bit.Set(_flg63, 128, value);
+            set => Bit.Set(ref _flg63, 128, value);
         }
 
         /// <summary>
@@ -886,49 +886,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg64_0                              // BIT(64,H'1') / BIT(64,H'1') TO INDICATE IN-MARK ACT DGSUPP SOURCE
         {
             get => Bit.IsSet(_flg64, 1);
-            set => Bit.Set(_flg64, 1, value);
+            set => Bit.Set(ref _flg64, 1, value);
         }
 
         public bool Flg64_1                              // BIT(64,H'2') / BIT(64,H'2')
         {
             get => Bit.IsSet(_flg64, 2);
-            set => Bit.Set(_flg64, 2, value);
+            set => Bit.Set(ref _flg64, 2, value);
         }
 
         public bool Flg64_2                              // BIT(64,H'4') / BIT(64,H'4')
         {
             get => Bit.IsSet(_flg64, 4);
-            set => Bit.Set(_flg64, 4, value);
+            set => Bit.Set(ref _flg64, 4, value);
         }
 
         public bool Flg64_3                              // BIT(64,H'8') / BIT(64,H'8')
         {
             get => Bit.IsSet(_flg64, 8);
-            set => Bit.Set(_flg64, 8, value);
+            set => Bit.Set(ref _flg64, 8, value);
         }
 
         public bool Flg64_4                              // BIT(64,H'10') / BIT(64,H'10')
         {
             get => Bit.IsSet(_flg64, 16);
-            set => Bit.Set(_flg64, 16, value);
+            set => Bit.Set(ref _flg64, 16, value);
         }
 
         public bool Flg64_5                              // BIT(64,H'20') / BIT(64,H'20')
         {
             get => Bit.IsSet(_flg64, 32);
-            set => Bit.Set(_flg64, 32, value);
+            set => Bit.Set(ref _flg64, 32, value);
         }
 
         public bool Flg64_6                              // BIT(64,H'40') / BIT(64,H'40') Allow conversion of new relationship
         {
             get => Bit.IsSet(_flg64, 64);
-            set => Bit.Set(_flg64, 64, value);
+            set => Bit.Set(ref _flg64, 64, value);
         }
 
         public bool Flg64_7                              // BIT(64,H'80') / BIT(64,H'80')
         {
             get => Bit.IsSet(_flg64, 128);
-            set => Bit.Set(_flg64, 128, value);
+            set => Bit.Set(ref _flg64, 128, value);
         }
 
         /// <summary>
@@ -945,49 +945,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg65_0                              // BIT(64,H'1') / BIT(64,H'1') GET INFORMATION EFFECTIVE 89138 NO SDREC IN ACTIVITY
         {
             get => Bit.IsSet(_flg65, 1);
-            set => Bit.Set(_flg65, 1, value);
+            set => Bit.Set(ref _flg65, 1, value);
         }
 
         public bool Flg65_1                              // BIT(64,H'2') / ALLOW VENDOR STATUS ON GENERAL ACCOUNTS
         {
             get => Bit.IsSet(_flg65, 2);
-            set => Bit.Set(_flg65, 2, value);
+            set => Bit.Set(ref _flg65, 2, value);
         }
 
         public bool Flg65_2                              // BIT(64,H'4') / BIT(64,H'4')
         {
             get => Bit.IsSet(_flg65, 4);
-            set => Bit.Set(_flg65, 4, value);
+            set => Bit.Set(ref _flg65, 4, value);
         }
 
         public bool Flg65_3                              // BIT(64,H'8') / SPECIAL... FDSPECIAL FOR A SPECIAL CUSTOMER, TESTING ONLY
         {
             get => Bit.IsSet(_flg65, 8);
-            set => Bit.Set(_flg65, 8, value);
+            set => Bit.Set(ref _flg65, 8, value);
         }
 
         public bool Flg65_4                              // BIT(64,H'10') / BIT(64,H'10')
         {
             get => Bit.IsSet(_flg65, 16);
-            set => Bit.Set(_flg65, 16, value);
+            set => Bit.Set(ref _flg65, 16, value);
         }
 
         public bool Flg65_5                              // BIT(64,H'20') / BIT(64,H'20')
         {
             get => Bit.IsSet(_flg65, 32);
-            set => Bit.Set(_flg65, 32, value);
+            set => Bit.Set(ref _flg65, 32, value);
         }
 
         public bool Flg65_6                              // BIT(64,H'40') / BIT(64,H'40') UPDATED NEW TRADEMARK DISCOUNT SIGN UP FLAG
         {
             get => Bit.IsSet(_flg65, 64);
-            set => Bit.Set(_flg65, 64, value);
+            set => Bit.Set(ref _flg65, 64, value);
         }
 
         public bool Flg65_7                              // BIT(64,H'80') / BIT(64,H'80')
         {
             get => Bit.IsSet(_flg65, 128);
-            set => Bit.Set(_flg65, 128, value);
+            set => Bit.Set(ref _flg65, 128, value);
         }
 
         /// <summary>
@@ -1005,19 +1005,19 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             // The _flg66 byte follows the same mapping, with bit k equal to 1 << k. Bit 0 is mask
             // 1.
             get => Bit.IsSet(_flg66, 1);
-            set => Bit.Set(_flg66, 1, value);
+            set => Bit.Set(ref _flg66, 1, value);
         }
 
         public bool Flg66_1                              // BIT(64,H'2') / BIT(64,H'2')
         {
             get => Bit.IsSet(_flg66, 2);
-            set => Bit.Set(_flg66, 2, value);
+            set => Bit.Set(ref _flg66, 2, value);
         }
 
         public bool Flg66_2                              // BIT(64,H'4') / BIT(64,H'4')
         {
             get => Bit.IsSet(_flg66, 4);
-            set => Bit.Set(_flg66, 4, value);
+            set => Bit.Set(ref _flg66, 4, value);
         }
 
         // BIT(64,H'8') / PRISM OWNED - ACCOUNT CAN NOT BE PROCESSED BY LEGACY SYSTM
@@ -1025,31 +1025,31 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         {
             // Bit 3 of _flg66 is mask 1 << 3 = 8 (H'08').
             get => Bit.IsSet(_flg66, 8);
-            set => Bit.Set(_flg66, 8, value);
+            set => Bit.Set(ref _flg66, 8, value);
         }
 
         public bool Flg66_4                              // BIT(64,H'10') / ALLOW GET INFORMATION BE EITHER BILLING OR SHIP TO ADDRESS ALTERNATIVE TO MAILING ADDRESS
         {
             get => Bit.IsSet(_flg66, 16);
-            set => Bit.Set(_flg66, 16, value);
+            set => Bit.Set(ref _flg66, 16, value);
         }
 
         public bool Flg66_5                              // BIT(64,H'20')
         {
             get => Bit.IsSet(_flg66, 32);
-            set => Bit.Set(_flg66, 32, value);
+            set => Bit.Set(ref _flg66, 32, value);
         }
 
         public bool Flg66_6                              // BIT(64,H'40') / BIT(64,H'40')  CIM OVERRIDE ON PUSGS (NPA)
         {
             get => Bit.IsSet(_flg66, 64);
-            set => Bit.Set(_flg66, 64, value);
+            set => Bit.Set(ref _flg66, 64, value);
         }
 
         public bool Flg66_7                              // BIT(64,H'80') / BIT(64,H'80')  CHECK IN/OUT THUS NEW MODULE
         {
             get => Bit.IsSet(_flg66, 128);
-            set => Bit.Set(_flg66, 128, value);
+            set => Bit.Set(ref _flg66, 128, value);
         }
 
         /// <summary>

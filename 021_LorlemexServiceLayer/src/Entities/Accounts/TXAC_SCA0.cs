@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace Lorlemex.ServiceLayer.Entities.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     [StructLayout(LayoutKind.Explicit, Size = 1824)]
     internal partial struct TXAC_SCA0
     {

@@ -170,11 +170,11 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Flg_0 to Flg_4 map bits 0-4 of the single _flg byte (masks 0x01-0x10); bits 5-7 have no
         /// accessor here.
         /// </summary>
-        public bool Flg_0 { get => Bit.IsSet(_flg, 0x00000001); set => Bit.Set(_flg, 0x00000001, value); }
-        public bool Flg_1 { get => Bit.IsSet(_flg, 0x00000002); set => Bit.Set(_flg, 0x00000002, value); }
-        public bool Flg_2 { get => Bit.IsSet(_flg, 0x00000004); set => Bit.Set(_flg, 0x00000004, value); }
-        public bool Flg_3 { get => Bit.IsSet(_flg, 0x00000008); set => Bit.Set(_flg, 0x00000008, value); }
-        public bool Flg_4 { get => Bit.IsSet(_flg, 0x00000010); set => Bit.Set(_flg, 0x00000010, value); }
+        public bool Flg_0 { get => Bit.IsSet(_flg, 0x00000001); set => Bit.Set(ref _flg, 0x00000001, value); }
+        public bool Flg_1 { get => Bit.IsSet(_flg, 0x00000002); set => Bit.Set(ref _flg, 0x00000002, value); }
+        public bool Flg_2 { get => Bit.IsSet(_flg, 0x00000004); set => Bit.Set(ref _flg, 0x00000004, value); }
+        public bool Flg_3 { get => Bit.IsSet(_flg, 0x00000008); set => Bit.Set(ref _flg, 0x00000008, value); }
+        public bool Flg_4 { get => Bit.IsSet(_flg, 0x00000010); set => Bit.Set(ref _flg, 0x00000010, value); }
         public Span<byte> Note1 { get { return MemoryMarshal.CreateSpan(ref _note1[0], 45); } }
         public Span<byte> Note2 { get { return MemoryMarshal.CreateSpan(ref _note2[0], 45); } }
 

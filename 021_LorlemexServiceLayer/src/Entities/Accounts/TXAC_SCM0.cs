@@ -125,11 +125,11 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Each Fb1_n property reads or writes one bit of the single flag byte at offset 77. Bits 5
         /// to 7 have no property.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0b00_0000_0001); set => Bit.Set(_fb1, 0b00_0000_0001, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0b00_0000_0010); set => Bit.Set(_fb1, 0b00_0000_0010, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0b00_0000_0100); set => Bit.Set(_fb1, 0b00_0000_0100, value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0b00_0000_1000); set => Bit.Set(_fb1, 0b00_0000_1000, value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0b00_0001_0000); set => Bit.Set(_fb1, 0b00_0001_0000, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0b00_0000_0001); set => Bit.Set(ref _fb1, 0b00_0000_0001, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0b00_0000_0010); set => Bit.Set(ref _fb1, 0b00_0000_0010, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0b00_0000_0100); set => Bit.Set(ref _fb1, 0b00_0000_0100, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0b00_0000_1000); set => Bit.Set(ref _fb1, 0b00_0000_1000, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0b00_0001_0000); set => Bit.Set(ref _fb1, 0b00_0001_0000, value); }
         public Span<byte> Tarewgt => MemoryMarshal.CreateSpan(ref _tarewgt[0], 5);
         public Span<byte> Delno => MemoryMarshal.CreateSpan(ref _delno[0], 6);
         public ushort Pkgno { get => _pkgno; set => _pkgno = value; }

@@ -74,10 +74,10 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Flg_0 to Flg_3 map to the low four bits of the flag byte at offset 48. The upper four
         /// bits are not exposed.
         /// </summary>
-        public bool Flg_0 { get => Bit.IsSet(_flg, 0b00_0001); set => Bit.Set(_flg, 0b00_0001, value); }
-        public bool Flg_1 { get => Bit.IsSet(_flg, 0b00_0010); set => Bit.Set(_flg, 0b00_0010, value); }
-        public bool Flg_2 { get => Bit.IsSet(_flg, 0b00_0100); set => Bit.Set(_flg, 0b00_0100, value); }
-        public bool Flg_3 { get =>Bit.IsSet(_flg, 0b00_1000); set => Bit.Set(_flg, 0b00_1000, value); }
+        public bool Flg_0 { get => Bit.IsSet(_flg, 0b00_0001); set => Bit.Set(ref _flg, 0b00_0001, value); }
+        public bool Flg_1 { get => Bit.IsSet(_flg, 0b00_0010); set => Bit.Set(ref _flg, 0b00_0010, value); }
+        public bool Flg_2 { get => Bit.IsSet(_flg, 0b00_0100); set => Bit.Set(ref _flg, 0b00_0100, value); }
+        public bool Flg_3 { get =>Bit.IsSet(_flg, 0b00_1000); set => Bit.Set(ref _flg, 0b00_1000, value); }
         public byte Minterm { get => _minterm; set => _minterm = value; }
         public byte Tnpd { get => _tnpd; set => _tnpd = value; }
         public byte Dfrq { get => _dfrq; set => _dfrq = value; }

@@ -117,9 +117,9 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Only bits 0 to 2 of the flag byte at offset 115 are exposed. The other bits are left
         /// untouched by these properties.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0b00_0001); set => Bit.Set(_fb1, 0b00_0001, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0b00_0010); set => Bit.Set(_fb1, 0b00_0010, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0b00_0100); set => Bit.Set(_fb1, 0b00_0100, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0b00_0001); set => Bit.Set(ref _fb1, 0b00_0001, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0b00_0010); set => Bit.Set(ref _fb1, 0b00_0010, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0b00_0100); set => Bit.Set(ref _fb1, 0b00_0100, value); }
 
         public byte Newdms
         {

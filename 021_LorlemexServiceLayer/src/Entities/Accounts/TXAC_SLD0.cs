@@ -32,8 +32,8 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Both flags share the single byte _flg. The second argument to Bit picks the bit, so the
         /// two properties must keep distinct values.
         /// </summary>
-        public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(_flg, 1, value); }
-        public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(_flg, 2, value); }
+        public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(ref _flg, 1, value); }
+        public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(ref _flg, 2, value); }
 
         /// <summary>
         /// This is filler to the 64-byte size. Adding a field here takes bytes from it.

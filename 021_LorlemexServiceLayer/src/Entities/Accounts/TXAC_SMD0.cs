@@ -94,8 +94,8 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// Both flags live in the one byte _fb1, selected by the second argument to Bit.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
 
         public Clock Call_start { get => _call_start; set => _call_start = value; }
         /// <summary>

@@ -563,43 +563,43 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// DO NOT USE
         /// </summary>
-        public bool Fb2_0 { get => Bit.IsSet(_fb2, 1); set => Bit.Set(_fb2, 1, value); }
+        public bool Fb2_0 { get => Bit.IsSet(_fb2, 1); set => Bit.Set(ref _fb2, 1, value); }
 
         /// <summary>
         /// HOLD IF SAVED WITNH NERR
         /// </summary>
-        public bool Fb2_1 { get => Bit.IsSet(_fb2, 2); set => Bit.Set(_fb2, 2, value); }
+        public bool Fb2_1 { get => Bit.IsSet(_fb2, 2); set => Bit.Set(ref _fb2, 2, value); }
 
         /// <summary>
         /// INCLUDE UNLISTED ITEM CODES
         /// </summary>
-        public bool Fb2_2 { get => Bit.IsSet(_fb2, 4); set => Bit.Set(_fb2, 4, value); }
+        public bool Fb2_2 { get => Bit.IsSet(_fb2, 4); set => Bit.Set(ref _fb2, 4, value); }
 
         /// <summary>
         /// TEXT LINE INCLUDED
         /// </summary>
-        public bool Fb2_3 { get => Bit.IsSet(_fb2, 8); set => Bit.Set(_fb2, 8, value); }
+        public bool Fb2_3 { get => Bit.IsSet(_fb2, 8); set => Bit.Set(ref _fb2, 8, value); }
 
         /// <summary>
         /// QTY AND VALUE ANALYSIS
         /// </summary>
-        public bool Fb2_4 { get => Bit.IsSet(_fb2, 16); set => Bit.Set(_fb2, 16, value); }
+        public bool Fb2_4 { get => Bit.IsSet(_fb2, 16); set => Bit.Set(ref _fb2, 16, value); }
 
         /// <summary>
         /// DO NOT USE
         /// </summary>
-        public bool Fb2_5 { get => Bit.IsSet(_fb2, 32); set => Bit.Set(_fb2, 32, value); }
+        public bool Fb2_5 { get => Bit.IsSet(_fb2, 32); set => Bit.Set(ref _fb2, 32, value); }
 
         /// <summary>
         /// This is bit 6 of _fb2, mask 64 (1 &lt;&lt; 6). The number after the underscore in each
         /// flag name is the bit index, and its mask is 1 shifted left by that index.
         /// </summary>
-        public bool Fb2_6 { get => Bit.IsSet(_fb2, 64); set => Bit.Set(_fb2, 64, value); }
+        public bool Fb2_6 { get => Bit.IsSet(_fb2, 64); set => Bit.Set(ref _fb2, 64, value); }
 
         /// <summary>
         /// SALES METHOD-YES=TAXABLE
         /// </summary>
-        public bool Fb2_7 { get => Bit.IsSet(_fb2, 128); set => Bit.Set(_fb2, 128, value); }
+        public bool Fb2_7 { get => Bit.IsSet(_fb2, 128); set => Bit.Set(ref _fb2, 128, value); }
 
         /// <summary>
         /// TAX MANUALLY CALCULATED FROM LINE
@@ -846,21 +846,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// These are bits 0 to 7 of _flg at offset 204, with masks 1, 2, 4, 8, 16, 32, 64 and 128
         /// in name order. For example, Flg_5 uses 32, which is 1 &lt;&lt; 5.
         /// </summary>
-        public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(_flg, 1, value); }
+        public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(ref _flg, 1, value); }
 
-        public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(_flg, 2, value); }
+        public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(ref _flg, 2, value); }
 
-        public bool Flg_2 { get => Bit.IsSet(_flg, 4); set => Bit.Set(_flg, 4, value); }
+        public bool Flg_2 { get => Bit.IsSet(_flg, 4); set => Bit.Set(ref _flg, 4, value); }
 
-        public bool Flg_3 { get => Bit.IsSet(_flg, 8); set => Bit.Set(_flg, 8, value); }
+        public bool Flg_3 { get => Bit.IsSet(_flg, 8); set => Bit.Set(ref _flg, 8, value); }
 
-        public bool Flg_4 { get => Bit.IsSet(_flg, 16); set => Bit.Set(_flg, 16, value); }
+        public bool Flg_4 { get => Bit.IsSet(_flg, 16); set => Bit.Set(ref _flg, 16, value); }
 
-        public bool Flg_5 { get => Bit.IsSet(_flg, 32); set => Bit.Set(_flg, 32, value); }
+        public bool Flg_5 { get => Bit.IsSet(_flg, 32); set => Bit.Set(ref _flg, 32, value); }
 
-        public bool Flg_6 { get => Bit.IsSet(_flg, 64); set => Bit.Set(_flg, 64, value); }
+        public bool Flg_6 { get => Bit.IsSet(_flg, 64); set => Bit.Set(ref _flg, 64, value); }
 
-        public bool Flg_7 { get => Bit.IsSet(_flg, 128); set => Bit.Set(_flg, 128, value); }
+        public bool Flg_7 { get => Bit.IsSet(_flg, 128); set => Bit.Set(ref _flg, 128, value); }
 
         /// <summary>
         /// EXTERNAL REFERENCE TYPE (3 BYTES)-EXTERNAL REFERENCE DATE(3 BYTES)
@@ -875,42 +875,42 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// EXPORT FLAG
         /// </summary>
-        public bool Fb3_0 { get => Bit.IsSet(_fb3, 1); set => Bit.Set(_fb3, 1, value); }
+        public bool Fb3_0 { get => Bit.IsSet(_fb3, 1); set => Bit.Set(ref _fb3, 1, value); }
 
         /// <summary>
         /// PRICE/COST SOURCE
         /// </summary>
-        public bool Fb3_1 { get => Bit.IsSet(_fb3, 2); set => Bit.Set(_fb3, 2, value); }
+        public bool Fb3_1 { get => Bit.IsSet(_fb3, 2); set => Bit.Set(ref _fb3, 2, value); }
 
         /// <summary>
         /// ITEM SPECIAL ONLY-NO DETAILS PRINTED
         /// </summary>
-        public bool Fb3_2 { get => Bit.IsSet(_fb3, 4); set => Bit.Set(_fb3, 4, value); }
+        public bool Fb3_2 { get => Bit.IsSet(_fb3, 4); set => Bit.Set(ref _fb3, 4, value); }
 
         /// <summary>
         /// NO KIT PARTS (CREDIT NOTE)
         /// </summary>
-        public bool Fb3_3 { get => Bit.IsSet(_fb3, 8); set => Bit.Set(_fb3, 8, value); }
+        public bool Fb3_3 { get => Bit.IsSet(_fb3, 8); set => Bit.Set(ref _fb3, 8, value); }
 
         /// <summary>
         /// This is bit 4 of _fb3, mask 16.
         /// </summary>
-        public bool Fb3_4 { get => Bit.IsSet(_fb3, 16); set => Bit.Set(_fb3, 16, value); }
+        public bool Fb3_4 { get => Bit.IsSet(_fb3, 16); set => Bit.Set(ref _fb3, 16, value); }
 
         /// <summary>
         /// DO NOT UPDATE OTHER FILES
         /// </summary>
-        public bool Fb3_5 { get => Bit.IsSet(_fb3, 32); set => Bit.Set(_fb3, 32, value); }
+        public bool Fb3_5 { get => Bit.IsSet(_fb3, 32); set => Bit.Set(ref _fb3, 32, value); }
 
         /// <summary>
         /// SALES / PURCHASE
         /// </summary>
-        public bool Fb3_6 { get => Bit.IsSet(_fb3, 64); set => Bit.Set(_fb3, 64, value); }
+        public bool Fb3_6 { get => Bit.IsSet(_fb3, 64); set => Bit.Set(ref _fb3, 64, value); }
 
         /// <summary>
         /// DESPATCHED ON RETURNS
         /// </summary>
-        public bool Fb3_7 { get => Bit.IsSet(_fb3, 128); set => Bit.Set(_fb3, 128, value); }
+        public bool Fb3_7 { get => Bit.IsSet(_fb3, 128); set => Bit.Set(ref _fb3, 128, value); }
 
         /// <summary>
         /// ORDER QUOTATION PERIOD/SEQUENCE
@@ -925,32 +925,32 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// ROYALTY ON THIRD PARTY
         /// </summary>
-        public bool Fb6_0 { get => Bit.IsSet(_fb6, 1); set => Bit.Set(_fb6, 1, value); }
+        public bool Fb6_0 { get => Bit.IsSet(_fb6, 1); set => Bit.Set(ref _fb6, 1, value); }
 
         /// <summary>
         /// This is bit 1 of _fb6, mask 2.
         /// </summary>
-        public bool Fb6_1 { get => Bit.IsSet(_fb6, 2); set => Bit.Set(_fb6, 2, value); }
+        public bool Fb6_1 { get => Bit.IsSet(_fb6, 2); set => Bit.Set(ref _fb6, 2, value); }
 
         /// <summary>
         /// NEW SALE IN PERIOD
         /// </summary>
-        public bool Fb6_2 { get => Bit.IsSet(_fb6, 4); set => Bit.Set(_fb6, 4, value); }
+        public bool Fb6_2 { get => Bit.IsSet(_fb6, 4); set => Bit.Set(ref _fb6, 4, value); }
 
         /// <summary>
         /// This is bit 3 of _fb6, mask 8. The next two properties are bit 4 (mask 16) and bit 5
         /// (mask 32).
         /// </summary>
-        public bool Fb6_3 { get => Bit.IsSet(_fb6, 8); set => Bit.Set(_fb6, 8, value); }
+        public bool Fb6_3 { get => Bit.IsSet(_fb6, 8); set => Bit.Set(ref _fb6, 8, value); }
 
-        public bool Fb6_4 { get => Bit.IsSet(_fb6, 16); set => Bit.Set(_fb6, 16, value); }
+        public bool Fb6_4 { get => Bit.IsSet(_fb6, 16); set => Bit.Set(ref _fb6, 16, value); }
 
-        public bool Fb6_5 { get => Bit.IsSet(_fb6, 32); set => Bit.Set(_fb6, 32, value); }
+        public bool Fb6_5 { get => Bit.IsSet(_fb6, 32); set => Bit.Set(ref _fb6, 32, value); }
 
         /// <summary>
         /// DO NOT INCLUDE IN PERFORMANCE ANALYSIS
         /// </summary>
-        public bool Fb6_6 { get => Bit.IsSet(_fb6, 64); set => Bit.Set(_fb6, 64, value); }
+        public bool Fb6_6 { get => Bit.IsSet(_fb6, 64); set => Bit.Set(ref _fb6, 64, value); }
 
         /// <summary>
         /// AVERAGE COST
@@ -965,36 +965,36 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// KIT INDICATOR
         /// </summary>
-        public bool Fb4_0 { get => Bit.IsSet(_fb4, 1); set => Bit.Set(_fb4, 1, value); }
+        public bool Fb4_0 { get => Bit.IsSet(_fb4, 1); set => Bit.Set(ref _fb4, 1, value); }
 
         /// <summary>
         /// This is bit 1 of _fb4, mask 2.
         /// </summary>
-        public bool Fb4_1 { get => Bit.IsSet(_fb4, 2); set => Bit.Set(_fb4, 2, value); }
+        public bool Fb4_1 { get => Bit.IsSet(_fb4, 2); set => Bit.Set(ref _fb4, 2, value); }
 
         /// <summary>
         /// APPEARS ON PACKING SLIP BUT NOT ON INVOICE
         /// </summary>
-        public bool Fb4_2 { get => Bit.IsSet(_fb4, 4); set => Bit.Set(_fb4, 4, value); }
+        public bool Fb4_2 { get => Bit.IsSet(_fb4, 4); set => Bit.Set(ref _fb4, 4, value); }
 
         /// <summary>
         /// MASTER
         /// </summary>
-        public bool Fb4_3 { get => Bit.IsSet(_fb4, 8); set => Bit.Set(_fb4, 8, value); }
+        public bool Fb4_3 { get => Bit.IsSet(_fb4, 8); set => Bit.Set(ref _fb4, 8, value); }
 
         /// <summary>
         /// ORDER SETUP PRODUCT ORDER JOURNAL
         /// </summary>
-        public bool Fb4_4 { get => Bit.IsSet(_fb4, 16); set => Bit.Set(_fb4, 16, value); }
+        public bool Fb4_4 { get => Bit.IsSet(_fb4, 16); set => Bit.Set(ref _fb4, 16, value); }
 
         /// <summary>
         /// These are bits 5, 6 and 7 of _fb4, with masks 32, 64 and 128.
         /// </summary>
-        public bool Fb4_5 { get => Bit.IsSet(_fb4, 32); set => Bit.Set(_fb4, 32, value); }
+        public bool Fb4_5 { get => Bit.IsSet(_fb4, 32); set => Bit.Set(ref _fb4, 32, value); }
 
-        public bool Fb4_6 { get => Bit.IsSet(_fb4, 64); set => Bit.Set(_fb4, 64, value); }
+        public bool Fb4_6 { get => Bit.IsSet(_fb4, 64); set => Bit.Set(ref _fb4, 64, value); }
 
-        public bool Fb4_7 { get => Bit.IsSet(_fb4, 128); set => Bit.Set(_fb4, 128, value); }
+        public bool Fb4_7 { get => Bit.IsSet(_fb4, 128); set => Bit.Set(ref _fb4, 128, value); }
 
         /// <summary>
         /// OTHER ORDER NUMBER
@@ -1019,25 +1019,25 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// LINE FLAG BITS
         /// </summary>
-        public bool Oflg_0 { get => Bit.IsSet(_oflg, 1); set => Bit.Set(_oflg, 1, value); }
+        public bool Oflg_0 { get => Bit.IsSet(_oflg, 1); set => Bit.Set(ref _oflg, 1, value); }
 
         /// <summary>
         /// These are bits 1 to 7 of _oflg at offset 256, with masks 2 through 128. Together with
         /// Oflg_0 they cover the whole byte.
         /// </summary>
-        public bool Oflg_1 { get => Bit.IsSet(_oflg, 2); set => Bit.Set(_oflg, 2, value); }
+        public bool Oflg_1 { get => Bit.IsSet(_oflg, 2); set => Bit.Set(ref _oflg, 2, value); }
 
-        public bool Oflg_2 { get => Bit.IsSet(_oflg, 4); set => Bit.Set(_oflg, 4, value); }
+        public bool Oflg_2 { get => Bit.IsSet(_oflg, 4); set => Bit.Set(ref _oflg, 4, value); }
 
-        public bool Oflg_3 { get => Bit.IsSet(_oflg, 8); set => Bit.Set(_oflg, 8, value); }
+        public bool Oflg_3 { get => Bit.IsSet(_oflg, 8); set => Bit.Set(ref _oflg, 8, value); }
 
-        public bool Oflg_4 { get => Bit.IsSet(_oflg, 16); set => Bit.Set(_oflg, 16, value); }
+        public bool Oflg_4 { get => Bit.IsSet(_oflg, 16); set => Bit.Set(ref _oflg, 16, value); }
 
-        public bool Oflg_5 { get => Bit.IsSet(_oflg, 32); set => Bit.Set(_oflg, 32, value); }
+        public bool Oflg_5 { get => Bit.IsSet(_oflg, 32); set => Bit.Set(ref _oflg, 32, value); }
 
-        public bool Oflg_6 { get => Bit.IsSet(_oflg, 64); set => Bit.Set(_oflg, 64, value); }
+        public bool Oflg_6 { get => Bit.IsSet(_oflg, 64); set => Bit.Set(ref _oflg, 64, value); }
 
-        public bool Oflg_7 { get => Bit.IsSet(_oflg, 128); set => Bit.Set(_oflg, 128, value); }
+        public bool Oflg_7 { get => Bit.IsSet(_oflg, 128); set => Bit.Set(ref _oflg, 128, value); }
 
         /// <summary>
         /// QUANTITY ON H.O. ORDER
@@ -1182,27 +1182,27 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// DIST LINE STEP
         /// </summary>
-        public bool Fb7_0 { get => Bit.IsSet(_fb7, 1); set => Bit.Set(_fb7, 1, value); }
+        public bool Fb7_0 { get => Bit.IsSet(_fb7, 1); set => Bit.Set(ref _fb7, 1, value); }
 
         /// <summary>
         /// DIST LINE GENERATE POST
         /// </summary>
-        public bool Fb7_1 { get => Bit.IsSet(_fb7, 2); set => Bit.Set(_fb7, 2, value); }
+        public bool Fb7_1 { get => Bit.IsSet(_fb7, 2); set => Bit.Set(ref _fb7, 2, value); }
 
         /// <summary>
         /// DIST LINE GENERATE XFER
         /// </summary>
-        public bool Fb7_2 { get => Bit.IsSet(_fb7, 4); set => Bit.Set(_fb7, 4, value); }
+        public bool Fb7_2 { get => Bit.IsSet(_fb7, 4); set => Bit.Set(ref _fb7, 4, value); }
 
         /// <summary>
         /// IMPORTED WORKS ORDER OVERRIDE
         /// </summary>
-        public bool Fb7_3 { get => Bit.IsSet(_fb7, 8); set => Bit.Set(_fb7, 8, value); }
+        public bool Fb7_3 { get => Bit.IsSet(_fb7, 8); set => Bit.Set(ref _fb7, 8, value); }
 
         /// <summary>
         /// SOURCE LINE POSTING OVERRIDE
         /// </summary>
-        public bool Fb7_4 { get => Bit.IsSet(_fb7, 16); set => Bit.Set(_fb7, 16, value); }
+        public bool Fb7_4 { get => Bit.IsSet(_fb7, 16); set => Bit.Set(ref _fb7, 16, value); }
 
         /// <summary>
         /// DISCOUNT METHOD UID
@@ -1257,42 +1257,42 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// DIST LINE COST
         /// </summary>
-        public bool Fb5_0 { get => Bit.IsSet(_fb5, 1); set => Bit.Set(_fb5, 1, value); }
+        public bool Fb5_0 { get => Bit.IsSet(_fb5, 1); set => Bit.Set(ref _fb5, 1, value); }
 
         /// <summary>
         /// DIST LINE VAT
         /// </summary>
-        public bool Fb5_1 { get => Bit.IsSet(_fb5, 2); set => Bit.Set(_fb5, 2, value); }
+        public bool Fb5_1 { get => Bit.IsSet(_fb5, 2); set => Bit.Set(ref _fb5, 2, value); }
 
         /// <summary>
         /// This is bit 2 of _fb5, mask 4. All eight bits of _fb5 have properties.
         /// </summary>
-        public bool Fb5_2 { get => Bit.IsSet(_fb5, 4); set => Bit.Set(_fb5, 4, value); }
+        public bool Fb5_2 { get => Bit.IsSet(_fb5, 4); set => Bit.Set(ref _fb5, 4, value); }
 
         /// <summary>
         /// VAT ACCOUNTING
         /// </summary>
-        public bool Fb5_3 { get => Bit.IsSet(_fb5, 8); set => Bit.Set(_fb5, 8, value); }
+        public bool Fb5_3 { get => Bit.IsSet(_fb5, 8); set => Bit.Set(ref _fb5, 8, value); }
 
         /// <summary>
         /// DO NOT USE
         /// </summary>
-        public bool Fb5_4 { get => Bit.IsSet(_fb5, 16); set => Bit.Set(_fb5, 16, value); }
+        public bool Fb5_4 { get => Bit.IsSet(_fb5, 16); set => Bit.Set(ref _fb5, 16, value); }
 
         /// <summary>
         /// PARTIAL REVERSAL
         /// </summary>
-        public bool Fb5_5 { get => Bit.IsSet(_fb5, 32); set => Bit.Set(_fb5, 32, value); }
+        public bool Fb5_5 { get => Bit.IsSet(_fb5, 32); set => Bit.Set(ref _fb5, 32, value); }
 
         /// <summary>
         /// DUPLICATE
         /// </summary>
-        public bool Fb5_6 { get => Bit.IsSet(_fb5, 64); set => Bit.Set(_fb5, 64, value); }
+        public bool Fb5_6 { get => Bit.IsSet(_fb5, 64); set => Bit.Set(ref _fb5, 64, value); }
 
         /// <summary>
         /// TON
         /// </summary>
-        public bool Fb5_7 { get => Bit.IsSet(_fb5, 128); set => Bit.Set(_fb5, 128, value); }
+        public bool Fb5_7 { get => Bit.IsSet(_fb5, 128); set => Bit.Set(ref _fb5, 128, value); }
 
         /// <summary>
         /// CURRENT STOCK ON ORDER

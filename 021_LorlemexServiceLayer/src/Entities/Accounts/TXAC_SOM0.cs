@@ -139,21 +139,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// mask 0b10000000. Setting one flag must leave the other seven bits of the same byte
         /// unchanged.
         /// </summary>
-        public bool Fb4_0 { get => Bit.IsSet(this._fb4, 0b1); set => Bit.Set(this._fb4, 0b1, value); }
+        public bool Fb4_0 { get => Bit.IsSet(this._fb4, 0b1); set => Bit.Set(ref this._fb4, 0b1, value); }
 
-        public bool Fb4_1 { get => Bit.IsSet(this._fb4, 0b10); set => Bit.Set(this._fb4, 0b10, value); }
+        public bool Fb4_1 { get => Bit.IsSet(this._fb4, 0b10); set => Bit.Set(ref this._fb4, 0b10, value); }
 
-        public bool Fb4_2 { get => Bit.IsSet(this._fb4, 0b100); set => Bit.Set(this._fb4, 0b100, value); }
+        public bool Fb4_2 { get => Bit.IsSet(this._fb4, 0b100); set => Bit.Set(ref this._fb4, 0b100, value); }
 
-        public bool Fb4_3 { get => Bit.IsSet(this._fb4, 0b1000); set => Bit.Set(this._fb4, 0b1000, value); }
+        public bool Fb4_3 { get => Bit.IsSet(this._fb4, 0b1000); set => Bit.Set(ref this._fb4, 0b1000, value); }
 
-        public bool Fb4_4 { get => Bit.IsSet(this._fb4, 0b10000); set => Bit.Set(this._fb4, 0b10000, value); }
+        public bool Fb4_4 { get => Bit.IsSet(this._fb4, 0b10000); set => Bit.Set(ref this._fb4, 0b10000, value); }
 
-        public bool Fb4_5 { get => Bit.IsSet(this._fb4, 0b100000); set => Bit.Set(this._fb4, 0b100000, value); }
+        public bool Fb4_5 { get => Bit.IsSet(this._fb4, 0b100000); set => Bit.Set(ref this._fb4, 0b100000, value); }
 
-        public bool Fb4_6 { get => Bit.IsSet(this._fb4, 0b1000000); set => Bit.Set(this._fb4, 0b1000000, value); }
+        public bool Fb4_6 { get => Bit.IsSet(this._fb4, 0b1000000); set => Bit.Set(ref this._fb4, 0b1000000, value); }
 
-        public bool Fb4_7 { get => Bit.IsSet(this._fb4, 0b10000000); set => Bit.Set(this._fb4, 0b10000000, value); }
+        public bool Fb4_7 { get => Bit.IsSet(this._fb4, 0b10000000); set => Bit.Set(ref this._fb4, 0b10000000, value); }
 
         /// <summary>
         /// Del sits directly after the flag byte at 64 and covers bytes 65 to 67, ending where the
@@ -218,40 +218,40 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(93)]
         private byte _fb1;
 
-        public bool Fb1_0 { get => Bit.IsSet(this._fb1, 0b1); set => Bit.Set(this._fb1, 0b1, value); }
+        public bool Fb1_0 { get => Bit.IsSet(this._fb1, 0b1); set => Bit.Set(ref this._fb1, 0b1, value); }
 
-        public bool Fb1_1 { get => Bit.IsSet(this._fb1, 0b10); set => Bit.Set(this._fb1, 0b10, value); }
+        public bool Fb1_1 { get => Bit.IsSet(this._fb1, 0b10); set => Bit.Set(ref this._fb1, 0b10, value); }
 
-        public bool Fb1_2 { get => Bit.IsSet(this._fb1, 0b100); set => Bit.Set(this._fb1, 0b100, value); }
+        public bool Fb1_2 { get => Bit.IsSet(this._fb1, 0b100); set => Bit.Set(ref this._fb1, 0b100, value); }
 
-        public bool Fb1_3 { get => Bit.IsSet(this._fb1, 0b1000); set => Bit.Set(this._fb1, 0b1000, value); }
+        public bool Fb1_3 { get => Bit.IsSet(this._fb1, 0b1000); set => Bit.Set(ref this._fb1, 0b1000, value); }
 
-        public bool Fb1_4 { get => Bit.IsSet(this._fb1, 0b10000); set => Bit.Set(this._fb1, 0b10000, value); }
+        public bool Fb1_4 { get => Bit.IsSet(this._fb1, 0b10000); set => Bit.Set(ref this._fb1, 0b10000, value); }
 
-        public bool Fb1_5 { get => Bit.IsSet(this._fb1, 0b100000); set => Bit.Set(this._fb1, 0b100000, value); }
+        public bool Fb1_5 { get => Bit.IsSet(this._fb1, 0b100000); set => Bit.Set(ref this._fb1, 0b100000, value); }
 
-        public bool Fb1_6 { get => Bit.IsSet(this._fb1, 0b1000000); set => Bit.Set(this._fb1, 0b1000000, value); }
+        public bool Fb1_6 { get => Bit.IsSet(this._fb1, 0b1000000); set => Bit.Set(ref this._fb1, 0b1000000, value); }
 
-        public bool Fb1_7 { get => Bit.IsSet(this._fb1, 0b10000000); set => Bit.Set(this._fb1, 0b10000000, value); }
+        public bool Fb1_7 { get => Bit.IsSet(this._fb1, 0b10000000); set => Bit.Set(ref this._fb1, 0b10000000, value); }
 
         [FieldOffset(94)]
         private byte _fb2;
 
-        public bool Fb2_0 { get => Bit.IsSet(this._fb2, 0b1); set => Bit.Set(this._fb2, 0b1, value); }
+        public bool Fb2_0 { get => Bit.IsSet(this._fb2, 0b1); set => Bit.Set(ref this._fb2, 0b1, value); }
 
-        public bool Fb2_1 { get => Bit.IsSet(this._fb2, 0b10); set => Bit.Set(this._fb2, 0b10, value); }
+        public bool Fb2_1 { get => Bit.IsSet(this._fb2, 0b10); set => Bit.Set(ref this._fb2, 0b10, value); }
 
-        public bool Fb2_2 { get => Bit.IsSet(this._fb2, 0b100); set => Bit.Set(this._fb2, 0b100, value); }
+        public bool Fb2_2 { get => Bit.IsSet(this._fb2, 0b100); set => Bit.Set(ref this._fb2, 0b100, value); }
 
-        public bool Fb2_3 { get => Bit.IsSet(this._fb2, 0b1000); set => Bit.Set(this._fb2, 0b1000, value); }
+        public bool Fb2_3 { get => Bit.IsSet(this._fb2, 0b1000); set => Bit.Set(ref this._fb2, 0b1000, value); }
 
-        public bool Fb2_4 { get => Bit.IsSet(this._fb2, 0b10000); set => Bit.Set(this._fb2, 0b10000, value); }
+        public bool Fb2_4 { get => Bit.IsSet(this._fb2, 0b10000); set => Bit.Set(ref this._fb2, 0b10000, value); }
 
-        public bool Fb2_5 { get => Bit.IsSet(this._fb2, 0b100000); set => Bit.Set(this._fb2, 0b100000, value); }
+        public bool Fb2_5 { get => Bit.IsSet(this._fb2, 0b100000); set => Bit.Set(ref this._fb2, 0b100000, value); }
 
-        public bool Fb2_6 { get => Bit.IsSet(this._fb2, 0b1000000); set => Bit.Set(this._fb2, 0b1000000, value); }
+        public bool Fb2_6 { get => Bit.IsSet(this._fb2, 0b1000000); set => Bit.Set(ref this._fb2, 0b1000000, value); }
 
-        public bool Fb2_7 { get => Bit.IsSet(this._fb2, 0b10000000); set => Bit.Set(this._fb2, 0b10000000, value); }
+        public bool Fb2_7 { get => Bit.IsSet(this._fb2, 0b10000000); set => Bit.Set(ref this._fb2, 0b10000000, value); }
 
         /// <summary>
         /// A 50-byte buffer (95 to 144) followed by an 80-byte buffer (145 to 224). Their contents
@@ -344,21 +344,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(249)]
         private byte _fb3;
 
-        public bool Fb3_0 { get => Bit.IsSet(this._fb3, 0b1); set => Bit.Set(this._fb3, 0b1, value); }
+        public bool Fb3_0 { get => Bit.IsSet(this._fb3, 0b1); set => Bit.Set(ref this._fb3, 0b1, value); }
 
-        public bool Fb3_1 { get => Bit.IsSet(this._fb3, 0b10); set => Bit.Set(this._fb3, 0b10, value); }
+        public bool Fb3_1 { get => Bit.IsSet(this._fb3, 0b10); set => Bit.Set(ref this._fb3, 0b10, value); }
 
-        public bool Fb3_2 { get => Bit.IsSet(this._fb3, 0b100); set => Bit.Set(this._fb3, 0b100, value); }
+        public bool Fb3_2 { get => Bit.IsSet(this._fb3, 0b100); set => Bit.Set(ref this._fb3, 0b100, value); }
 
-        public bool Fb3_3 { get => Bit.IsSet(this._fb3, 0b1000); set => Bit.Set(this._fb3, 0b1000, value); }
+        public bool Fb3_3 { get => Bit.IsSet(this._fb3, 0b1000); set => Bit.Set(ref this._fb3, 0b1000, value); }
 
-        public bool Fb3_4 { get => Bit.IsSet(this._fb3, 0b10000); set => Bit.Set(this._fb3, 0b10000, value); }
+        public bool Fb3_4 { get => Bit.IsSet(this._fb3, 0b10000); set => Bit.Set(ref this._fb3, 0b10000, value); }
 
-        public bool Fb3_5 { get => Bit.IsSet(this._fb3, 0b100000); set => Bit.Set(this._fb3, 0b100000, value); }
+        public bool Fb3_5 { get => Bit.IsSet(this._fb3, 0b100000); set => Bit.Set(ref this._fb3, 0b100000, value); }
 
-        public bool Fb3_6 { get => Bit.IsSet(this._fb3, 0b1000000); set => Bit.Set(this._fb3, 0b1000000, value); }
+        public bool Fb3_6 { get => Bit.IsSet(this._fb3, 0b1000000); set => Bit.Set(ref this._fb3, 0b1000000, value); }
 
-        public bool Fb3_7 { get => Bit.IsSet(this._fb3, 0b10000000); set => Bit.Set(this._fb3, 0b10000000, value); }
+        public bool Fb3_7 { get => Bit.IsSet(this._fb3, 0b10000000); set => Bit.Set(ref this._fb3, 0b10000000, value); }
 
         /// <summary>
         /// Sit, Sin and Ptr are 2-byte fields at 250 to 255. Sit4, Sin4 and Ptr4 at 500 to 511 are
@@ -409,21 +409,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(270)]
         private byte _fb6;
 
-        public bool Fb6_0 { get => Bit.IsSet(this._fb6, 0b1); set => Bit.Set(this._fb6, 0b1, value); }
+        public bool Fb6_0 { get => Bit.IsSet(this._fb6, 0b1); set => Bit.Set(ref this._fb6, 0b1, value); }
 
-        public bool Fb6_1 { get => Bit.IsSet(this._fb6, 0b10); set => Bit.Set(this._fb6, 0b10, value); }
+        public bool Fb6_1 { get => Bit.IsSet(this._fb6, 0b10); set => Bit.Set(ref this._fb6, 0b10, value); }
 
-        public bool Fb6_2 { get => Bit.IsSet(this._fb6, 0b100); set => Bit.Set(this._fb6, 0b100, value); }
+        public bool Fb6_2 { get => Bit.IsSet(this._fb6, 0b100); set => Bit.Set(ref this._fb6, 0b100, value); }
 
-        public bool Fb6_3 { get => Bit.IsSet(this._fb6, 0b1000); set => Bit.Set(this._fb6, 0b1000, value); }
+        public bool Fb6_3 { get => Bit.IsSet(this._fb6, 0b1000); set => Bit.Set(ref this._fb6, 0b1000, value); }
 
-        public bool Fb6_4 { get => Bit.IsSet(this._fb6, 0b10000); set => Bit.Set(this._fb6, 0b10000, value); }
+        public bool Fb6_4 { get => Bit.IsSet(this._fb6, 0b10000); set => Bit.Set(ref this._fb6, 0b10000, value); }
 
-        public bool Fb6_5 { get => Bit.IsSet(this._fb6, 0b100000); set => Bit.Set(this._fb6, 0b100000, value); }
+        public bool Fb6_5 { get => Bit.IsSet(this._fb6, 0b100000); set => Bit.Set(ref this._fb6, 0b100000, value); }
 
-        public bool Fb6_6 { get => Bit.IsSet(this._fb6, 0b1000000); set => Bit.Set(this._fb6, 0b1000000, value); }
+        public bool Fb6_6 { get => Bit.IsSet(this._fb6, 0b1000000); set => Bit.Set(ref this._fb6, 0b1000000, value); }
 
-        public bool Fb6_7 { get => Bit.IsSet(this._fb6, 0b10000000); set => Bit.Set(this._fb6, 0b10000000, value); }
+        public bool Fb6_7 { get => Bit.IsSet(this._fb6, 0b10000000); set => Bit.Set(ref this._fb6, 0b10000000, value); }
 
         [FieldOffset(271)]
         private fixed byte _create_op[8];
@@ -519,21 +519,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(320)]
         private byte _fb8;
 
-        public bool Fb8_0 { get => Bit.IsSet(this._fb8, 0b1); set => Bit.Set(this._fb8, 0b1, value); }
+        public bool Fb8_0 { get => Bit.IsSet(this._fb8, 0b1); set => Bit.Set(ref this._fb8, 0b1, value); }
 
-        public bool Fb8_1 { get => Bit.IsSet(this._fb8, 0b10); set => Bit.Set(this._fb8, 0b10, value); }
+        public bool Fb8_1 { get => Bit.IsSet(this._fb8, 0b10); set => Bit.Set(ref this._fb8, 0b10, value); }
 
-        public bool Fb8_2 { get => Bit.IsSet(this._fb8, 0b100); set => Bit.Set(this._fb8, 0b100, value); }
+        public bool Fb8_2 { get => Bit.IsSet(this._fb8, 0b100); set => Bit.Set(ref this._fb8, 0b100, value); }
 
-        public bool Fb8_3 { get => Bit.IsSet(this._fb8, 0b1000); set => Bit.Set(this._fb8, 0b1000, value); }
+        public bool Fb8_3 { get => Bit.IsSet(this._fb8, 0b1000); set => Bit.Set(ref this._fb8, 0b1000, value); }
 
-        public bool Fb8_4 { get => Bit.IsSet(this._fb8, 0b10000); set => Bit.Set(this._fb8, 0b10000, value); }
+        public bool Fb8_4 { get => Bit.IsSet(this._fb8, 0b10000); set => Bit.Set(ref this._fb8, 0b10000, value); }
 
-        public bool Fb8_5 { get => Bit.IsSet(this._fb8, 0b100000); set => Bit.Set(this._fb8, 0b100000, value); }
+        public bool Fb8_5 { get => Bit.IsSet(this._fb8, 0b100000); set => Bit.Set(ref this._fb8, 0b100000, value); }
 
-        public bool Fb8_6 { get => Bit.IsSet(this._fb8, 0b1000000); set => Bit.Set(this._fb8, 0b1000000, value); }
+        public bool Fb8_6 { get => Bit.IsSet(this._fb8, 0b1000000); set => Bit.Set(ref this._fb8, 0b1000000, value); }
 
-        public bool Fb8_7 { get => Bit.IsSet(this._fb8, 0b10000000); set => Bit.Set(this._fb8, 0b10000000, value); }
+        public bool Fb8_7 { get => Bit.IsSet(this._fb8, 0b10000000); set => Bit.Set(ref this._fb8, 0b10000000, value); }
 
         [FieldOffset(321)]
         private byte _vcm;
@@ -558,21 +558,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(325)]
         private byte _fb7;
 
-        public bool Fb7_0 { get => Bit.IsSet(this._fb7, 0b1); set => Bit.Set(this._fb7, 0b1, value); }
+        public bool Fb7_0 { get => Bit.IsSet(this._fb7, 0b1); set => Bit.Set(ref this._fb7, 0b1, value); }
 
-        public bool Fb7_1 { get => Bit.IsSet(this._fb7, 0b10); set => Bit.Set(this._fb7, 0b10, value); }
+        public bool Fb7_1 { get => Bit.IsSet(this._fb7, 0b10); set => Bit.Set(ref this._fb7, 0b10, value); }
 
-        public bool Fb7_2 { get => Bit.IsSet(this._fb7, 0b100); set => Bit.Set(this._fb7, 0b100, value); }
+        public bool Fb7_2 { get => Bit.IsSet(this._fb7, 0b100); set => Bit.Set(ref this._fb7, 0b100, value); }
 
-        public bool Fb7_3 { get => Bit.IsSet(this._fb7, 0b1000); set => Bit.Set(this._fb7, 0b1000, value); }
+        public bool Fb7_3 { get => Bit.IsSet(this._fb7, 0b1000); set => Bit.Set(ref this._fb7, 0b1000, value); }
 
-        public bool Fb7_4 { get => Bit.IsSet(this._fb7, 0b10000); set => Bit.Set(this._fb7, 0b10000, value); }
+        public bool Fb7_4 { get => Bit.IsSet(this._fb7, 0b10000); set => Bit.Set(ref this._fb7, 0b10000, value); }
 
-        public bool Fb7_5 { get => Bit.IsSet(this._fb7, 0b100000); set => Bit.Set(this._fb7, 0b100000, value); }
+        public bool Fb7_5 { get => Bit.IsSet(this._fb7, 0b100000); set => Bit.Set(ref this._fb7, 0b100000, value); }
 
-        public bool Fb7_6 { get => Bit.IsSet(this._fb7, 0b1000000); set => Bit.Set(this._fb7, 0b1000000, value); }
+        public bool Fb7_6 { get => Bit.IsSet(this._fb7, 0b1000000); set => Bit.Set(ref this._fb7, 0b1000000, value); }
 
-        public bool Fb7_7 { get => Bit.IsSet(this._fb7, 0b10000000); set => Bit.Set(this._fb7, 0b10000000, value); }
+        public bool Fb7_7 { get => Bit.IsSet(this._fb7, 0b10000000); set => Bit.Set(ref this._fb7, 0b10000000, value); }
 
         [FieldOffset(326)]
         private byte _pkstat;
@@ -722,19 +722,19 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(411)]
         private byte _fb9;
 
-        public bool Fb9_0 { get => Bit.IsSet(this._fb9, 0b1); set => Bit.Set(this._fb9, 0b1, value); }
+        public bool Fb9_0 { get => Bit.IsSet(this._fb9, 0b1); set => Bit.Set(ref this._fb9, 0b1, value); }
 
-        public bool Fb9_1 { get => Bit.IsSet(this._fb9, 0b10); set => Bit.Set(this._fb9, 0b10, value); }
+        public bool Fb9_1 { get => Bit.IsSet(this._fb9, 0b10); set => Bit.Set(ref this._fb9, 0b10, value); }
 
-        public bool Fb9_2 { get => Bit.IsSet(this._fb9, 0b100); set => Bit.Set(this._fb9, 0b100, value); }
+        public bool Fb9_2 { get => Bit.IsSet(this._fb9, 0b100); set => Bit.Set(ref this._fb9, 0b100, value); }
 
-        public bool Fb9_3 { get => Bit.IsSet(this._fb9, 0b1000); set => Bit.Set(this._fb9, 0b1000, value); }
+        public bool Fb9_3 { get => Bit.IsSet(this._fb9, 0b1000); set => Bit.Set(ref this._fb9, 0b1000, value); }
 
-        public bool Fb9_4 { get => Bit.IsSet(this._fb9, 0b10000); set => Bit.Set(this._fb9, 0b10000, value); }
+        public bool Fb9_4 { get => Bit.IsSet(this._fb9, 0b10000); set => Bit.Set(ref this._fb9, 0b10000, value); }
 
-        public bool Fb9_5 { get => Bit.IsSet(this._fb9, 0b100000); set => Bit.Set(this._fb9, 0b100000, value); }
+        public bool Fb9_5 { get => Bit.IsSet(this._fb9, 0b100000); set => Bit.Set(ref this._fb9, 0b100000, value); }
 
-        public bool Fb9_6 { get => Bit.IsSet(this._fb9, 0b1000000); set => Bit.Set(this._fb9, 0b1000000, value); }
+        public bool Fb9_6 { get => Bit.IsSet(this._fb9, 0b1000000); set => Bit.Set(ref this._fb9, 0b1000000, value); }
 
         [FieldOffset(412)]
         private Date2 _terminate_dt;
@@ -904,21 +904,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(473)]
         private byte _fb5;
 
-        public bool Fb5_0 { get => Bit.IsSet(this._fb5, 0b1); set => Bit.Set(this._fb5, 0b1, value); }
+        public bool Fb5_0 { get => Bit.IsSet(this._fb5, 0b1); set => Bit.Set(ref this._fb5, 0b1, value); }
 
-        public bool Fb5_1 { get => Bit.IsSet(this._fb5, 0b10); set => Bit.Set(this._fb5, 0b10, value); }
+        public bool Fb5_1 { get => Bit.IsSet(this._fb5, 0b10); set => Bit.Set(ref this._fb5, 0b10, value); }
 
-        public bool Fb5_2 { get => Bit.IsSet(this._fb5, 0b100); set => Bit.Set(this._fb5, 0b100, value); }
+        public bool Fb5_2 { get => Bit.IsSet(this._fb5, 0b100); set => Bit.Set(ref this._fb5, 0b100, value); }
 
-        public bool Fb5_3 { get => Bit.IsSet(this._fb5, 0b1000); set => Bit.Set(this._fb5, 0b1000, value); }
+        public bool Fb5_3 { get => Bit.IsSet(this._fb5, 0b1000); set => Bit.Set(ref this._fb5, 0b1000, value); }
 
-        public bool Fb5_4 { get => Bit.IsSet(this._fb5, 0b10000); set => Bit.Set(this._fb5, 0b10000, value); }
+        public bool Fb5_4 { get => Bit.IsSet(this._fb5, 0b10000); set => Bit.Set(ref this._fb5, 0b10000, value); }
 
-        public bool Fb5_5 { get => Bit.IsSet(this._fb5, 0b100000); set => Bit.Set(this._fb5, 0b100000, value); }
+        public bool Fb5_5 { get => Bit.IsSet(this._fb5, 0b100000); set => Bit.Set(ref this._fb5, 0b100000, value); }
 
-        public bool Fb5_6 { get => Bit.IsSet(this._fb5, 0b1000000); set => Bit.Set(this._fb5, 0b1000000, value); }
+        public bool Fb5_6 { get => Bit.IsSet(this._fb5, 0b1000000); set => Bit.Set(ref this._fb5, 0b1000000, value); }
 
-        public bool Fb5_7 { get => Bit.IsSet(this._fb5, 0b10000000); set => Bit.Set(this._fb5, 0b10000000, value); }
+        public bool Fb5_7 { get => Bit.IsSet(this._fb5, 0b10000000); set => Bit.Set(ref this._fb5, 0b10000000, value); }
 
         /// <summary>
         /// Cusac, Invac and Delac are three consecutive 4-byte unsigned values covering 474 to 485.

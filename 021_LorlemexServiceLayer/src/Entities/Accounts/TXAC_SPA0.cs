@@ -4,7 +4,6 @@ using Lorlemex.Kernel.Datatypes;
 using Lorlemex.Kernel.FileManager.Client;
 using Lorlemex.Kernel.FileManager.Client.Attributes;
 using Lorlemex.Kernel.ServiceLink;
-using Lorlemex.Kernel.Validations;
 
 #pragma warning disable 169
 

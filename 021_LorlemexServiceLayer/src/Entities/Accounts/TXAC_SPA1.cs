@@ -4,7 +4,6 @@ using Lorlemex.Kernel.Datatypes;
 using Lorlemex.Kernel.FileManager.Client;
 using Lorlemex.Kernel.FileManager.Client.Attributes;
 using Lorlemex.Kernel.ServiceLink;
-using Lorlemex.Kernel.Validations;
 
 #pragma warning disable 169
 
@@ -88,11 +87,11 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public unsafe Span<byte> Ins => MemoryMarshal.CreateSpan(ref this._ins[0], 100);
 
         /// <summary>
-        /// Tuid is declared as 40 uint elements, so its span length counts elements, not bytes.
+        /// Tuid is declared as 10 uint elements, so its span length counts elements, not bytes.
         /// </summary>
-        [FieldOffset(111)] private unsafe fixed uint _tuid[40];
+        [FieldOffset(111)] private unsafe fixed uint _tuid[10];
 
-        public unsafe Span<uint> Tuid => MemoryMarshal.CreateSpan(ref this._tuid[0], 40);
+        public unsafe Span<uint> Tuid => MemoryMarshal.CreateSpan(ref this._tuid[0], 10);
 
         [FieldOffset(151)] private unsafe fixed byte _value[60];
 

@@ -275,37 +275,37 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb1_0
         {
             get => Bit.IsSet(_fb1, 0b1);
-            set => Bit.Set(_fb1, 0b1, value);
+            set => Bit.Set(ref _fb1, 0b1, value);
         }
 
         public bool Fb1_1
         {
             get => Bit.IsSet(_fb1, 0b10);
-            set => Bit.Set(_fb1, 0b10, value);
+            set => Bit.Set(ref _fb1, 0b10, value);
         }
 
         public bool Fb1_2
         {
             get => Bit.IsSet(_fb1, 0b100);
-            set => Bit.Set(_fb1, 0b100, value);
+            set => Bit.Set(ref _fb1, 0b100, value);
         }
 
         public bool Fb1_3
         {
             get => Bit.IsSet(_fb1, 0b1000);
-            set => Bit.Set(_fb1, 0b1000, value);
+            set => Bit.Set(ref _fb1, 0b1000, value);
         }
 
         public bool Fb1_4
         {
             get => Bit.IsSet(_fb1, 0b10000);
-            set => Bit.Set(_fb1, 0b10000, value);
+            set => Bit.Set(ref _fb1, 0b10000, value);
         }
 
         public bool Fb1_5
         {
             get => Bit.IsSet(_fb1, 0b100000);
-            set => Bit.Set(_fb1, 0b100000, value);
+            set => Bit.Set(ref _fb1, 0b100000, value);
         }
 
         /// <summary>
@@ -315,25 +315,25 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb2_0
         {
             get => Bit.IsSet(_fb2, 0b1);
-            set => Bit.Set(_fb2, 0b1, value);
+            set => Bit.Set(ref _fb2, 0b1, value);
         }
 
         public bool Fb2_1
         {
             get => Bit.IsSet(_fb2, 0b10);
-            set => Bit.Set(_fb2, 0b10, value);
+            set => Bit.Set(ref _fb2, 0b10, value);
         }
 
         public bool Fb2_2
         {
             get => Bit.IsSet(_fb2, 0b100);
-            set => Bit.Set(_fb2, 0b100, value);
+            set => Bit.Set(ref _fb2, 0b100, value);
         }
 
         public bool Fb2_3
         {
             get => Bit.IsSet(_fb2, 0b1000);
-            set => Bit.Set(_fb2, 0b1000, value);
+            set => Bit.Set(ref _fb2, 0b1000, value);
         }
 
         /// <summary>
@@ -343,13 +343,13 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb2_6
         {
             get => Bit.IsSet(_fb2, 0b1000000);
-            set => Bit.Set(_fb2, 0b1000000, value);
+            set => Bit.Set(ref _fb2, 0b1000000, value);
         }
 
         public bool Fb2_7
         {
             get => Bit.IsSet(_fb2, 0b10000000);
-            set => Bit.Set(_fb2, 0b10000000, value);
+            set => Bit.Set(ref _fb2, 0b10000000, value);
         }
 
         /// <summary>
@@ -358,49 +358,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb3_0
         {
             get => Bit.IsSet(_fb3, 0b1);
-            set => Bit.Set(_fb3, 0b1, value);
+            set => Bit.Set(ref _fb3, 0b1, value);
         }
 
         public bool Fb3_1
         {
             get => Bit.IsSet(_fb3, 0b10);
-            set => Bit.Set(_fb3, 0b10, value);
+            set => Bit.Set(ref _fb3, 0b10, value);
         }
 
         public bool Fb3_2
         {
             get => Bit.IsSet(_fb3, 0b100);
-            set => Bit.Set(_fb3, 0b100, value);
+            set => Bit.Set(ref _fb3, 0b100, value);
         }
 
         public bool Fb3_3
         {
             get => Bit.IsSet(_fb3, 0b1000);
-            set => Bit.Set(_fb3, 0b1000, value);
+            set => Bit.Set(ref _fb3, 0b1000, value);
         }
 
         public bool Fb3_4
         {
             get => Bit.IsSet(_fb3, 0b10000);
-            set => Bit.Set(_fb3, 0b10000, value);
+            set => Bit.Set(ref _fb3, 0b10000, value);
         }
 
         public bool Fb3_5
         {
             get => Bit.IsSet(_fb3, 0b100000);
-            set => Bit.Set(_fb3, 0b100000, value);
+            set => Bit.Set(ref _fb3, 0b100000, value);
         }
 
         public bool Fb3_6
         {
             get => Bit.IsSet(_fb3, 0b1000000);
-            set => Bit.Set(_fb3, 0b1000000, value);
+            set => Bit.Set(ref _fb3, 0b1000000, value);
         }
 
         public bool Fb3_7
         {
             get => Bit.IsSet(_fb3, 0b10000000);
-            set => Bit.Set(_fb3, 0b10000000, value);
+            set => Bit.Set(ref _fb3, 0b10000000, value);
         }
 
         /// <summary>
@@ -548,43 +548,43 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb4_0
         {
             get => Bit.IsSet(_fb4, 0b1);
-            set => Bit.Set(_fb4, 0b1, value);
+            set => Bit.Set(ref _fb4, 0b1, value);
         }
 
         public bool Fb4_1
         {
             get => Bit.IsSet(_fb4, 0b10);
-            set => Bit.Set(_fb4, 0b10, value);
+            set => Bit.Set(ref _fb4, 0b10, value);
         }
 
         public bool Fb4_2
         {
             get => Bit.IsSet(_fb4, 0b100);
-            set => Bit.Set(_fb4, 0b100, value);
+            set => Bit.Set(ref _fb4, 0b100, value);
         }
 
         public bool Fb4_3
         {
             get => Bit.IsSet(_fb4, 0b1000);
-            set => Bit.Set(_fb4, 0b1000, value);
+            set => Bit.Set(ref _fb4, 0b1000, value);
         }
 
         public bool Fb4_4
         {
             get => Bit.IsSet(_fb4, 0b10000);
-            set => Bit.Set(_fb4, 0b10000, value);
+            set => Bit.Set(ref _fb4, 0b10000, value);
         }
 
         public bool Fb4_5
         {
             get => Bit.IsSet(_fb4, 0b100000);
-            set => Bit.Set(_fb4, 0b100000, value);
+            set => Bit.Set(ref _fb4, 0b100000, value);
         }
 
         public bool Fb4_6
         {
             get => Bit.IsSet(_fb4, 0b1000000);
-            set => Bit.Set(_fb4, 0b1000000, value);
+            set => Bit.Set(ref _fb4, 0b1000000, value);
         }
 
         public Span<byte> Iref => MemoryMarshal.CreateSpan(ref _iref.FixedElementField, 6);
@@ -629,49 +629,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Fb5_0
         {
             get => Bit.IsSet(_fb5, 0b1);
-            set => Bit.Set(_fb5, 0b1, value);
+            set => Bit.Set(ref _fb5, 0b1, value);
         }
 
         public bool Fb5_1
         {
             get => Bit.IsSet(_fb5, 0b10);
-            set => Bit.Set(_fb5, 0b10, value);
+            set => Bit.Set(ref _fb5, 0b10, value);
         }
 
         public bool Fb5_2
         {
             get => Bit.IsSet(_fb5, 0b100);
-            set => Bit.Set(_fb5, 0b100, value);
+            set => Bit.Set(ref _fb5, 0b100, value);
         }
 
         public bool Fb5_3
         {
             get => Bit.IsSet(_fb5, 0b1000);
-            set => Bit.Set(_fb5, 0b1000, value);
+            set => Bit.Set(ref _fb5, 0b1000, value);
         }
 
         public bool Fb5_4
         {
             get => Bit.IsSet(_fb5, 0b10000);
-            set => Bit.Set(_fb5, 0b10000, value);
+            set => Bit.Set(ref _fb5, 0b10000, value);
         }
 
         public bool Fb5_5
         {
             get => Bit.IsSet(_fb5, 0b100000);
-            set => Bit.Set(_fb5, 0b100000, value);
+            set => Bit.Set(ref _fb5, 0b100000, value);
         }
 
         public bool Fb5_6
         {
             get => Bit.IsSet(_fb5, 0b1000000);
-            set => Bit.Set(_fb5, 0b1000000, value);
+            set => Bit.Set(ref _fb5, 0b1000000, value);
         }
 
         public bool Fb5_7
         {
             get => Bit.IsSet(_fb5, 0b10000000);
-            set => Bit.Set(_fb5, 0b10000000, value);
+            set => Bit.Set(ref _fb5, 0b10000000, value);
         }
 
         public Span<byte> Mrp => MemoryMarshal.CreateSpan(ref _mrp.FixedElementField, 4);

@@ -80,28 +80,28 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// Renumbering a property changes which stored bit it touches.
         /// </summary>
         [FieldOffset(42)] private byte _fb1;
-        public bool Fb1_0 { get => Bit.IsSet(_fb1,1); set => Bit.Set(_fb1,1,value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1,2); set => Bit.Set(_fb1,2,value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1,4); set => Bit.Set(_fb1,4,value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1,8); set => Bit.Set(_fb1,8,value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1,16); set => Bit.Set(_fb1,16,value); }
-        public bool Fb1_5 { get => Bit.IsSet(_fb1,32); set => Bit.Set(_fb1,32,value); }
-        public bool Fb1_6 { get => Bit.IsSet(_fb1,64); set => Bit.Set(_fb1,64,value); }
-        public bool Fb1_7 { get => Bit.IsSet(_fb1,128); set => Bit.Set(_fb1,128,value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1,1); set => Bit.Set(ref _fb1,1,value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1,2); set => Bit.Set(ref _fb1,2,value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1,4); set => Bit.Set(ref _fb1,4,value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1,8); set => Bit.Set(ref _fb1,8,value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1,16); set => Bit.Set(ref _fb1,16,value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1,32); set => Bit.Set(ref _fb1,32,value); }
+        public bool Fb1_6 { get => Bit.IsSet(_fb1,64); set => Bit.Set(ref _fb1,64,value); }
+        public bool Fb1_7 { get => Bit.IsSet(_fb1,128); set => Bit.Set(ref _fb1,128,value); }
 
         /// <summary>
         /// This flag byte sits directly after _fb1 (42 then 43), and its masks follow the same _n
         /// to 1 &lt;&lt; n rule.
         /// </summary>
         [FieldOffset(43)] private byte _fb2;
-        public bool Fb2_0 { get => Bit.IsSet(_fb2,1); set => Bit.Set(_fb2,1,value); }
-        public bool Fb2_1 { get => Bit.IsSet(_fb2,2); set => Bit.Set(_fb2,2,value); }
-        public bool Fb2_2 { get => Bit.IsSet(_fb2,4); set => Bit.Set(_fb2,4,value); }
-        public bool Fb2_3 { get => Bit.IsSet(_fb2,8); set => Bit.Set(_fb2,8,value); }
-        public bool Fb2_4 { get => Bit.IsSet(_fb2,16); set => Bit.Set(_fb2,16,value); }
-        public bool Fb2_5 { get => Bit.IsSet(_fb2,32); set => Bit.Set(_fb2,32,value); }
-        public bool Fb2_6 { get => Bit.IsSet(_fb2,64); set => Bit.Set(_fb2,64,value); }
-        public bool Fb2_7 { get => Bit.IsSet(_fb2,128); set => Bit.Set(_fb2,128,value); }
+        public bool Fb2_0 { get => Bit.IsSet(_fb2,1); set => Bit.Set(ref _fb2,1,value); }
+        public bool Fb2_1 { get => Bit.IsSet(_fb2,2); set => Bit.Set(ref _fb2,2,value); }
+        public bool Fb2_2 { get => Bit.IsSet(_fb2,4); set => Bit.Set(ref _fb2,4,value); }
+        public bool Fb2_3 { get => Bit.IsSet(_fb2,8); set => Bit.Set(ref _fb2,8,value); }
+        public bool Fb2_4 { get => Bit.IsSet(_fb2,16); set => Bit.Set(ref _fb2,16,value); }
+        public bool Fb2_5 { get => Bit.IsSet(_fb2,32); set => Bit.Set(ref _fb2,32,value); }
+        public bool Fb2_6 { get => Bit.IsSet(_fb2,64); set => Bit.Set(ref _fb2,64,value); }
+        public bool Fb2_7 { get => Bit.IsSet(_fb2,128); set => Bit.Set(ref _fb2,128,value); }
 
         [FieldOffset(44)] private fixed byte _cst[4];
         public Span<byte> Cst { get => MemoryMarshal.CreateSpan<byte>(ref _cst[0], 4); }
@@ -173,14 +173,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// follow the same _n to 1 &lt;&lt; n rule.
         /// </summary>
         [FieldOffset(125)] private byte _fb8;
-        public bool Fb8_0 { get => Bit.IsSet(_fb8,1); set => Bit.Set(_fb8,1,value); }
-        public bool Fb8_1 { get => Bit.IsSet(_fb8,2); set => Bit.Set(_fb8,2,value); }
-        public bool Fb8_2 { get => Bit.IsSet(_fb8,4); set => Bit.Set(_fb8,4,value); }
-        public bool Fb8_3 { get => Bit.IsSet(_fb8,8); set => Bit.Set(_fb8,8,value); }
-        public bool Fb8_4 { get => Bit.IsSet(_fb8,16); set => Bit.Set(_fb8,16,value); }
-        public bool Fb8_5 { get => Bit.IsSet(_fb8,32); set => Bit.Set(_fb8,32,value); }
-        public bool Fb8_6 { get => Bit.IsSet(_fb8,64); set => Bit.Set(_fb8,64,value); }
-        public bool Fb8_7 { get => Bit.IsSet(_fb8,128); set => Bit.Set(_fb8,128,value); }
+        public bool Fb8_0 { get => Bit.IsSet(_fb8,1); set => Bit.Set(ref _fb8,1,value); }
+        public bool Fb8_1 { get => Bit.IsSet(_fb8,2); set => Bit.Set(ref _fb8,2,value); }
+        public bool Fb8_2 { get => Bit.IsSet(_fb8,4); set => Bit.Set(ref _fb8,4,value); }
+        public bool Fb8_3 { get => Bit.IsSet(_fb8,8); set => Bit.Set(ref _fb8,8,value); }
+        public bool Fb8_4 { get => Bit.IsSet(_fb8,16); set => Bit.Set(ref _fb8,16,value); }
+        public bool Fb8_5 { get => Bit.IsSet(_fb8,32); set => Bit.Set(ref _fb8,32,value); }
+        public bool Fb8_6 { get => Bit.IsSet(_fb8,64); set => Bit.Set(ref _fb8,64,value); }
+        public bool Fb8_7 { get => Bit.IsSet(_fb8,128); set => Bit.Set(ref _fb8,128,value); }
 
         /// <summary>
         /// Dl1 and Dl2 are two adjacent 30-byte blocks, covering bytes 126 to 155 and 156 to 185.
@@ -235,14 +235,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// at 125 and before Fb4 at 393.
         /// </summary>
         [FieldOffset(274)] private byte _fb3;
-        public bool Fb3_0 { get => Bit.IsSet(_fb3,1); set => Bit.Set(_fb3,1,value); }
-        public bool Fb3_1 { get => Bit.IsSet(_fb3,2); set => Bit.Set(_fb3,2,value); }
-        public bool Fb3_2 { get => Bit.IsSet(_fb3,4); set => Bit.Set(_fb3,4,value); }
-        public bool Fb3_3 { get => Bit.IsSet(_fb3,8); set => Bit.Set(_fb3,8,value); }
-        public bool Fb3_4 { get => Bit.IsSet(_fb3,16); set => Bit.Set(_fb3,16,value); }
-        public bool Fb3_5 { get => Bit.IsSet(_fb3,32); set => Bit.Set(_fb3,32,value); }
-        public bool Fb3_6 { get => Bit.IsSet(_fb3,64); set => Bit.Set(_fb3,64,value); }
-        public bool Fb3_7 { get => Bit.IsSet(_fb3,128); set => Bit.Set(_fb3,128,value); }
+        public bool Fb3_0 { get => Bit.IsSet(_fb3,1); set => Bit.Set(ref _fb3,1,value); }
+        public bool Fb3_1 { get => Bit.IsSet(_fb3,2); set => Bit.Set(ref _fb3,2,value); }
+        public bool Fb3_2 { get => Bit.IsSet(_fb3,4); set => Bit.Set(ref _fb3,4,value); }
+        public bool Fb3_3 { get => Bit.IsSet(_fb3,8); set => Bit.Set(ref _fb3,8,value); }
+        public bool Fb3_4 { get => Bit.IsSet(_fb3,16); set => Bit.Set(ref _fb3,16,value); }
+        public bool Fb3_5 { get => Bit.IsSet(_fb3,32); set => Bit.Set(ref _fb3,32,value); }
+        public bool Fb3_6 { get => Bit.IsSet(_fb3,64); set => Bit.Set(ref _fb3,64,value); }
+        public bool Fb3_7 { get => Bit.IsSet(_fb3,128); set => Bit.Set(ref _fb3,128,value); }
 
         /// <summary>
         /// This 4-byte value is stored at the odd offset 275. Its bytes run from 275 to 278.
@@ -340,14 +340,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// The Fb4 masks follow the same _n to 1 &lt;&lt; n rule as the other flag bytes.
         /// </summary>
         [FieldOffset(393)] private byte _fb4;
-        public bool Fb4_0  { get => Bit.IsSet(_fb4,1); set => Bit.Set(_fb4,1,value); } 
-        public bool Fb4_1  { get => Bit.IsSet(_fb4,2); set => Bit.Set(_fb4,2,value); }        
-        public bool Fb4_2  { get => Bit.IsSet(_fb4,4); set => Bit.Set(_fb4,4,value); }        
-        public bool Fb4_3  { get => Bit.IsSet(_fb4,8); set => Bit.Set(_fb4,8,value); }        
-        public bool Fb4_4  { get => Bit.IsSet(_fb4,16); set => Bit.Set(_fb4,16,value); }      
-        public bool Fb4_5  { get => Bit.IsSet(_fb4,32); set => Bit.Set(_fb4,32,value); }      
-        public bool Fb4_6  { get => Bit.IsSet(_fb4,64); set => Bit.Set(_fb4,64,value); }      
-        public bool Fb4_7  { get => Bit.IsSet(_fb4,128); set => Bit.Set(_fb4,128,value); }    
+        public bool Fb4_0  { get => Bit.IsSet(_fb4,1); set => Bit.Set(ref _fb4,1,value); } 
+        public bool Fb4_1  { get => Bit.IsSet(_fb4,2); set => Bit.Set(ref _fb4,2,value); }        
+        public bool Fb4_2  { get => Bit.IsSet(_fb4,4); set => Bit.Set(ref _fb4,4,value); }        
+        public bool Fb4_3  { get => Bit.IsSet(_fb4,8); set => Bit.Set(ref _fb4,8,value); }        
+        public bool Fb4_4  { get => Bit.IsSet(_fb4,16); set => Bit.Set(ref _fb4,16,value); }      
+        public bool Fb4_5  { get => Bit.IsSet(_fb4,32); set => Bit.Set(ref _fb4,32,value); }      
+        public bool Fb4_6  { get => Bit.IsSet(_fb4,64); set => Bit.Set(ref _fb4,64,value); }      
+        public bool Fb4_7  { get => Bit.IsSet(_fb4,128); set => Bit.Set(ref _fb4,128,value); }    
 
         [FieldOffset(394)] private byte _csac;      // Close Style card account (conns 22)
         public byte Csac { get => _csac; set => _csac = value; }
@@ -392,8 +392,8 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(433)] private uint _img;
         public uint Img { get => _img; set => _img = value; }     
 
-        [FieldOffset(437)] private fixed ushort _att[20];           // Product attributres
-        public Span<ushort> Att { get => MemoryMarshal.CreateSpan<ushort>(ref _att[0],20); }     
+        [FieldOffset(437)] private fixed ushort _att[10];           // Product attributres
+        public Span<ushort> Att { get => MemoryMarshal.CreateSpan<ushort>(ref _att[0],10); }     
 
         [FieldOffset(457)] private fixed byte _edis[2];          // Discount reference
         public Span<byte> Edis { get => MemoryMarshal.CreateSpan<byte>(ref _edis[0], 2); }     
@@ -415,14 +415,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// The Fb10 masks follow the same _n to 1 &lt;&lt; n rule.
         /// </summary>
         [FieldOffset(466)] private byte _fb10;
-        public bool Fb10_0 { get => Bit.IsSet(_fb10,1); set => Bit.Set(_fb10,1,value); }
-        public bool Fb10_1 { get => Bit.IsSet(_fb10,2); set => Bit.Set(_fb10,2,value); }
-        public bool Fb10_2 { get => Bit.IsSet(_fb10,4); set => Bit.Set(_fb10,4,value); }
-        public bool Fb10_3 { get => Bit.IsSet(_fb10,8); set => Bit.Set(_fb10,8,value); }
-        public bool Fb10_4 { get => Bit.IsSet(_fb10,16); set => Bit.Set(_fb10,16,value); }
-        public bool Fb10_5 { get => Bit.IsSet(_fb10,32); set => Bit.Set(_fb10,32,value); }
-        public bool Fb10_6 { get => Bit.IsSet(_fb10,64); set => Bit.Set(_fb10,64,value); }
-        public bool Fb10_7 { get => Bit.IsSet(_fb10,128); set => Bit.Set(_fb10,128,value); }
+        public bool Fb10_0 { get => Bit.IsSet(_fb10,1); set => Bit.Set(ref _fb10,1,value); }
+        public bool Fb10_1 { get => Bit.IsSet(_fb10,2); set => Bit.Set(ref _fb10,2,value); }
+        public bool Fb10_2 { get => Bit.IsSet(_fb10,4); set => Bit.Set(ref _fb10,4,value); }
+        public bool Fb10_3 { get => Bit.IsSet(_fb10,8); set => Bit.Set(ref _fb10,8,value); }
+        public bool Fb10_4 { get => Bit.IsSet(_fb10,16); set => Bit.Set(ref _fb10,16,value); }
+        public bool Fb10_5 { get => Bit.IsSet(_fb10,32); set => Bit.Set(ref _fb10,32,value); }
+        public bool Fb10_6 { get => Bit.IsSet(_fb10,64); set => Bit.Set(ref _fb10,64,value); }
+        public bool Fb10_7 { get => Bit.IsSet(_fb10,128); set => Bit.Set(ref _fb10,128,value); }
 
         /// <summary>
         /// As a ushort, this period can hold at most 65535 days.
@@ -451,44 +451,44 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// names differ from their positions.
         /// </summary>
         [FieldOffset(481)] private byte _fb9;           // 1 Byte Flag 
-        public bool Fb9_0 { get => Bit.IsSet(_fb9, 1); set => Bit.Set(_fb9, 1, value); }
-        public bool Fb9_1 { get => Bit.IsSet(_fb9, 2); set => Bit.Set(_fb9, 2, value); }
-        public bool Fb9_2 { get => Bit.IsSet(_fb9, 4); set => Bit.Set(_fb9, 4, value); }
-        public bool Fb9_3 { get => Bit.IsSet(_fb9, 8); set => Bit.Set(_fb9, 8, value); }
-        public bool Fb9_4 { get => Bit.IsSet(_fb9, 16); set => Bit.Set(_fb9, 16, value); }
-        public bool Fb9_5 { get => Bit.IsSet(_fb9, 32); set => Bit.Set(_fb9, 32, value); }
-        public bool Fb9_6 { get => Bit.IsSet(_fb9, 64); set => Bit.Set(_fb9, 64, value); }
-        public bool Fb9_7 { get => Bit.IsSet(_fb9, 128); set => Bit.Set(_fb9, 128, value); }
+        public bool Fb9_0 { get => Bit.IsSet(_fb9, 1); set => Bit.Set(ref _fb9, 1, value); }
+        public bool Fb9_1 { get => Bit.IsSet(_fb9, 2); set => Bit.Set(ref _fb9, 2, value); }
+        public bool Fb9_2 { get => Bit.IsSet(_fb9, 4); set => Bit.Set(ref _fb9, 4, value); }
+        public bool Fb9_3 { get => Bit.IsSet(_fb9, 8); set => Bit.Set(ref _fb9, 8, value); }
+        public bool Fb9_4 { get => Bit.IsSet(_fb9, 16); set => Bit.Set(ref _fb9, 16, value); }
+        public bool Fb9_5 { get => Bit.IsSet(_fb9, 32); set => Bit.Set(ref _fb9, 32, value); }
+        public bool Fb9_6 { get => Bit.IsSet(_fb9, 64); set => Bit.Set(ref _fb9, 64, value); }
+        public bool Fb9_7 { get => Bit.IsSet(_fb9, 128); set => Bit.Set(ref _fb9, 128, value); }
 
         [FieldOffset(482)] private byte _fb5;           // 1 Byte Flag 
-        public bool Fb5_0 { get => Bit.IsSet(_fb5, 1); set => Bit.Set(_fb5, 1, value); }
-        public bool Fb5_1 { get => Bit.IsSet(_fb5, 2); set => Bit.Set(_fb5, 2, value); }
-        public bool Fb5_2 { get => Bit.IsSet(_fb5, 4); set => Bit.Set(_fb5, 4, value); }
-        public bool Fb5_3 { get => Bit.IsSet(_fb5, 8); set => Bit.Set(_fb5, 8, value); }
-        public bool Fb5_4 { get => Bit.IsSet(_fb5, 16); set => Bit.Set(_fb5, 16, value); }
-        public bool Fb5_5 { get => Bit.IsSet(_fb5, 32); set => Bit.Set(_fb5, 32, value); }
-        public bool Fb5_6 { get => Bit.IsSet(_fb5, 64); set => Bit.Set(_fb5, 64, value); }
-        public bool Fb5_7 { get => Bit.IsSet(_fb5, 128); set => Bit.Set(_fb5, 128, value); }
+        public bool Fb5_0 { get => Bit.IsSet(_fb5, 1); set => Bit.Set(ref _fb5, 1, value); }
+        public bool Fb5_1 { get => Bit.IsSet(_fb5, 2); set => Bit.Set(ref _fb5, 2, value); }
+        public bool Fb5_2 { get => Bit.IsSet(_fb5, 4); set => Bit.Set(ref _fb5, 4, value); }
+        public bool Fb5_3 { get => Bit.IsSet(_fb5, 8); set => Bit.Set(ref _fb5, 8, value); }
+        public bool Fb5_4 { get => Bit.IsSet(_fb5, 16); set => Bit.Set(ref _fb5, 16, value); }
+        public bool Fb5_5 { get => Bit.IsSet(_fb5, 32); set => Bit.Set(ref _fb5, 32, value); }
+        public bool Fb5_6 { get => Bit.IsSet(_fb5, 64); set => Bit.Set(ref _fb5, 64, value); }
+        public bool Fb5_7 { get => Bit.IsSet(_fb5, 128); set => Bit.Set(ref _fb5, 128, value); }
 
         [FieldOffset(483)] private byte _fb6;           // 1 Byte Flag 
-        public bool Fb6_0 { get => Bit.IsSet(_fb6, 1); set => Bit.Set(_fb6, 1, value); }
-        public bool Fb6_1 { get => Bit.IsSet(_fb6, 2); set => Bit.Set(_fb6, 2, value); }
-        public bool Fb6_2 { get => Bit.IsSet(_fb6, 4); set => Bit.Set(_fb6, 4, value); }
-        public bool Fb6_3 { get => Bit.IsSet(_fb6, 8); set => Bit.Set(_fb6, 8, value); }
-        public bool Fb6_4 { get => Bit.IsSet(_fb6, 16); set => Bit.Set(_fb6, 16, value); }
-        public bool Fb6_5 { get => Bit.IsSet(_fb6, 32); set => Bit.Set(_fb6, 32, value); }
-        public bool Fb6_6 { get => Bit.IsSet(_fb6, 64); set => Bit.Set(_fb6, 64, value); }
-        public bool Fb6_7 { get => Bit.IsSet(_fb6, 128); set => Bit.Set(_fb6, 128, value); }
+        public bool Fb6_0 { get => Bit.IsSet(_fb6, 1); set => Bit.Set(ref _fb6, 1, value); }
+        public bool Fb6_1 { get => Bit.IsSet(_fb6, 2); set => Bit.Set(ref _fb6, 2, value); }
+        public bool Fb6_2 { get => Bit.IsSet(_fb6, 4); set => Bit.Set(ref _fb6, 4, value); }
+        public bool Fb6_3 { get => Bit.IsSet(_fb6, 8); set => Bit.Set(ref _fb6, 8, value); }
+        public bool Fb6_4 { get => Bit.IsSet(_fb6, 16); set => Bit.Set(ref _fb6, 16, value); }
+        public bool Fb6_5 { get => Bit.IsSet(_fb6, 32); set => Bit.Set(ref _fb6, 32, value); }
+        public bool Fb6_6 { get => Bit.IsSet(_fb6, 64); set => Bit.Set(ref _fb6, 64, value); }
+        public bool Fb6_7 { get => Bit.IsSet(_fb6, 128); set => Bit.Set(ref _fb6, 128, value); }
 
         [FieldOffset(484)] private byte _fb7;           // 1 Byte Flag 
-        public bool Fb7_0 { get => Bit.IsSet(_fb7, 1); set => Bit.Set(_fb7, 1, value); }
-        public bool Fb7_1 { get => Bit.IsSet(_fb7, 2); set => Bit.Set(_fb7, 2, value); }
-        public bool Fb7_2 { get => Bit.IsSet(_fb7, 4); set => Bit.Set(_fb7, 4, value); }
-        public bool Fb7_3 { get => Bit.IsSet(_fb7, 8); set => Bit.Set(_fb7, 8, value); }
-        public bool Fb7_4 { get => Bit.IsSet(_fb7, 16); set => Bit.Set(_fb7, 16, value); }
-        public bool Fb7_5 { get => Bit.IsSet(_fb7, 32); set => Bit.Set(_fb7, 32, value); }
-        public bool Fb7_6 { get => Bit.IsSet(_fb7, 64); set => Bit.Set(_fb7, 64, value); }
-        public bool Fb7_7 { get => Bit.IsSet(_fb7, 128); set => Bit.Set(_fb7, 128, value); }
+        public bool Fb7_0 { get => Bit.IsSet(_fb7, 1); set => Bit.Set(ref _fb7, 1, value); }
+        public bool Fb7_1 { get => Bit.IsSet(_fb7, 2); set => Bit.Set(ref _fb7, 2, value); }
+        public bool Fb7_2 { get => Bit.IsSet(_fb7, 4); set => Bit.Set(ref _fb7, 4, value); }
+        public bool Fb7_3 { get => Bit.IsSet(_fb7, 8); set => Bit.Set(ref _fb7, 8, value); }
+        public bool Fb7_4 { get => Bit.IsSet(_fb7, 16); set => Bit.Set(ref _fb7, 16, value); }
+        public bool Fb7_5 { get => Bit.IsSet(_fb7, 32); set => Bit.Set(ref _fb7, 32, value); }
+        public bool Fb7_6 { get => Bit.IsSet(_fb7, 64); set => Bit.Set(ref _fb7, 64, value); }
+        public bool Fb7_7 { get => Bit.IsSet(_fb7, 128); set => Bit.Set(ref _fb7, 128, value); }
 
         [FieldOffset(485)] private ushort _cdsc;          // Standard Cash Discount for Item
         public ushort Cdsc { get => _cdsc; set => _cdsc = value; }
@@ -562,14 +562,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// The Fb11 masks follow the same _n to 1 &lt;&lt; n rule.
         /// </summary>
         [FieldOffset(545)] private byte _fb11;
-        public bool Fb11_0 { get => Bit.IsSet(_fb11,1); set => Bit.Set(_fb11,1,value); }
-        public bool Fb11_1 { get => Bit.IsSet(_fb11,2); set => Bit.Set(_fb11,2,value); }
-        public bool Fb11_2 { get => Bit.IsSet(_fb11,4); set => Bit.Set(_fb11,4,value); }
-        public bool Fb11_3 { get => Bit.IsSet(_fb11,8); set => Bit.Set(_fb11,8,value); }
-        public bool Fb11_4 { get => Bit.IsSet(_fb11,16); set => Bit.Set(_fb11,16,value); }
-        public bool Fb11_5 { get => Bit.IsSet(_fb11,32); set => Bit.Set(_fb11,32,value); }
-        public bool Fb11_6 { get => Bit.IsSet(_fb11,64); set => Bit.Set(_fb11,64,value); }
-        public bool Fb11_7 { get => Bit.IsSet(_fb11,128); set => Bit.Set(_fb11,128,value); }
+        public bool Fb11_0 { get => Bit.IsSet(_fb11,1); set => Bit.Set(ref _fb11,1,value); }
+        public bool Fb11_1 { get => Bit.IsSet(_fb11,2); set => Bit.Set(ref _fb11,2,value); }
+        public bool Fb11_2 { get => Bit.IsSet(_fb11,4); set => Bit.Set(ref _fb11,4,value); }
+        public bool Fb11_3 { get => Bit.IsSet(_fb11,8); set => Bit.Set(ref _fb11,8,value); }
+        public bool Fb11_4 { get => Bit.IsSet(_fb11,16); set => Bit.Set(ref _fb11,16,value); }
+        public bool Fb11_5 { get => Bit.IsSet(_fb11,32); set => Bit.Set(ref _fb11,32,value); }
+        public bool Fb11_6 { get => Bit.IsSet(_fb11,64); set => Bit.Set(ref _fb11,64,value); }
+        public bool Fb11_7 { get => Bit.IsSet(_fb11,128); set => Bit.Set(ref _fb11,128,value); }
 
         /// <summary>
         /// Coo is only 2 bytes wide, so only two-byte codes fit.
@@ -620,14 +620,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// The Fb12 masks follow the same _n to 1 &lt;&lt; n rule.
         /// </summary>
         [FieldOffset(587)] private byte _fb12;                  // 1 Byte Flag 
-        public bool Fb12_0 { get => Bit.IsSet(_fb12, 1); set => Bit.Set(_fb12, 1, value); }
-        public bool Fb12_1 { get => Bit.IsSet(_fb12, 2); set => Bit.Set(_fb12, 2, value); }
-        public bool Fb12_2 { get => Bit.IsSet(_fb12, 4); set => Bit.Set(_fb12, 4, value); }
-        public bool Fb12_3 { get => Bit.IsSet(_fb12, 8); set => Bit.Set(_fb12, 8, value); }
-        public bool Fb12_4 { get => Bit.IsSet(_fb12, 16); set => Bit.Set(_fb12, 16, value); }
-        public bool Fb12_5 { get => Bit.IsSet(_fb12, 32); set => Bit.Set(_fb12, 32, value); }
-        public bool Fb12_6 { get => Bit.IsSet(_fb12, 64); set => Bit.Set(_fb12, 64, value); }
-        public bool Fb12_7 { get => Bit.IsSet(_fb12, 128); set => Bit.Set(_fb12, 128, value); }
+        public bool Fb12_0 { get => Bit.IsSet(_fb12, 1); set => Bit.Set(ref _fb12, 1, value); }
+        public bool Fb12_1 { get => Bit.IsSet(_fb12, 2); set => Bit.Set(ref _fb12, 2, value); }
+        public bool Fb12_2 { get => Bit.IsSet(_fb12, 4); set => Bit.Set(ref _fb12, 4, value); }
+        public bool Fb12_3 { get => Bit.IsSet(_fb12, 8); set => Bit.Set(ref _fb12, 8, value); }
+        public bool Fb12_4 { get => Bit.IsSet(_fb12, 16); set => Bit.Set(ref _fb12, 16, value); }
+        public bool Fb12_5 { get => Bit.IsSet(_fb12, 32); set => Bit.Set(ref _fb12, 32, value); }
+        public bool Fb12_6 { get => Bit.IsSet(_fb12, 64); set => Bit.Set(ref _fb12, 64, value); }
+        public bool Fb12_7 { get => Bit.IsSet(_fb12, 128); set => Bit.Set(ref _fb12, 128, value); }
 
         [FieldOffset(588)] private byte _cvg;               // clipped volume grouping flag indicated if and how the displayed volume is characterised
         public byte Cvg { get => _cvg; set => _cvg = value; }
@@ -653,10 +653,10 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// this byte are stored but cannot be reached through any property.
         /// </summary>
         [FieldOffset(598)] private byte _fb13;              // Flags relevant to defaulting
-        public bool Fb13_0 { get => Bit.IsSet(_fb13, 1); set => Bit.Set(_fb13, 1, value); }
-        public bool Fb13_1 { get => Bit.IsSet(_fb13, 2); set => Bit.Set(_fb13, 2, value); }
-        public bool Fb13_2 { get => Bit.IsSet(_fb13, 4); set => Bit.Set(_fb13, 4, value); }
-        public bool Fb13_3 { get => Bit.IsSet(_fb13, 8); set => Bit.Set(_fb13, 8, value); }
+        public bool Fb13_0 { get => Bit.IsSet(_fb13, 1); set => Bit.Set(ref _fb13, 1, value); }
+        public bool Fb13_1 { get => Bit.IsSet(_fb13, 2); set => Bit.Set(ref _fb13, 2, value); }
+        public bool Fb13_2 { get => Bit.IsSet(_fb13, 4); set => Bit.Set(ref _fb13, 4, value); }
+        public bool Fb13_3 { get => Bit.IsSet(_fb13, 8); set => Bit.Set(ref _fb13, 8, value); }
 
         [FieldOffset(599)] private byte _cdep;              // preferred C.D.E.P code always shown on item details for this item type
         public byte Cdep { get => _cdep; set => _cdep = value; }

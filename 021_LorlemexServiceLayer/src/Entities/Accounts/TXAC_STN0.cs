@@ -127,17 +127,17 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// Due On (Net Amt)
 		public  byte Due { get => _due; set => _due = value; }
 		/// Status flags
-		public  bool Flg_0 { get => Bit.IsSet(_flg, 1L); set =>  Bit.Set(_flg, 1L, value); }
+		public  bool Flg_0 { get => Bit.IsSet(_flg, 1L); set =>  Bit.Set(ref _flg, 1L, value); }
 		/// Status flags
-		public  bool Flg_1 { get => Bit.IsSet(_flg, 2L); set =>  Bit.Set(_flg, 2L, value); }
+		public  bool Flg_1 { get => Bit.IsSet(_flg, 2L); set =>  Bit.Set(ref _flg, 2L, value); }
 		/// Status flags
-		public  bool Flg_2 { get => Bit.IsSet(_flg, 4L); set => Bit.Set(_flg, 4L, value); }
+		public  bool Flg_2 { get => Bit.IsSet(_flg, 4L); set => Bit.Set(ref _flg, 4L, value); }
 		/// Status flags
-		public  bool Flg_3 { get => Bit.IsSet(_flg, 8L); set => Bit.Set(_flg, 8L, value); }
+		public  bool Flg_3 { get => Bit.IsSet(_flg, 8L); set => Bit.Set(ref _flg, 8L, value); }
 		/// Status flags
-		public bool Flg_4 { get => Bit.IsSet(_flg, 16L); set => Bit.Set(_flg, 16L, value); }
+		public bool Flg_4 { get => Bit.IsSet(_flg, 16L); set => Bit.Set(ref _flg, 16L, value); }
 		/// Status flags
-		public bool Flg_7 { get => Bit.IsSet(_flg, 128L); set => Bit.Set(_flg, 128L, value); }
+		public bool Flg_7 { get => Bit.IsSet(_flg, 128L); set => Bit.Set(ref _flg, 128L, value); }
 		/// Payment ref. No.
 		public Span<byte> Pnr { get { return MemoryMarshal.CreateSpan(ref _pnr[0], 5); } }
 		/// Dest. account

@@ -134,7 +134,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 1, value);
+                Bit.Set(ref _flg, 1, value);
             }
         }
 
@@ -147,7 +147,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 2, value);
+                Bit.Set(ref _flg, 2, value);
             }
         }
 
@@ -160,7 +160,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 4, value);
+                Bit.Set(ref _flg, 4, value);
             }
         }
 
@@ -173,7 +173,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 8, value);
+                Bit.Set(ref _flg, 8, value);
             }
         }
 
@@ -186,7 +186,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 16, value);
+                Bit.Set(ref _flg, 16, value);
             }
         }
 
@@ -199,7 +199,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 32, value);
+                Bit.Set(ref _flg, 32, value);
             }
         }
 
@@ -212,7 +212,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 64, value);
+                Bit.Set(ref _flg, 64, value);
             }
         }
 
@@ -225,7 +225,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_flg, 128, value);
+                Bit.Set(ref _flg, 128, value);
             }
         }
         /// <summary>
@@ -918,7 +918,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_mjs, 1, value);
+                Bit.Set(ref _mjs, 1, value);
             }
         }
 
@@ -931,7 +931,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_mjs, 2, value);
+                Bit.Set(ref _mjs, 2, value);
             }
         }
 
@@ -944,7 +944,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_mjs, 4, value);
+                Bit.Set(ref _mjs, 4, value);
             }
         }
 
@@ -957,7 +957,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_mjs, 8, value);
+                Bit.Set(ref _mjs, 8, value);
             }
         }
 
@@ -970,7 +970,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_mjs, 16, value);
+                Bit.Set(ref _mjs, 16, value);
             }
         }
 
@@ -983,7 +983,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_mjs, 32, value);
+                Bit.Set(ref _mjs, 32, value);
             }
         }
 
@@ -1001,7 +1001,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_fb2, 1, value);
+                Bit.Set(ref _fb2, 1, value);
             }
         }
 
@@ -1014,7 +1014,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_fb2, 2, value);
+                Bit.Set(ref _fb2, 2, value);
             }
         }
 
@@ -1027,7 +1027,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_fb2, 4, value);
+                Bit.Set(ref _fb2, 4, value);
             }
         }
 
@@ -1040,7 +1040,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_fb2, 8, value);
+                Bit.Set(ref _fb2, 8, value);
             }
         }
 
@@ -1053,7 +1053,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_fb2, 16, value);
+                Bit.Set(ref _fb2, 16, value);
             }
         }
 
@@ -1066,7 +1066,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_fb2, 32, value);
+                Bit.Set(ref _fb2, 32, value);
             }
         }
 
@@ -1079,7 +1079,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_fb2, 64, value);
+                Bit.Set(ref _fb2, 64, value);
             }
         }
         /// <summary>
@@ -1489,7 +1489,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_fb3, 1, value);
+                Bit.Set(ref _fb3, 1, value);
             }
         }
 
@@ -1502,7 +1502,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_fb3, 2, value);
+                Bit.Set(ref _fb3, 2, value);
             }
         }
 
@@ -1515,7 +1515,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_fb3, 4, value);
+                Bit.Set(ref _fb3, 4, value);
             }
         }
 
@@ -1528,7 +1528,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                Bit.Set(_fb3, 128, value);
+                Bit.Set(ref _fb3, 128, value);
             }
         }
         [FieldOffset(318)]

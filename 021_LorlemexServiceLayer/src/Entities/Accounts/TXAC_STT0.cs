@@ -108,42 +108,42 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// debit
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L); set => Bit.Set(_fb1, 1L, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L); set => Bit.Set(ref _fb1, 1L, value); }
 
         /// <summary>
         /// credit
         /// </summary>
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2L); set => Bit.Set(_fb1, 2L, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2L); set => Bit.Set(ref _fb1, 2L, value); }
 
         /// <summary>
         /// basic amt
         /// </summary>
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4L); set => Bit.Set(_fb1, 4L, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4L); set => Bit.Set(ref _fb1, 4L, value); }
 
         /// <summary>
         /// invoice db
         /// </summary>
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8L); set => Bit.Set(_fb1, 8L, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8L); set => Bit.Set(ref _fb1, 8L, value); }
 
         /// <summary>
         /// raw materials acc based on orders
         /// </summary>
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 16L); set => Bit.Set(_fb1, 16L, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 16L); set => Bit.Set(ref _fb1, 16L, value); }
 
         /// <summary>
         /// inventory on customer account - based on deliveries; only if Index_0#x 1028
         /// </summary>
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, 32L); set => Bit.Set(_fb1, 32L, value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, 32L); set => Bit.Set(ref _fb1, 32L, value); }
 
         /// <summary>
         /// ad hoc accounting
         /// </summary>
-        public bool Fb1_6 { get => Bit.IsSet(_fb1, 64L); set => Bit.Set(_fb1, 64L, value); }
+        public bool Fb1_6 { get => Bit.IsSet(_fb1, 64L); set => Bit.Set(ref _fb1, 64L, value); }
 
         /// <summary>
         /// auto toll handling account
         /// </summary>
-        public bool Fb1_7 { get => Bit.IsSet(_fb1, 128L); set => Bit.Set(_fb1, 128L, value); }
+        public bool Fb1_7 { get => Bit.IsSet(_fb1, 128L); set => Bit.Set(ref _fb1, 128L, value); }
         /// <summary>
         /// Serial is the first text field after the flag byte and starts at 72, right after _fb1 at
         /// 71.

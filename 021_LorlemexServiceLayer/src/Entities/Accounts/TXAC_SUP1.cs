@@ -212,14 +212,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// Each flag property maps to one bit mask of _flg, from 1 (bit 0) up to 128 (bit 7). The
 		/// other bits of the byte are read and written independently.
 		/// </summary>
-		public bool Flg_0 { get { return Bit.IsSet(_flg,1); } set { Bit.Set(_flg,1, value); } }
-		public bool Flg_1 { get { return Bit.IsSet(_flg,2); } set { Bit.Set(_flg,2, value); } }
-		public bool Flg_2 { get { return Bit.IsSet(_flg,4); } set { Bit.Set(_flg,4, value); } }
-		public bool Flg_3 { get { return Bit.IsSet(_flg,8); } set { Bit.Set(_flg,8, value); } }
-		public bool Flg_4 { get { return Bit.IsSet(_flg,16); } set { Bit.Set(_flg,16, value); } }
-		public bool Flg_5 { get { return Bit.IsSet(_flg,32); } set { Bit.Set(_flg,32, value); } }
-		public bool Flg_6 { get { return Bit.IsSet(_flg,64); } set { Bit.Set(_flg,64, value); } }
-		public bool Flg_7 { get { return Bit.IsSet(_flg,128); } set { Bit.Set(_flg,128, value); } }
+		public bool Flg_0 { get { return Bit.IsSet(_flg,1); } set { Bit.Set(ref _flg,1, value); } }
+		public bool Flg_1 { get { return Bit.IsSet(_flg,2); } set { Bit.Set(ref _flg,2, value); } }
+		public bool Flg_2 { get { return Bit.IsSet(_flg,4); } set { Bit.Set(ref _flg,4, value); } }
+		public bool Flg_3 { get { return Bit.IsSet(_flg,8); } set { Bit.Set(ref _flg,8, value); } }
+		public bool Flg_4 { get { return Bit.IsSet(_flg,16); } set { Bit.Set(ref _flg,16, value); } }
+		public bool Flg_5 { get { return Bit.IsSet(_flg,32); } set { Bit.Set(ref _flg,32, value); } }
+		public bool Flg_6 { get { return Bit.IsSet(_flg,64); } set { Bit.Set(ref _flg,64, value); } }
+		public bool Flg_7 { get { return Bit.IsSet(_flg,128); } set { Bit.Set(ref _flg,128, value); } }
 		public byte Grp { get { return _grp; } set { _grp = value; } }
 		public Span<byte> Prf { get { return MemoryMarshal.CreateSpan(ref _prf[0], 18); } }
 		public byte Pmt { get { return _pmt; } set { _pmt = value; } }
@@ -285,14 +285,14 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public byte Pff { get { return _pff; } set { _pff = value; } }
 		public byte Cat { get { return _cat; } set { _cat = value; } }
 		public Span<byte> Ltm { get { return MemoryMarshal.CreateSpan(ref _ltm[0], 2); } }
-		public bool Fb2_0 { get { return Bit.IsSet(_fb2,1); } set { Bit.Set(_fb2,1, value); } }
-		public bool Fb2_1 { get { return Bit.IsSet(_fb2,2); } set { Bit.Set(_fb2,2, value); } }
-		public bool Fb2_2 { get { return Bit.IsSet(_fb2,4); } set { Bit.Set(_fb2,4, value); } }
-		public bool Fb2_3 { get { return Bit.IsSet(_fb2,8); } set { Bit.Set(_fb2,8, value); } }
-		public bool Fb2_4 { get { return Bit.IsSet(_fb2,16); } set { Bit.Set(_fb2,16, value); } }
-		public bool Fb2_5 { get { return Bit.IsSet(_fb2,32); } set { Bit.Set(_fb2,32, value); } }
-		public bool Fb2_6 { get { return Bit.IsSet(_fb2,64); } set { Bit.Set(_fb2,64, value); } }
-		public bool Fb2_7 { get { return Bit.IsSet(_fb2,128); } set { Bit.Set(_fb2,128, value); } }
+		public bool Fb2_0 { get { return Bit.IsSet(_fb2,1); } set { Bit.Set(ref _fb2,1, value); } }
+		public bool Fb2_1 { get { return Bit.IsSet(_fb2,2); } set { Bit.Set(ref _fb2,2, value); } }
+		public bool Fb2_2 { get { return Bit.IsSet(_fb2,4); } set { Bit.Set(ref _fb2,4, value); } }
+		public bool Fb2_3 { get { return Bit.IsSet(_fb2,8); } set { Bit.Set(ref _fb2,8, value); } }
+		public bool Fb2_4 { get { return Bit.IsSet(_fb2,16); } set { Bit.Set(ref _fb2,16, value); } }
+		public bool Fb2_5 { get { return Bit.IsSet(_fb2,32); } set { Bit.Set(ref _fb2,32, value); } }
+		public bool Fb2_6 { get { return Bit.IsSet(_fb2,64); } set { Bit.Set(ref _fb2,64, value); } }
+		public bool Fb2_7 { get { return Bit.IsSet(_fb2,128); } set { Bit.Set(ref _fb2,128, value); } }
 		public uint Ptrlt { get { return _ptrlt; } set { _ptrlt = value; } }
 		public uint Sitcid { get { return _sitcid; } set { _sitcid = value; } }
 		public byte Dms { get { return _dms; } set { _dms = value; } }
@@ -307,13 +307,13 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// Only seven bit properties are defined for _fb3. The 128 bit has no accessor, but it is
 		/// still stored in the byte.
 		/// </summary>
-		public bool Fb3_0 { get { return Bit.IsSet(_fb3,1); } set { Bit.Set(_fb3,1, value); } }
-		public bool Fb3_1 { get { return Bit.IsSet(_fb3,2); } set { Bit.Set(_fb3,2, value); } }
-		public bool Fb3_2 { get { return Bit.IsSet(_fb3,4); } set { Bit.Set(_fb3,4, value); } }
-		public bool Fb3_3 { get { return Bit.IsSet(_fb3,8); } set { Bit.Set(_fb3,8, value); } }
-		public bool Fb3_4 { get { return Bit.IsSet(_fb3,16); } set { Bit.Set(_fb3,16, value); } }
-		public bool Fb3_5 { get { return Bit.IsSet(_fb3,32); } set { Bit.Set(_fb3,32, value); } }
-		public bool Fb3_6 { get { return Bit.IsSet(_fb3,64); } set { Bit.Set(_fb3,64, value); } }
+		public bool Fb3_0 { get { return Bit.IsSet(_fb3,1); } set { Bit.Set(ref _fb3,1, value); } }
+		public bool Fb3_1 { get { return Bit.IsSet(_fb3,2); } set { Bit.Set(ref _fb3,2, value); } }
+		public bool Fb3_2 { get { return Bit.IsSet(_fb3,4); } set { Bit.Set(ref _fb3,4, value); } }
+		public bool Fb3_3 { get { return Bit.IsSet(_fb3,8); } set { Bit.Set(ref _fb3,8, value); } }
+		public bool Fb3_4 { get { return Bit.IsSet(_fb3,16); } set { Bit.Set(ref _fb3,16, value); } }
+		public bool Fb3_5 { get { return Bit.IsSet(_fb3,32); } set { Bit.Set(ref _fb3,32, value); } }
+		public bool Fb3_6 { get { return Bit.IsSet(_fb3,64); } set { Bit.Set(ref _fb3,64, value); } }
 		public Span<byte> Eori { get { return MemoryMarshal.CreateSpan(ref _eori[0], 17); } }
 		public uint Fad { get { return _fad; } set { _fad = value; } }
 		public uint Ddf { get { return _ddf; } set { _ddf = value; } }
@@ -321,10 +321,10 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// Only the four low bits of _fb4 (masks 1 to 8) have accessors. The upper bits are stored
 		/// but not exposed.
 		/// </summary>
-		public bool Fb4_0 { get { return Bit.IsSet(_fb4,1); } set { Bit.Set(_fb4,1, value); } }
-		public bool Fb4_1 { get { return Bit.IsSet(_fb4,2); } set { Bit.Set(_fb4,2, value); } }
-		public bool Fb4_2 { get { return Bit.IsSet(_fb4,4); } set { Bit.Set(_fb4,4, value); } }
-		public bool Fb4_3 { get { return Bit.IsSet(_fb4,8); } set { Bit.Set(_fb4,8, value); } }
+		public bool Fb4_0 { get { return Bit.IsSet(_fb4,1); } set { Bit.Set(ref _fb4,1, value); } }
+		public bool Fb4_1 { get { return Bit.IsSet(_fb4,2); } set { Bit.Set(ref _fb4,2, value); } }
+		public bool Fb4_2 { get { return Bit.IsSet(_fb4,4); } set { Bit.Set(ref _fb4,4, value); } }
+		public bool Fb4_3 { get { return Bit.IsSet(_fb4,8); } set { Bit.Set(ref _fb4,8, value); } }
 		public byte Sitcseq { get { return _sitcseq; } set { _sitcseq = value; } }
 		public Span<byte> Sp1 { get { return MemoryMarshal.CreateSpan(ref _sp1[0], 392); } }
 

@@ -79,29 +79,29 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// Transaction Started on Request (other bits can be set for Stock alloc etc.)
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
 
         /// <summary>
         /// Knit Permanantly Completed on Request (Complete)
         /// </summary>
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
 
         /// <summary>
         /// Knit Being Cancelled on Request (Cancel)
         /// </summary>
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(_fb1, 4, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(ref _fb1, 4, value); }
 
         /// <summary>
         /// Bit 6, mask 64, has no accessor, so it is only preserved when the whole byte is copied.
         /// </summary>
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(_fb1, 8, value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(_fb1, 16, value); }
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(_fb1, 32, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(ref _fb1, 8, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(ref _fb1, 16, value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(ref _fb1, 32, value); }
         /// <summary>
         /// Each accessor tests its own single-bit mask within the one flag byte, so setting one
         /// flag leaves the other bits unchanged.
         /// </summary>
-        public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(_fb1, 128, value); }
+        public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(ref _fb1, 128, value); }
 
         /// <summary>
         /// Last User with Job Extended

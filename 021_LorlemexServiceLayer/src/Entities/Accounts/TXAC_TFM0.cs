@@ -43,21 +43,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// <summary>
         /// Reverse colours of all date data text if a data and command field
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
 
         /// <summary>
         /// Reverse colours of all command text
         /// </summary>
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
         /// <summary>
         /// Bit 2, mask 4, carries no comment; it is kept only so that it survives a round trip.
         /// </summary>
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(_fb1, 4, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(ref _fb1, 4, value); }
 
         /// <summary>
         /// This don't edit flag.  No edits permitted if this flag is true, else other edit bits used if appropriate
         /// </summary>
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(_fb1, 8, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(ref _fb1, 8, value); }
 
         [FieldOffset(5)]
         private uint _dfield;

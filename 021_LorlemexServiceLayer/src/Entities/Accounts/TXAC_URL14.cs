@@ -1,9 +1,6 @@
 namespace Lorlemex.ServiceLayer.Entities.Accounts;
 
-using Kernel.FileManager.Client;
-using Kernel.FileManager.Structures;
-using Kernel.Datatypes;
-using Kernel.Tty;
+using Lorlemex.Kernel.Datatypes;
 using Kernel;
 using System;
 using System.Runtime.InteropServices;
@@ -64,10 +61,10 @@ internal unsafe struct TXAC_URL14
     /// Four flag bits share byte 13; masks 1, 2, 4 and 8 map to bits 0 to 3, and the upper four
     /// bits are left untouched.
     /// </summary>
-    public bool Flg1_0 { get => Bit.IsSet(_flg1, 1L); set => Bit.Set(_flg1, 1L, value); }
-    public bool Flg1_1 { get => Bit.IsSet(_flg1, 2L); set => Bit.Set(_flg1, 2L, value); }
-    public bool Flg1_2 { get => Bit.IsSet(_flg1, 4L); set => Bit.Set(_flg1, 4L, value); }
-    public bool Flg1_3 { get => Bit.IsSet(_flg1, 8L); set => Bit.Set(_flg1, 8L, value); }
+    public bool Flg1_0 { get => Bit.IsSet(_flg1, 1L); set => Bit.Set(ref _flg1, 1L, value); }
+    public bool Flg1_1 { get => Bit.IsSet(_flg1, 2L); set => Bit.Set(ref _flg1, 2L, value); }
+    public bool Flg1_2 { get => Bit.IsSet(_flg1, 4L); set => Bit.Set(ref _flg1, 4L, value); }
+    public bool Flg1_3 { get => Bit.IsSet(_flg1, 8L); set => Bit.Set(ref _flg1, 8L, value); }
     public uint Image { get => _image; set => _image = value; }
     /// <summary>
     /// Span points into this struct itself, so writes through it change the record; it must not

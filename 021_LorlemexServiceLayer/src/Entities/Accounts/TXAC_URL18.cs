@@ -1,9 +1,6 @@
 namespace Lorlemex.ServiceLayer.Entities.Accounts;
 
-using Kernel.FileManager.Client;
-using Kernel.FileManager.Structures;
-using Kernel.Datatypes;
-using Kernel.Tty;
+using Lorlemex.Kernel.Datatypes;
 using Kernel;
 using System;
 using System.Runtime.InteropServices;
@@ -40,7 +37,7 @@ internal unsafe struct TXAC_URL18
     public byte Lno { get => _lno; set => _lno = value; }
     public uint Acno { get => _acno; set => _acno = value; }
     public ushort Idx { get => _idx; set => _idx = value; }
-    public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L); set => Bit.Set(_fb1, 1L, value); }
+    public bool Fb1_0 { get => Bit.IsSet(_fb1, 1L); set => Bit.Set(ref _fb1, 1L, value); }
     public System.Span<byte> Sp1 => System.Runtime.InteropServices.MemoryMarshal.CreateSpan<byte>(ref _sp1.FixedElementField, 13);
     public System.Span<byte> Url => System.Runtime.InteropServices.MemoryMarshal.CreateSpan<byte>(ref _url.FixedElementField, 490);
 }

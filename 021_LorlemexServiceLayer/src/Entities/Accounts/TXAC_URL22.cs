@@ -1,9 +1,6 @@
 namespace Lorlemex.ServiceLayer.Entities.Accounts;
 
-using Kernel.FileManager.Client;
-using Kernel.FileManager.Structures;
-using Kernel.Datatypes;
-using Kernel.Tty;
+using Lorlemex.Kernel.Datatypes;
 using Kernel;
 using System;
 using System.Runtime.InteropServices;

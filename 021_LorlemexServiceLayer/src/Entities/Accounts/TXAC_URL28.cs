@@ -81,7 +81,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 			}
 			set
 			{
-				Bit.Set(_fb1, 1L, value);
+				Bit.Set(ref _fb1, 1L, value);
 			}
 		}
 

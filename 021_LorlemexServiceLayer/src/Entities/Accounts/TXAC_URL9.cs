@@ -76,7 +76,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg_0
         {
             get => Bit.IsSet(_flg, 1);
-            set => Bit.Set(_flg, 1, value);
+            set => Bit.Set(ref _flg, 1, value);
         }
         public Span<byte> Sp1 => MemoryMarshal.CreateSpan(ref _sp1[0], 0x3C);
         public Span<byte> Url => MemoryMarshal.CreateSpan(ref _url[0], 0x1AE);

@@ -79,7 +79,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts {
         {   get { return Bit.IsSet(_flg, 0x01); }
             // Flg_0 uses only bit 0x01 of _flg. The other bits of the byte belong to the same flag
             // field, so a change should set or clear only this mask.
-            set { Bit.Set(_flg, 0x01, value); }
+            set { Bit.Set(ref _flg, 0x01, value); }
         }
 
         /// <summary>

@@ -95,7 +95,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(144)]
         private fixed byte _hold_qty[5];
         [FieldOffset(149)]
-        private fixed uint _mkt_acc[128];
+        private fixed uint _mkt_acc[32];
         [FieldOffset(277)]
         private Clock _fba_last_run;
         [FieldOffset(284)]
@@ -420,7 +420,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         /// </summary>
         public Span<byte> Hold_qty => MemoryMarshal.CreateSpan(ref _hold_qty[0], 5);
 
-        public Span<uint> Mkt_acc => MemoryMarshal.CreateSpan(ref _mkt_acc[0], 128);
+        public Span<uint> Mkt_acc => MemoryMarshal.CreateSpan(ref _mkt_acc[0], 32);
 
         public Clock Fba_last_run
         {

@@ -128,7 +128,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flgs_0
         {
             get => Bit.IsSet(_flgs, 1);
-            set => Bit.Set(_flgs, 1, value);
+            set => Bit.Set(ref _flgs, 1, value);
         }
 
         // _flgs
@@ -136,7 +136,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flgs_1
         {
             get => Bit.IsSet(_flgs, 2);
-            set => Bit.Set(_flgs, 2, value);
+            set => Bit.Set(ref _flgs, 2, value);
         }
 
         // _dvc

@@ -178,49 +178,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             // The mask is written as a long literal, but only its low eight bits can match a bit
             // in this byte.
             get => Bit.IsSet(_flg, 0b1L);
-            set => Bit.Set(_flg, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg_1
         {
             get => Bit.IsSet(_flg, 0b10L);
-            set => Bit.Set(_flg, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg_2
         {
             get => Bit.IsSet(_flg, 0b100L);
-            set => Bit.Set(_flg, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg_3
         {
             get => Bit.IsSet(_flg, 0b1000L);
-            set => Bit.Set(_flg, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg_4
         {
             get => Bit.IsSet(_flg, 0b10000L);
-            set => Bit.Set(_flg, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg_5
         {
             get => Bit.IsSet(_flg, 0b100000L);
-            set => Bit.Set(_flg, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg_6
         {
             get => Bit.IsSet(_flg, 0b1000000L);
-            set => Bit.Set(_flg, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg_7
         {
             get => Bit.IsSet(_flg, 0b10000000L);
-            set => Bit.Set(_flg, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         /// <summary>
@@ -305,49 +305,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg2_0
         {
             get => Bit.IsSet(_flg2, 0b1L);
-            set => Bit.Set(_flg2, 0b1L, value); // VALUES: T=TWO TIER,S=SPLIT SALES & PURCHASE LEDGERS
+            set => Bit.Set(ref _flg2, 0b1L, value); // VALUES: T=TWO TIER,S=SPLIT SALES & PURCHASE LEDGERS
         }
 
         public bool Flg2_1
         {
             get => Bit.IsSet(_flg2, 0b10L);
-            set => Bit.Set(_flg2, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg2, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg2_2
         {
             get => Bit.IsSet(_flg2, 0b100L);
-            set => Bit.Set(_flg2, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg2, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg2_3
         {
             get => Bit.IsSet(_flg2, 0b1000L);
-            set => Bit.Set(_flg2, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg2, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg2_4
         {
             get => Bit.IsSet(_flg2, 0b10000L);
-            set => Bit.Set(_flg2, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg2, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg2_5
         {
             get => Bit.IsSet(_flg2, 0b100000L);
-            set => Bit.Set(_flg2, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg2, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg2_6
         {
             get => Bit.IsSet(_flg2, 0b1000000L);
-            set => Bit.Set(_flg2, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg2, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg2_7
         {
             get => Bit.IsSet(_flg2, 0b10000000L);
-            set => Bit.Set(_flg2, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg2, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         [FieldOffset(778)]
@@ -489,49 +489,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg3_0
         {
             get => Bit.IsSet(_flg3, 0b1L);
-            set => Bit.Set(_flg3, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg3, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg3_1
         {
             get => Bit.IsSet(_flg3, 0b10L);
-            set => Bit.Set(_flg3, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg3, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg3_2
         {
             get => Bit.IsSet(_flg3, 0b100L);
-            set => Bit.Set(_flg3, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg3, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg3_3
         {
             get => Bit.IsSet(_flg3, 0b1000L);
-            set => Bit.Set(_flg3, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg3, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg3_4
         {
             get => Bit.IsSet(_flg3, 0b10000L);
-            set => Bit.Set(_flg3, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg3, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg3_5
         {
             get => Bit.IsSet(_flg3, 0b100000L);
-            set => Bit.Set(_flg3, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg3, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg3_6
         {
             get => Bit.IsSet(_flg3, 0b1000000L);
-            set => Bit.Set(_flg3, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg3, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg3_7
         {
             get => Bit.IsSet(_flg3, 0b10000000L);
-            set => Bit.Set(_flg3, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg3, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         [FieldOffset(821)]
@@ -540,49 +540,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg4_0
         {
             get => Bit.IsSet(_flg4, 0b1L);
-            set => Bit.Set(_flg4, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg4, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg4_1
         {
             get => Bit.IsSet(_flg4, 0b10L);
-            set => Bit.Set(_flg4, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg4, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg4_2
         {
             get => Bit.IsSet(_flg4, 0b100L);
-            set => Bit.Set(_flg4, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg4, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg4_3
         {
             get => Bit.IsSet(_flg4, 0b1000L);
-            set => Bit.Set(_flg4, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg4, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg4_4
         {
             get => Bit.IsSet(_flg4, 0b10000L);
-            set => Bit.Set(_flg4, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg4, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg4_5
         {
             get => Bit.IsSet(_flg4, 0b100000L);
-            set => Bit.Set(_flg4, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg4, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg4_6
         {
             get => Bit.IsSet(_flg4, 0b1000000L);
-            set => Bit.Set(_flg4, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg4, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg4_7
         {
             get => Bit.IsSet(_flg4, 0b10000000L);
-            set => Bit.Set(_flg4, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg4, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         [FieldOffset(822)]
@@ -591,49 +591,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg5_0
         {
             get => Bit.IsSet(_flg5, 0b1L);
-            set => Bit.Set(_flg5, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg5, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg5_1
         {
             get => Bit.IsSet(_flg5, 0b10L);
-            set => Bit.Set(_flg5, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg5, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg5_2
         {
             get => Bit.IsSet(_flg5, 0b100L);
-            set => Bit.Set(_flg5, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg5, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg5_3
         {
             get => Bit.IsSet(_flg5, 0b1000L);
-            set => Bit.Set(_flg5, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg5, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg5_4
         {
             get => Bit.IsSet(_flg5, 0b10000L);
-            set => Bit.Set(_flg5, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg5, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg5_5
         {
             get => Bit.IsSet(_flg5, 0b100000L);
-            set => Bit.Set(_flg5, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg5, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg5_6
         {
             get => Bit.IsSet(_flg5, 0b1000000L);
-            set => Bit.Set(_flg5, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg5, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg5_7
         {
             get => Bit.IsSet(_flg5, 0b10000000L);
-            set => Bit.Set(_flg5, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg5, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         [FieldOffset(823)]
@@ -681,49 +681,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg6_0
         {
             get => Bit.IsSet(_flg6, 0b1L);
-            set => Bit.Set(_flg6, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg6, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg6_1
         {
             get => Bit.IsSet(_flg6, 0b10L);
-            set => Bit.Set(_flg6, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg6, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg6_2
         {
             get => Bit.IsSet(_flg6, 0b100L);
-            set => Bit.Set(_flg6, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg6, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg6_3
         {
             get => Bit.IsSet(_flg6, 0b1000L);
-            set => Bit.Set(_flg6, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg6, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg6_4
         {
             get => Bit.IsSet(_flg6, 0b10000L);
-            set => Bit.Set(_flg6, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg6, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg6_5
         {
             get => Bit.IsSet(_flg6, 0b100000L);
-            set => Bit.Set(_flg6, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg6, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg6_6
         {
             get => Bit.IsSet(_flg6, 0b1000000L);
-            set => Bit.Set(_flg6, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg6, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg6_7
         {
             get => Bit.IsSet(_flg6, 0b10000000L);
-            set => Bit.Set(_flg6, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg6, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         [FieldOffset(829)]
@@ -860,49 +860,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg7_0
         {
             get => Bit.IsSet(_flg7, 0b1L);
-            set => Bit.Set(_flg7, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg7, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg7_1
         {
             get => Bit.IsSet(_flg7, 0b10L);
-            set => Bit.Set(_flg7, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg7, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg7_2
         {
             get => Bit.IsSet(_flg7, 0b100L);
-            set => Bit.Set(_flg7, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg7, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg7_3
         {
             get => Bit.IsSet(_flg7, 0b1000L);
-            set => Bit.Set(_flg7, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg7, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg7_4
         {
             get => Bit.IsSet(_flg7, 0b10000L);
-            set => Bit.Set(_flg7, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg7, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg7_5
         {
             get => Bit.IsSet(_flg7, 0b100000L);
-            set => Bit.Set(_flg7, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg7, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg7_6
         {
             get => Bit.IsSet(_flg7, 0b1000000L);
-            set => Bit.Set(_flg7, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg7, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg7_7
         {
             get => Bit.IsSet(_flg7, 0b10000000L);
-            set => Bit.Set(_flg7, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg7, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         [FieldOffset(857)]
@@ -972,49 +972,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg8_0
         {
             get => Bit.IsSet(_flg8, 0b1L);
-            set => Bit.Set(_flg8, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg8, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg8_1
         {
             get => Bit.IsSet(_flg8, 0b10L);
-            set => Bit.Set(_flg8, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg8, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg8_2
         {
             get => Bit.IsSet(_flg8, 0b100L);
-            set => Bit.Set(_flg8, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg8, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg8_3
         {
             get => Bit.IsSet(_flg8, 0b1000L);
-            set => Bit.Set(_flg8, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg8, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg8_4
         {
             get => Bit.IsSet(_flg8, 0b10000L);
-            set => Bit.Set(_flg8, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg8, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg8_5
         {
             get => Bit.IsSet(_flg8, 0b100000L);
-            set => Bit.Set(_flg8, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg8, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg8_6
         {
             get => Bit.IsSet(_flg8, 0b1000000L);
-            set => Bit.Set(_flg8, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg8, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg8_7
         {
             get => Bit.IsSet(_flg8, 0b10000000L);
-            set => Bit.Set(_flg8, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg8, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         /// <summary>
@@ -1026,49 +1026,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg9_0
         {
             get => Bit.IsSet(_flg9, 0b1L);
-            set => Bit.Set(_flg9, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg9, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg9_1
         {
             get => Bit.IsSet(_flg9, 0b10L);
-            set => Bit.Set(_flg9, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg9, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg9_2
         {
             get => Bit.IsSet(_flg9, 0b100L);
-            set => Bit.Set(_flg9, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg9, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg9_3
         {
             get => Bit.IsSet(_flg9, 0b1000L);
-            set => Bit.Set(_flg9, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg9, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg9_4
         {
             get => Bit.IsSet(_flg9, 0b10000L);
-            set => Bit.Set(_flg9, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg9, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg9_5
         {
             get => Bit.IsSet(_flg9, 0b100000L);
-            set => Bit.Set(_flg9, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg9, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg9_6
         {
             get => Bit.IsSet(_flg9, 0b1000000L);
-            set => Bit.Set(_flg9, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg9, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg9_7
         {
             get => Bit.IsSet(_flg9, 0b10000000L);
-            set => Bit.Set(_flg9, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg9, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         [FieldOffset(975)]
@@ -1077,49 +1077,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg10_0
         {
             get => Bit.IsSet(_flg10, 0b1L);
-            set => Bit.Set(_flg10, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg10, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg10_1
         {
             get => Bit.IsSet(_flg10, 0b10L);
-            set => Bit.Set(_flg10, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg10, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg10_2
         {
             get => Bit.IsSet(_flg10, 0b100L);
-            set => Bit.Set(_flg10, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg10, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg10_3
         {
             get => Bit.IsSet(_flg10, 0b1000L);
-            set => Bit.Set(_flg10, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg10, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg10_4
         {
             get => Bit.IsSet(_flg10, 0b10000L);
-            set => Bit.Set(_flg10, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg10, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg10_5
         {
             get => Bit.IsSet(_flg10, 0b100000L);
-            set => Bit.Set(_flg10, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg10, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg10_6
         {
             get => Bit.IsSet(_flg10, 0b1000000L);
-            set => Bit.Set(_flg10, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg10, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg10_7
         {
             get => Bit.IsSet(_flg10, 0b10000000L);
-            set => Bit.Set(_flg10, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg10, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         [FieldOffset(976)]
@@ -1185,49 +1185,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg11_0
         {
             get => Bit.IsSet(_flg11, 0b1L);
-            set => Bit.Set(_flg11, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg11, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg11_1
         {
             get => Bit.IsSet(_flg11, 0b10L);
-            set => Bit.Set(_flg11, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg11, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg11_2
         {
             get => Bit.IsSet(_flg11, 0b100L);
-            set => Bit.Set(_flg11, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg11, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg11_3
         {
             get => Bit.IsSet(_flg11, 0b1000L);
-            set => Bit.Set(_flg11, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg11, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg11_4
         {
             get => Bit.IsSet(_flg11, 0b10000L);
-            set => Bit.Set(_flg11, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg11, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg11_5
         {
             get => Bit.IsSet(_flg11, 0b100000L);
-            set => Bit.Set(_flg11, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg11, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg11_6
         {
             get => Bit.IsSet(_flg11, 0b1000000L);
-            set => Bit.Set(_flg11, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg11, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg11_7
         {
             get => Bit.IsSet(_flg11, 0b10000000L);
-            set => Bit.Set(_flg11, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg11, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         [FieldOffset(986)]
@@ -1263,49 +1263,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg12_0
         {
             get => Bit.IsSet(_flg12, 0b1L);
-            set => Bit.Set(_flg12, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg12, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg12_1
         {
             get => Bit.IsSet(_flg12, 0b10L);
-            set => Bit.Set(_flg12, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg12, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg12_2
         {
             get => Bit.IsSet(_flg12, 0b100L);
-            set => Bit.Set(_flg12, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg12, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg12_3
         {
             get => Bit.IsSet(_flg12, 0b1000L);
-            set => Bit.Set(_flg12, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg12, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg12_4
         {
             get => Bit.IsSet(_flg12, 0b10000L);
-            set => Bit.Set(_flg12, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg12, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg12_5
         {
             get => Bit.IsSet(_flg12, 0b100000L);
-            set => Bit.Set(_flg12, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg12, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg12_6
         {
             get => Bit.IsSet(_flg12, 0b1000000L);
-            set => Bit.Set(_flg12, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg12, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg12_7
         {
             get => Bit.IsSet(_flg12, 0b10000000L);
-            set => Bit.Set(_flg12, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg12, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         [FieldOffset(990)]
@@ -1314,49 +1314,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg13_0
         {
             get => Bit.IsSet(_flg13, 0b1L);
-            set => Bit.Set(_flg13, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg13, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg13_1
         {
             get => Bit.IsSet(_flg13, 0b10L);
-            set => Bit.Set(_flg13, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg13, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg13_2
         {
             get => Bit.IsSet(_flg13, 0b100L);
-            set => Bit.Set(_flg13, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg13, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg13_3
         {
             get => Bit.IsSet(_flg13, 0b1000L);
-            set => Bit.Set(_flg13, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg13, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg13_4
         {
             get => Bit.IsSet(_flg13, 0b10000L);
-            set => Bit.Set(_flg13, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg13, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg13_5
         {
             get => Bit.IsSet(_flg13, 0b100000L);
-            set => Bit.Set(_flg13, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg13, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg13_6
         {
             get => Bit.IsSet(_flg13, 0b1000000L);
-            set => Bit.Set(_flg13, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg13, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg13_7
         {
             get => Bit.IsSet(_flg13, 0b10000000L);
-            set => Bit.Set(_flg13, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg13, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         /// <summary>
@@ -1478,49 +1478,49 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public bool Flg14_0
         {
             get => Bit.IsSet(_flg14, 0b1L);
-            set => Bit.Set(_flg14, 0b1L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg14, 0b1L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg14_1
         {
             get => Bit.IsSet(_flg14, 0b10L);
-            set => Bit.Set(_flg14, 0b10L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg14, 0b10L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg14_2
         {
             get => Bit.IsSet(_flg14, 0b100L);
-            set => Bit.Set(_flg14, 0b100L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg14, 0b100L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg14_3
         {
             get => Bit.IsSet(_flg14, 0b1000L);
-            set => Bit.Set(_flg14, 0b1000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg14, 0b1000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg14_4
         {
             get => Bit.IsSet(_flg14, 0b10000L);
-            set => Bit.Set(_flg14, 0b10000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg14, 0b10000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg14_5
         {
             get => Bit.IsSet(_flg14, 0b100000L);
-            set => Bit.Set(_flg14, 0b100000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg14, 0b100000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg14_6
         {
             get => Bit.IsSet(_flg14, 0b1000000L);
-            set => Bit.Set(_flg14, 0b1000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg14, 0b1000000L, value); // VALUES: Y(1);N(0)
         }
 
         public bool Flg14_7
         {
             get => Bit.IsSet(_flg14, 0b10000000L);
-            set => Bit.Set(_flg14, 0b10000000L, value); // VALUES: Y(1);N(0)
+            set => Bit.Set(ref _flg14, 0b10000000L, value); // VALUES: Y(1);N(0)
         }
 
         /// <summary>

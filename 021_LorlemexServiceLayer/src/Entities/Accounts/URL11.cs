@@ -46,7 +46,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 			// The getter reads only bit 0, so other bits set in the stored byte do not change the
 			// result.
 			get { return Bit.IsSet(_fb1, 0x01); }
-			set { Bit.Set(_fb1, 0x01, value); }
+			set { Bit.Set(ref _fb1, 0x01, value); }
 		}
 		
 

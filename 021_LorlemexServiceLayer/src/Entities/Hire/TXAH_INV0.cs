@@ -156,49 +156,49 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public bool Fb2_0
         {
             get => Bit.IsSet(_fb2, 1);
-            set => Bit.Set(_fb2, 1, value);
+            set => Bit.Set(ref _fb2, 1, value);
         }
 
         public bool Fb2_1
         {
             get => Bit.IsSet(_fb2, 2);
-            set => Bit.Set(_fb2, 2, value);
+            set => Bit.Set(ref _fb2, 2, value);
         }
 
         public bool Fb2_2
         {
             get => Bit.IsSet(_fb2, 4);
-            set => Bit.Set(_fb2, 4, value);
+            set => Bit.Set(ref _fb2, 4, value);
         }
 
         public bool Fb2_3
         {
             get => Bit.IsSet(_fb2, 8);
-            set => Bit.Set(_fb2, 8, value);
+            set => Bit.Set(ref _fb2, 8, value);
         }
 
         public bool Fb2_4
         {
             get => Bit.IsSet(_fb2, 16);
-            set => Bit.Set(_fb2, 16, value);
+            set => Bit.Set(ref _fb2, 16, value);
         }
 
         public bool Fb2_5
         {
             get => Bit.IsSet(_fb2, 32);
-            set => Bit.Set(_fb2, 32, value);
+            set => Bit.Set(ref _fb2, 32, value);
         }
 
         public bool Fb2_6
         {
             get => Bit.IsSet(_fb2, 64);
-            set => Bit.Set(_fb2, 64, value);
+            set => Bit.Set(ref _fb2, 64, value);
         }
 
         public bool Fb2_7
         {
             get => Bit.IsSet(_fb2, 128);
-            set => Bit.Set(_fb2, 128, value);
+            set => Bit.Set(ref _fb2, 128, value);
         }
 
         public byte Rtp
@@ -265,7 +265,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public bool Fb4_0
         {
             get => Bit.IsSet(_fb4, 1);
-            set => Bit.Set(_fb4, 1, value);
+            set => Bit.Set(ref _fb4, 1, value);
         }
 
         public byte Dep
@@ -317,49 +317,49 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public bool Fb1_0
         {
             get => Bit.IsSet(_fb1, 1);
-            set => Bit.Set(_fb1, 1, value);
+            set => Bit.Set(ref _fb1, 1, value);
         }
 
         public bool Fb1_1
         {
             get => Bit.IsSet(_fb1, 2);
-            set => Bit.Set(_fb1, 2, value);
+            set => Bit.Set(ref _fb1, 2, value);
         }
 
         public bool Fb1_2
         {
             get => Bit.IsSet(_fb1, 4);
-            set => Bit.Set(_fb1, 4, value);
+            set => Bit.Set(ref _fb1, 4, value);
         }
 
         public bool Fb1_3
         {
             get => Bit.IsSet(_fb1, 8);
-            set => Bit.Set(_fb1, 8, value);
+            set => Bit.Set(ref _fb1, 8, value);
         }
 
         public bool Fb1_4
         {
             get => Bit.IsSet(_fb1, 16);
-            set => Bit.Set(_fb1, 16, value);
+            set => Bit.Set(ref _fb1, 16, value);
         }
 
         public bool Fb1_5
         {
             get => Bit.IsSet(_fb1, 32);
-            set => Bit.Set(_fb1, 32, value);
+            set => Bit.Set(ref _fb1, 32, value);
         }
 
         public bool Fb1_6
         {
             get => Bit.IsSet(_fb1, 64);
-            set => Bit.Set(_fb1, 64, value);
+            set => Bit.Set(ref _fb1, 64, value);
         }
 
         public bool Fb1_7
         {
             get => Bit.IsSet(_fb1, 128);
-            set => Bit.Set(_fb1, 128, value);
+            set => Bit.Set(ref _fb1, 128, value);
         }
 
         public ushort Cac

@@ -40,7 +40,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public bool Flg_0
         {
             get => Bit.IsSet(_flg, 1);
-            set => Bit.Set(_flg, 1, value);
+            set => Bit.Set(ref _flg, 1, value);
         }
 
         public ushort Ptr

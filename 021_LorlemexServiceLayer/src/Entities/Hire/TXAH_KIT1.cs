@@ -47,22 +47,22 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public bool Flg_0
         {
             get => Bit.IsSet(_flg, 0x01);
-            set => Bit.Set(_flg, 0x01, value);
+            set => Bit.Set(ref _flg, 0x01, value);
         }
         public bool Flg_1
         {
             get => Bit.IsSet(_flg, 0x02);
-            set => Bit.Set(_flg, 0x02, value);
+            set => Bit.Set(ref _flg, 0x02, value);
         }
         public bool Flg_2
         {
             get => Bit.IsSet(_flg, 0x04);
-            set => Bit.Set(_flg, 0x04, value);
+            set => Bit.Set(ref _flg, 0x04, value);
         }
         public bool Flg_3
         {
             get => Bit.IsSet(_flg, 0x08);
-            set => Bit.Set(_flg, 0x08, value);
+            set => Bit.Set(ref _flg, 0x08, value);
         }
 
         [FieldOffset(44)]

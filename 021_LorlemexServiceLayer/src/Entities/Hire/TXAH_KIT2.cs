@@ -50,7 +50,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public bool Flg_0
         {
             get => Bit.IsSet(_flg, 0x01);
-            set => Bit.Set(_flg, 0x01, value);
+            set => Bit.Set(ref _flg, 0x01, value);
         }
 
         /// <summary>

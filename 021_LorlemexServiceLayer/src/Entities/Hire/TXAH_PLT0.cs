@@ -395,7 +395,7 @@ internal unsafe struct TXAH_PLT0
 		{
 			// Each setter is meant to change only its own mask bit. Flg_3 = true, for example,
 			// concerns mask 8 and leaves masks 1, 2, 4, 16, 32, 64 and 128 as they are.
-			Bit.Set(this._flg, 1, value);
+			Bit.Set(ref this._flg, 1, value);
 		}
     }
 
@@ -410,7 +410,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._flg, 2, value);
+			Bit.Set(ref this._flg, 2, value);
 		}
     }
 
@@ -425,7 +425,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._flg, 4, value);
+			Bit.Set(ref this._flg, 4, value);
 		}
     }
 
@@ -440,7 +440,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._flg, 8, value);
+			Bit.Set(ref this._flg, 8, value);
 		}
     }
 
@@ -455,7 +455,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._flg, 16, value);
+			Bit.Set(ref this._flg, 16, value);
 		}
     }
 
@@ -470,7 +470,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._flg, 32, value);
+			Bit.Set(ref this._flg, 32, value);
 		}
     }
 
@@ -485,7 +485,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._flg, 64, value);
+			Bit.Set(ref this._flg, 64, value);
 		}
     }
 
@@ -500,7 +500,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._flg, 128, value);
+			Bit.Set(ref this._flg, 128, value);
 		}
     }
 
@@ -1558,7 +1558,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._fl2, 1, value);
+			Bit.Set(ref this._fl2, 1, value);
 		}
     }
 
@@ -1573,7 +1573,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._fl2, 2, value);
+			Bit.Set(ref this._fl2, 2, value);
 		}
     }
 
@@ -1588,7 +1588,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._fl2, 4, value);
+			Bit.Set(ref this._fl2, 4, value);
 		}
     }
 
@@ -1603,7 +1603,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._fl2, 8, value);
+			Bit.Set(ref this._fl2, 8, value);
 		}
     }
 
@@ -1618,7 +1618,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._fl2, 16, value);
+			Bit.Set(ref this._fl2, 16, value);
 		}
     }
 
@@ -1633,7 +1633,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._fl2, 32, value);
+			Bit.Set(ref this._fl2, 32, value);
 		}
     }
 
@@ -1648,7 +1648,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._fl2, 64, value);
+			Bit.Set(ref this._fl2, 64, value);
 		}
     }
 
@@ -1663,7 +1663,7 @@ internal unsafe struct TXAH_PLT0
 		}
 		set
 		{
-			Bit.Set(this._fl2, 128, value);
+			Bit.Set(ref this._fl2, 128, value);
 		}
     }
 

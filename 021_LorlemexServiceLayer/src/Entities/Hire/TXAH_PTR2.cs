@@ -189,25 +189,25 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public bool Fb3_0
         {
             get => Bit.IsSet(_fb3, 1);
-            set => Bit.Set(_fb3, 1, value);
+            set => Bit.Set(ref _fb3, 1, value);
         }
 
         public bool Fb3_1
         {
             get => Bit.IsSet(_fb3, 2);
-            set => Bit.Set(_fb3, 2, value);
+            set => Bit.Set(ref _fb3, 2, value);
         }
 
         public bool Fb3_2
         {
             get => Bit.IsSet(_fb3, 4);
-            set => Bit.Set(_fb3, 4, value);
+            set => Bit.Set(ref _fb3, 4, value);
         }
 
         public bool Fb3_3
         {
             get => Bit.IsSet(_fb3, 8);
-            set => Bit.Set(_fb3, 8, value);
+            set => Bit.Set(ref _fb3, 8, value);
         }
 
         public Span<byte> Sp1 => MemoryMarshal.CreateSpan(ref _sp1[0],3);
@@ -271,49 +271,49 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public bool Fb2_0
         {
             get => Bit.IsSet(_fb2, 1);
-            set => Bit.Set(_fb2, 1, value);
+            set => Bit.Set(ref _fb2, 1, value);
         }
 
         public bool Fb2_1
         {
             get => Bit.IsSet(_fb2, 2);
-            set => Bit.Set(_fb2, 2, value);
+            set => Bit.Set(ref _fb2, 2, value);
         }
 
         public bool Fb2_2
         {
             get => Bit.IsSet(_fb2, 4);
-            set => Bit.Set(_fb2, 4, value);
+            set => Bit.Set(ref _fb2, 4, value);
         }
 
         public bool Fb2_3
         {
             get => Bit.IsSet(_fb2, 8);
-            set => Bit.Set(_fb2, 8, value);
+            set => Bit.Set(ref _fb2, 8, value);
         }
 
         public bool Fb2_4
         {
             get => Bit.IsSet(_fb2, 16);
-            set => Bit.Set(_fb2, 16, value);
+            set => Bit.Set(ref _fb2, 16, value);
         }
 
         public bool Fb2_5
         {
             get => Bit.IsSet(_fb2, 32);
-            set => Bit.Set(_fb2, 32, value);
+            set => Bit.Set(ref _fb2, 32, value);
         }
 
         public bool Fb2_6
         {
             get => Bit.IsSet(_fb2, 64);
-            set => Bit.Set(_fb2, 64, value);
+            set => Bit.Set(ref _fb2, 64, value);
         }
 
         public bool Fb2_7
         {
             get => Bit.IsSet(_fb2, 128);
-            set => Bit.Set(_fb2, 128, value);
+            set => Bit.Set(ref _fb2, 128, value);
         }
 
         public Span<byte> Sar => MemoryMarshal.CreateSpan(ref _sar[0],10);
@@ -334,49 +334,49 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public bool Flg_0
         {
             get => Bit.IsSet(_flg, 1);
-            set => Bit.Set(_flg, 1, value);
+            set => Bit.Set(ref _flg, 1, value);
         }
 
         public bool Flg_1
         {
             get => Bit.IsSet(_flg, 2);
-            set => Bit.Set(_flg, 2, value);
+            set => Bit.Set(ref _flg, 2, value);
         }
 
         public bool Flg_2
         {
             get => Bit.IsSet(_flg, 4);
-            set => Bit.Set(_flg, 4, value);
+            set => Bit.Set(ref _flg, 4, value);
         }
 
         public bool Flg_3
         {
             get => Bit.IsSet(_flg, 8);
-            set => Bit.Set(_flg, 8, value);
+            set => Bit.Set(ref _flg, 8, value);
         }
 
         public bool Flg_4
         {
             get => Bit.IsSet(_flg, 16);
-            set => Bit.Set(_flg, 16, value);
+            set => Bit.Set(ref _flg, 16, value);
         }
 
         public bool Flg_5
         {
             get => Bit.IsSet(_flg, 32);
-            set => Bit.Set(_flg, 32, value);
+            set => Bit.Set(ref _flg, 32, value);
         }
 
         public bool Flg_6
         {
             get => Bit.IsSet(_flg, 64);
-            set => Bit.Set(_flg, 64, value);
+            set => Bit.Set(ref _flg, 64, value);
         }
 
         public bool Flg_7
         {
             get => Bit.IsSet(_flg, 128);
-            set => Bit.Set(_flg, 128, value);
+            set => Bit.Set(ref _flg, 128, value);
         }
 
         public byte Prg

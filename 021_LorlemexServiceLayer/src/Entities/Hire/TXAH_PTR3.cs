@@ -213,19 +213,19 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         /// Each switch tests or sets one mask in _flg, from bit 0 (0x01) up to bit 6 (0x40). Bit 7
         /// (0x80) has no property here, so this type never reads or sets it.
         /// </summary>
-        public bool Flg_0 { get => Bit.IsSet(_flg, 0x01); set => Bit.Set(_flg, 0x01, value); }
+        public bool Flg_0 { get => Bit.IsSet(_flg, 0x01); set => Bit.Set(ref _flg, 0x01, value); }
 
-        public bool Flg_1 { get => Bit.IsSet(_flg, 0x02); set => Bit.Set(_flg, 0x02, value); }
+        public bool Flg_1 { get => Bit.IsSet(_flg, 0x02); set => Bit.Set(ref _flg, 0x02, value); }
 
-        public bool Flg_2 { get => Bit.IsSet(_flg, 0x04); set => Bit.Set(_flg, 0x04, value); }
+        public bool Flg_2 { get => Bit.IsSet(_flg, 0x04); set => Bit.Set(ref _flg, 0x04, value); }
 
-        public bool Flg_3 { get => Bit.IsSet(_flg, 0x08); set => Bit.Set(_flg, 0x08, value); }
+        public bool Flg_3 { get => Bit.IsSet(_flg, 0x08); set => Bit.Set(ref _flg, 0x08, value); }
 
-        public bool Flg_4 { get => Bit.IsSet(_flg, 0x10); set => Bit.Set(_flg, 0x10, value); }
+        public bool Flg_4 { get => Bit.IsSet(_flg, 0x10); set => Bit.Set(ref _flg, 0x10, value); }
 
-        public bool Flg_5 { get => Bit.IsSet(_flg, 0x20); set => Bit.Set(_flg, 0x20, value); }
+        public bool Flg_5 { get => Bit.IsSet(_flg, 0x20); set => Bit.Set(ref _flg, 0x20, value); }
 
-        public bool Flg_6 { get => Bit.IsSet(_flg, 0x40); set => Bit.Set(_flg, 0x40, value); }
+        public bool Flg_6 { get => Bit.IsSet(_flg, 0x40); set => Bit.Set(ref _flg, 0x40, value); }
 
         #endregion
 
@@ -247,21 +247,21 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         /// Only bits 1, 2, 4, 5, 6 and 7 of _fg2 are exposed. Bits 0 (0x01) and 3 (0x08) have no
         /// property, so this type leaves them as they are.
         /// </summary>
-        public bool Fg2_1 { get => Bit.IsSet(_fg2, 0x02); set => Bit.Set(_fg2, 0x02, value); }
+        public bool Fg2_1 { get => Bit.IsSet(_fg2, 0x02); set => Bit.Set(ref _fg2, 0x02, value); }
 
-        public bool Fg2_2 { get => Bit.IsSet(_fg2, 0x04); set => Bit.Set(_fg2, 0x04, value); }
+        public bool Fg2_2 { get => Bit.IsSet(_fg2, 0x04); set => Bit.Set(ref _fg2, 0x04, value); }
 
         /// <summary>
         /// The mask is 0x10 (bit 4), because there is no Fg2_3. The number in each property name is
         /// the bit position, not a running count.
         /// </summary>
-        public bool Fg2_4 { get => Bit.IsSet(_fg2, 0x10); set => Bit.Set(_fg2, 0x10, value); }
+        public bool Fg2_4 { get => Bit.IsSet(_fg2, 0x10); set => Bit.Set(ref _fg2, 0x10, value); }
 
-        public bool Fg2_5 { get => Bit.IsSet(_fg2, 0x20); set => Bit.Set(_fg2, 0x20, value); }
+        public bool Fg2_5 { get => Bit.IsSet(_fg2, 0x20); set => Bit.Set(ref _fg2, 0x20, value); }
 
-        public bool Fg2_6 { get => Bit.IsSet(_fg2, 0x40); set => Bit.Set(_fg2, 0x40, value); }
+        public bool Fg2_6 { get => Bit.IsSet(_fg2, 0x40); set => Bit.Set(ref _fg2, 0x40, value); }
 
-        public bool Fg2_7 { get => Bit.IsSet(_fg2, 0x80); set => Bit.Set(_fg2, 0x80, value); }
+        public bool Fg2_7 { get => Bit.IsSet(_fg2, 0x80); set => Bit.Set(ref _fg2, 0x80, value); }
 
         #endregion
 
@@ -323,13 +323,13 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         /// Only the low four bits of _fg4 (0x01 to 0x08) are exposed here. Bits 4 to 7 have no
         /// properties.
         /// </summary>
-        public bool Fg4_0 { get => Bit.IsSet(_fg4, 0x01); set => Bit.Set(_fg4, 0x01, value); }
+        public bool Fg4_0 { get => Bit.IsSet(_fg4, 0x01); set => Bit.Set(ref _fg4, 0x01, value); }
 
-        public bool Fg4_1 { get => Bit.IsSet(_fg4, 0x02); set => Bit.Set(_fg4, 0x02, value); }
+        public bool Fg4_1 { get => Bit.IsSet(_fg4, 0x02); set => Bit.Set(ref _fg4, 0x02, value); }
 
-        public bool Fg4_2 { get => Bit.IsSet(_fg4, 0x04); set => Bit.Set(_fg4, 0x04, value); }
+        public bool Fg4_2 { get => Bit.IsSet(_fg4, 0x04); set => Bit.Set(ref _fg4, 0x04, value); }
 
-        public bool Fg4_3 { get => Bit.IsSet(_fg4, 0x08); set => Bit.Set(_fg4, 0x08, value); }
+        public bool Fg4_3 { get => Bit.IsSet(_fg4, 0x08); set => Bit.Set(ref _fg4, 0x08, value); }
 
         #endregion
 
@@ -351,21 +351,21 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         /// All eight bits of _fg3 are exposed, so Fg3_0 to Fg3_7 together cover the whole byte. For
         /// example, with only Fg3_0 and Fg3_7 true, the byte is 0x81.
         /// </summary>
-        public bool Fg3_0 { get => Bit.IsSet(_fg3, 0x01); set => Bit.Set(_fg3, 0x01, value); }
+        public bool Fg3_0 { get => Bit.IsSet(_fg3, 0x01); set => Bit.Set(ref _fg3, 0x01, value); }
 
-        public bool Fg3_1 { get => Bit.IsSet(_fg3, 0x02); set => Bit.Set(_fg3, 0x02, value); }
+        public bool Fg3_1 { get => Bit.IsSet(_fg3, 0x02); set => Bit.Set(ref _fg3, 0x02, value); }
 
-        public bool Fg3_2 { get => Bit.IsSet(_fg3, 0x04); set => Bit.Set(_fg3, 0x04, value); }
+        public bool Fg3_2 { get => Bit.IsSet(_fg3, 0x04); set => Bit.Set(ref _fg3, 0x04, value); }
 
-        public bool Fg3_3 { get => Bit.IsSet(_fg3, 0x08); set => Bit.Set(_fg3, 0x08, value); }
+        public bool Fg3_3 { get => Bit.IsSet(_fg3, 0x08); set => Bit.Set(ref _fg3, 0x08, value); }
 
-        public bool Fg3_4 { get => Bit.IsSet(_fg3, 0x10); set => Bit.Set(_fg3, 0x10, value); }
+        public bool Fg3_4 { get => Bit.IsSet(_fg3, 0x10); set => Bit.Set(ref _fg3, 0x10, value); }
 
-        public bool Fg3_5 { get => Bit.IsSet(_fg3, 0x20); set => Bit.Set(_fg3, 0x20, value); }
+        public bool Fg3_5 { get => Bit.IsSet(_fg3, 0x20); set => Bit.Set(ref _fg3, 0x20, value); }
 
-        public bool Fg3_6 { get => Bit.IsSet(_fg3, 0x40); set => Bit.Set(_fg3, 0x40, value); }
+        public bool Fg3_6 { get => Bit.IsSet(_fg3, 0x40); set => Bit.Set(ref _fg3, 0x40, value); }
 
-        public bool Fg3_7 { get => Bit.IsSet(_fg3, 0x80); set => Bit.Set(_fg3, 0x80, value); }
+        public bool Fg3_7 { get => Bit.IsSet(_fg3, 0x80); set => Bit.Set(ref _fg3, 0x80, value); }
 
         #endregion
 

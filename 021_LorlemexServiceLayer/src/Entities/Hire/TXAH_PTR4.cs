@@ -208,28 +208,28 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public System.Span<byte> Cnn => MemoryMarshal.CreateSpan(ref _cnn[0], 6);
 
         // Bit adapter property for Flg_0
-        public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(_flg, 1, value); }
+        public bool Flg_0 { get => Bit.IsSet(_flg, 1); set => Bit.Set(ref _flg, 1, value); }
 
         // Bit adapter property for Flg_1
-        public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(_flg, 2, value); }
+        public bool Flg_1 { get => Bit.IsSet(_flg, 2); set => Bit.Set(ref _flg, 2, value); }
 
         // Bit adapter property for Flg_2
-        public bool Flg_2 { get => Bit.IsSet(_flg, 4); set => Bit.Set(_flg, 4, value); }
+        public bool Flg_2 { get => Bit.IsSet(_flg, 4); set => Bit.Set(ref _flg, 4, value); }
 
         // Bit adapter property for Flg_3
-        public bool Flg_3 { get => Bit.IsSet(_flg, 8); set => Bit.Set(_flg, 8, value); }
+        public bool Flg_3 { get => Bit.IsSet(_flg, 8); set => Bit.Set(ref _flg, 8, value); }
 
         // Bit adapter property for Flg_4
-        public bool Flg_4 { get => Bit.IsSet(_flg, 16); set => Bit.Set(_flg, 16, value); }
+        public bool Flg_4 { get => Bit.IsSet(_flg, 16); set => Bit.Set(ref _flg, 16, value); }
 
         // Bit adapter property for Flg_5
-        public bool Flg_5 { get => Bit.IsSet(_flg, 32); set => Bit.Set(_flg, 32, value); }
+        public bool Flg_5 { get => Bit.IsSet(_flg, 32); set => Bit.Set(ref _flg, 32, value); }
 
         // Bit adapter property for Flg_6
-        public bool Flg_6 { get => Bit.IsSet(_flg, 64); set => Bit.Set(_flg, 64, value); }
+        public bool Flg_6 { get => Bit.IsSet(_flg, 64); set => Bit.Set(ref _flg, 64, value); }
 
         // Bit adapter property for Flg_7
-        public bool Flg_7 { get => Bit.IsSet(_flg, 128); set => Bit.Set(_flg, 128, value); }
+        public bool Flg_7 { get => Bit.IsSet(_flg, 128); set => Bit.Set(ref _flg, 128, value); }
 
         public byte Lno { get { return _lno; } set { _lno = value; } }
 
@@ -272,22 +272,22 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public System.Span<byte> Per => MemoryMarshal.CreateSpan(ref _per[0], 2);
 
         // Bit adapter property for Fg2_0
-        public bool Fg2_0 { get => Bit.IsSet(_fg2, 1); set => Bit.Set(_fg2, 1, value); }
+        public bool Fg2_0 { get => Bit.IsSet(_fg2, 1); set => Bit.Set(ref _fg2, 1, value); }
 
         // Bit adapter property for Fg2_1
-        public bool Fg2_1 { get => Bit.IsSet(_fg2, 2); set => Bit.Set(_fg2, 2, value); }
+        public bool Fg2_1 { get => Bit.IsSet(_fg2, 2); set => Bit.Set(ref _fg2, 2, value); }
 
         // Bit adapter property for Fg2_2
-        public bool Fg2_2 { get => Bit.IsSet(_fg2, 4); set => Bit.Set(_fg2, 4, value); }
+        public bool Fg2_2 { get => Bit.IsSet(_fg2, 4); set => Bit.Set(ref _fg2, 4, value); }
 
         // Bit adapter property for Fg2_3
-        public bool Fg2_3 { get => Bit.IsSet(_fg2, 8); set => Bit.Set(_fg2, 8, value); }
+        public bool Fg2_3 { get => Bit.IsSet(_fg2, 8); set => Bit.Set(ref _fg2, 8, value); }
 
         // Bit adapter property for Fg2_4
-        public bool Fg2_4 { get => Bit.IsSet(_fg2, 16); set => Bit.Set(_fg2, 16, value); }
+        public bool Fg2_4 { get => Bit.IsSet(_fg2, 16); set => Bit.Set(ref _fg2, 16, value); }
 
         // Bit adapter property for Fg2_5
-        public bool Fg2_5 { get => Bit.IsSet(_fg2, 32); set => Bit.Set(_fg2, 32, value); }
+        public bool Fg2_5 { get => Bit.IsSet(_fg2, 32); set => Bit.Set(ref _fg2, 32, value); }
 
         public byte Prg { get { return _prg; } set { _prg = value; } }
 

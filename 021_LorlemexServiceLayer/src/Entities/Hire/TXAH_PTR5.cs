@@ -273,7 +273,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_fb2, 1L, value);
+				Bit.Set(ref _fb2, 1L, value);
 			}
 		}
 
@@ -285,7 +285,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_fb2, 2L, value);
+				Bit.Set(ref _fb2, 2L, value);
 			}
 		}
 
@@ -297,7 +297,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_fb2, 4L, value);
+				Bit.Set(ref _fb2, 4L, value);
 			}
 		}
 
@@ -309,7 +309,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_fb2, 8L, value);
+				Bit.Set(ref _fb2, 8L, value);
 			}
 		}
 
@@ -321,7 +321,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_fb2, 16L, value);
+				Bit.Set(ref _fb2, 16L, value);
 			}
 		}
 
@@ -333,7 +333,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_fb2, 32L, value);
+				Bit.Set(ref _fb2, 32L, value);
 			}
 		}
 
@@ -345,7 +345,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_fb2, 64L, value);
+				Bit.Set(ref _fb2, 64L, value);
 			}
 		}
 
@@ -442,7 +442,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_flg, 1L, value);
+				Bit.Set(ref _flg, 1L, value);
 			}
 		}
 
@@ -454,7 +454,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_flg, 2L, value);
+				Bit.Set(ref _flg, 2L, value);
 			}
 		}
 
@@ -466,7 +466,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_flg, 4L, value);
+				Bit.Set(ref _flg, 4L, value);
 			}
 		}
 
@@ -478,7 +478,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_flg, 8L, value);
+				Bit.Set(ref _flg, 8L, value);
 			}
 		}
 
@@ -490,7 +490,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_flg, 16L, value);
+				Bit.Set(ref _flg, 16L, value);
 			}
 		}
 
@@ -502,7 +502,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_flg, 32L, value);
+				Bit.Set(ref _flg, 32L, value);
 			}
 		}
 
@@ -514,7 +514,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
 			}
 			set
 			{
-				Bit.Set(_flg, 64L, value);
+				Bit.Set(ref _flg, 64L, value);
 			}
 		}
 

@@ -262,37 +262,37 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
             // so on up to Flg_6 with 64. A new flag must use the next power of two, not the next
             // integer.
             get => Bit.IsSet(_flg, 1);
-            set => Bit.Set(_flg, 1, value);
+            set => Bit.Set(ref _flg, 1, value);
         }
 
         public bool Flg_1
         {
             get => Bit.IsSet(_flg, 2);
-            set => Bit.Set(_flg, 2, value);
+            set => Bit.Set(ref _flg, 2, value);
         }
 
         public bool Flg_2
         {
             get => Bit.IsSet(_flg, 4);
-            set => Bit.Set(_flg, 4, value);
+            set => Bit.Set(ref _flg, 4, value);
         }
 
         public bool Flg_3
         {
             get => Bit.IsSet(_flg, 8);
-            set => Bit.Set(_flg, 8, value);
+            set => Bit.Set(ref _flg, 8, value);
         }
 
         public bool Flg_4
         {
             get => Bit.IsSet(_flg, 16);
-            set => Bit.Set(_flg, 16, value);
+            set => Bit.Set(ref _flg, 16, value);
         }
 
         public bool Flg_5
         {
             get => Bit.IsSet(_flg, 32);
-            set => Bit.Set(_flg, 32, value);
+            set => Bit.Set(ref _flg, 32, value);
         }
 
         public bool Flg_6
@@ -301,7 +301,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
             // Bit 7 (mask 128) has no accessor. It can still be set in stored data, and it
             // survives reads and writes of the other flags only as far as Bit.Set touches just the
             // given mask.
-            set => Bit.Set(_flg, 64, value);
+            set => Bit.Set(ref _flg, 64, value);
         }
 
         //@Lno(1) Nr lokalizacji

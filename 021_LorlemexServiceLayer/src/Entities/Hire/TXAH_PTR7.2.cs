@@ -102,31 +102,31 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
             // The masks here run 1, 2, 4, 8, 16 and 32 for Fb1_0 to Fb1_5. Per the flag note,
             // Fb1_0 is B0 and Fb1_1 is B1, so each accessor's suffix matches its bit number.
             get => Bit.IsSet(_fb1, 1);
-            set => Bit.Set(_fb1, 1, value);
+            set => Bit.Set(ref _fb1, 1, value);
         }
 
         public bool Fb1_1
         {
             get => Bit.IsSet(_fb1, 2);
-            set => Bit.Set(_fb1, 2, value);
+            set => Bit.Set(ref _fb1, 2, value);
         }
 
         public bool Fb1_2
         {
             get => Bit.IsSet(_fb1, 4);
-            set => Bit.Set(_fb1, 4, value);
+            set => Bit.Set(ref _fb1, 4, value);
         }
 
         public bool Fb1_3
         {
             get => Bit.IsSet(_fb1, 8);
-            set => Bit.Set(_fb1, 8, value);
+            set => Bit.Set(ref _fb1, 8, value);
         }
 
         public bool Fb1_4
         {
             get => Bit.IsSet(_fb1, 16);
-            set => Bit.Set(_fb1, 16, value);
+            set => Bit.Set(ref _fb1, 16, value);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public bool Fb1_5
         {
             get => Bit.IsSet(_fb1, 32);
-            set => Bit.Set(_fb1, 32, value);
+            set => Bit.Set(ref _fb1, 32, value);
         }
 
         //@Pole5(65)  

@@ -181,7 +181,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         {
             // The flag is bit 1 of _fb1, checked through Bit.IsSet.
             get => Bit.IsSet(_fb1, 1);
-            set => Bit.Set(_fb1, 1, value);
+            set => Bit.Set(ref _fb1, 1, value);
         }
         /// <summary>
         /// Spare

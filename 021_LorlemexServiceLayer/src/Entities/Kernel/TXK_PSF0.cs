@@ -165,7 +165,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags3, 1L, value);
+                Bit.Set(ref _flags3, 1L, value);
             }
         }
 
@@ -177,7 +177,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags3, 2L, value);
+                Bit.Set(ref _flags3, 2L, value);
             }
         }
 
@@ -189,7 +189,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags3, 4L, value);
+                Bit.Set(ref _flags3, 4L, value);
             }
         }
 
@@ -201,7 +201,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags3, 8L, value);
+                Bit.Set(ref _flags3, 8L, value);
             }
         }
 
@@ -213,7 +213,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags3, 16L, value);
+                Bit.Set(ref _flags3, 16L, value);
             }
         }
 
@@ -225,7 +225,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags3, 32L, value);
+                Bit.Set(ref _flags3, 32L, value);
             }
         }
 
@@ -237,7 +237,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags3, 64L, value);
+                Bit.Set(ref _flags3, 64L, value);
             }
         }
 
@@ -249,7 +249,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags3, 128L, value);
+                Bit.Set(ref _flags3, 128L, value);
             }
         }
 
@@ -265,7 +265,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags2, 1L, value);
+                Bit.Set(ref _flags2, 1L, value);
             }
         }
 
@@ -277,7 +277,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags2, 2L, value);
+                Bit.Set(ref _flags2, 2L, value);
             }
         }
 
@@ -289,7 +289,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags2, 4L, value);
+                Bit.Set(ref _flags2, 4L, value);
             }
         }
 
@@ -301,7 +301,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags2, 8L, value);
+                Bit.Set(ref _flags2, 8L, value);
             }
         }
 
@@ -313,7 +313,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags2, 16L, value);
+                Bit.Set(ref _flags2, 16L, value);
             }
         }
 
@@ -325,7 +325,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags2, 32L, value);
+                Bit.Set(ref _flags2, 32L, value);
             }
         }
 
@@ -337,7 +337,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags2, 64L, value);
+                Bit.Set(ref _flags2, 64L, value);
             }
         }
 
@@ -349,7 +349,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags2, 128L, value);
+                Bit.Set(ref _flags2, 128L, value);
             }
         }
 
@@ -365,7 +365,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags, 1L, value);
+                Bit.Set(ref _flags, 1L, value);
             }
         }
 
@@ -377,7 +377,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags, 2L, value);
+                Bit.Set(ref _flags, 2L, value);
             }
         }
 
@@ -389,7 +389,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags, 4L, value);
+                Bit.Set(ref _flags, 4L, value);
             }
         }
 
@@ -401,7 +401,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags, 8L, value);
+                Bit.Set(ref _flags, 8L, value);
             }
         }
 
@@ -413,7 +413,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags, 16L, value);
+                Bit.Set(ref _flags, 16L, value);
             }
         }
 
@@ -425,7 +425,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags, 32L, value);
+                Bit.Set(ref _flags, 32L, value);
             }
         }
 
@@ -437,7 +437,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags, 64L, value);
+                Bit.Set(ref _flags, 64L, value);
             }
         }
 
@@ -449,7 +449,7 @@ namespace Lorlemex.ServiceLayer.Entities.Kernel
             }
             set
             {
-                Bit.Set(_flags, 128L, value);
+                Bit.Set(ref _flags, 128L, value);
             }
         }
 

@@ -118,14 +118,14 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 		/// Each flag maps to a single bit of _fb1, from mask 1 up to 128. The suffix is the bit
 		/// position, so Fb1_3 is mask 8.
 		/// </summary>
-		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
-		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
-		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(_fb1, 4, value); }
-		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(_fb1, 8, value); }
-		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(_fb1, 16, value); }
-		public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(_fb1, 32, value); }
-		public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(_fb1, 64, value); }
-		public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(_fb1, 128, value); }
+		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
+		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
+		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(ref _fb1, 4, value); }
+		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(ref _fb1, 8, value); }
+		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(ref _fb1, 16, value); }
+		public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(ref _fb1, 32, value); }
+		public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(ref _fb1, 64, value); }
+		public bool Fb1_7 { get => Bit.IsSet(_fb1, 128); set => Bit.Set(ref _fb1, 128, value); }
 		public UInt16 Nomac { get => _nomac; set => _nomac = value; }
 		public Span<byte> Sp1 { get => MemoryMarshal.CreateSpan(ref _sp1[0], 34); }
 	}
@@ -158,13 +158,13 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 		public byte Type { get => _type; set => _type = value; }
 		public byte Calcm { get => _calcm; set => _calcm = value; }
 		public Span<byte> Mult { get => MemoryMarshal.CreateSpan(ref _mult[0], 5); }
-		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
-		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
-		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(_fb1, 4, value); }
-		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(_fb1, 8, value); }
-		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(_fb1, 16, value); }
-		public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(_fb1, 32, value); }
-		public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(_fb1, 64, value); }
+		public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
+		public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
+		public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(ref _fb1, 4, value); }
+		public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(ref _fb1, 8, value); }
+		public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(ref _fb1, 16, value); }
+		public bool Fb1_5 { get => Bit.IsSet(_fb1, 32); set => Bit.Set(ref _fb1, 32, value); }
+		public bool Fb1_6 { get => Bit.IsSet(_fb1, 64); set => Bit.Set(ref _fb1, 64, value); }
 		public UInt16 Nomac { get => _nomac; set => _nomac = value; }
 		public Span<byte> Sp1 { get => MemoryMarshal.CreateSpan(ref _sp1[0], 34); }
 	}
@@ -250,11 +250,11 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 		/// Only bits 1 to 16 (Flag_0 to Flag_4) are exposed. The top three bits of _flag are kept
 		/// as they are, with no property to change them.
 		/// </summary>
-		public bool Flag_0 { get => Bit.IsSet(_flag, 1); set => Bit.Set(_flag, 1, value); }
-		public bool Flag_1 { get => Bit.IsSet(_flag, 2); set => Bit.Set(_flag, 2, value); }
-		public bool Flag_2 { get => Bit.IsSet(_flag, 4); set => Bit.Set(_flag, 4, value); }
-		public bool Flag_3 { get => Bit.IsSet(_flag, 8); set => Bit.Set(_flag, 8, value); }
-		public bool Flag_4 { get => Bit.IsSet(_flag, 16); set => Bit.Set(_flag, 16, value); }
+		public bool Flag_0 { get => Bit.IsSet(_flag, 1); set => Bit.Set(ref _flag, 1, value); }
+		public bool Flag_1 { get => Bit.IsSet(_flag, 2); set => Bit.Set(ref _flag, 2, value); }
+		public bool Flag_2 { get => Bit.IsSet(_flag, 4); set => Bit.Set(ref _flag, 4, value); }
+		public bool Flag_3 { get => Bit.IsSet(_flag, 8); set => Bit.Set(ref _flag, 8, value); }
+		public bool Flag_4 { get => Bit.IsSet(_flag, 16); set => Bit.Set(ref _flag, 16, value); }
 		public UInt16 Nomea { get => _nomea; set => _nomea = value; }
 		public UInt16 Nomla { get => _nomla; set => _nomla = value; }
 		public UInt16 Sacde { get => _sacde; set => _sacde = value; }

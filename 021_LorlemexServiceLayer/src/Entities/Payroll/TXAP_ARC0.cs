@@ -707,7 +707,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_flag, 0x1, value);
+				Bit.Set(ref _flag, 0x1, value);
 			}
 		}
 
@@ -719,7 +719,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_flag, 0x2, value);
+				Bit.Set(ref _flag, 0x2, value);
 			}
 		}
 
@@ -731,7 +731,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_flag, 0x4, value);
+				Bit.Set(ref _flag, 0x4, value);
 			}
 		}
 
@@ -743,7 +743,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_flag, 0x8, value);
+				Bit.Set(ref _flag, 0x8, value);
 			}
 		}
 
@@ -755,7 +755,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_flag, 0x10, value);
+				Bit.Set(ref _flag, 0x10, value);
 			}
 		}
 
@@ -767,7 +767,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_flag, 0x20, value);
+				Bit.Set(ref _flag, 0x20, value);
 			}
 		}
 
@@ -779,7 +779,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_flag, 0x40, value);
+				Bit.Set(ref _flag, 0x40, value);
 			}
 		}
 
@@ -791,7 +791,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_flag, 0x80, value);
+				Bit.Set(ref _flag, 0x80, value);
 			}
 		}
 
@@ -1052,7 +1052,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_fb2, 0x1, value);
+				Bit.Set(ref _fb2, 0x1, value);
 			}
 		}
 
@@ -1064,7 +1064,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_fb2, 0x2, value);
+				Bit.Set(ref _fb2, 0x2, value);
 			}
 		}
 
@@ -1076,7 +1076,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_fb2, 0x4, value);
+				Bit.Set(ref _fb2, 0x4, value);
 			}
 		}
 
@@ -1088,7 +1088,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_fb2, 0x8, value);
+				Bit.Set(ref _fb2, 0x8, value);
 			}
 		}
 
@@ -1100,7 +1100,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_fb2, 0x10, value);
+				Bit.Set(ref _fb2, 0x10, value);
 			}
 		}
 
@@ -1112,7 +1112,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_fb2, 0x20, value);
+				Bit.Set(ref _fb2, 0x20, value);
 			}
 		}
 
@@ -1124,7 +1124,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_fb2, 0x40, value);
+				Bit.Set(ref _fb2, 0x40, value);
 			}
 		}
 
@@ -1136,7 +1136,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
 			}
 			set
 			{
-				Bit.Set(_fb2, 0x80, value);
+				Bit.Set(ref _fb2, 0x80, value);
 			}
 		}
 

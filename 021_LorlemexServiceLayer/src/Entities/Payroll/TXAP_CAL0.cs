@@ -36,14 +36,14 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         /// </summary>
         [FieldOffset(9)]
         private byte _flags;
-        public bool Flags_0  { get { return Bit.IsSet(_flags, 0x1); } set {  Bit.Set(_flags, 0x1, value); }  } // 0x1 --> Is flagged
-        public bool Flags_1    { get { return Bit.IsSet(_flags, 0x2); } set {  Bit.Set(_flags, 0x2, value); }  } // 0x2 --> Is WorkDay
-        public bool Flags_2    { get { return Bit.IsSet(_flags, 0x4); } set {  Bit.Set(_flags, 0x4, value); }  } // 0x4 --> Is Holiday
-        public bool Flags_3    { get { return Bit.IsSet(_flags, 0x8); } set {  Bit.Set(_flags, 0x8, value); }  } // 0x8 --> Is Sunday
-        public bool Flags_4    { get { return Bit.IsSet(_flags, 0x10); } set {  Bit.Set(_flags, 0x10, value); }  }
-        public bool Flags_5    { get { return Bit.IsSet(_flags, 0x20); } set {  Bit.Set(_flags, 0x20, value); }  }
-        public bool Flags_6    { get { return Bit.IsSet(_flags, 0x40); } set {  Bit.Set(_flags, 0x40, value); }  }
-        public bool Flags_7    { get { return Bit.IsSet(_flags, 0x80); } set {  Bit.Set(_flags, 0x80, value); }  }
+        public bool Flags_0  { get { return Bit.IsSet(_flags, 0x1); } set {  Bit.Set(ref _flags, 0x1, value); }  } // 0x1 --> Is flagged
+        public bool Flags_1    { get { return Bit.IsSet(_flags, 0x2); } set {  Bit.Set(ref _flags, 0x2, value); }  } // 0x2 --> Is WorkDay
+        public bool Flags_2    { get { return Bit.IsSet(_flags, 0x4); } set {  Bit.Set(ref _flags, 0x4, value); }  } // 0x4 --> Is Holiday
+        public bool Flags_3    { get { return Bit.IsSet(_flags, 0x8); } set {  Bit.Set(ref _flags, 0x8, value); }  } // 0x8 --> Is Sunday
+        public bool Flags_4    { get { return Bit.IsSet(_flags, 0x10); } set {  Bit.Set(ref _flags, 0x10, value); }  }
+        public bool Flags_5    { get { return Bit.IsSet(_flags, 0x20); } set {  Bit.Set(ref _flags, 0x20, value); }  }
+        public bool Flags_6    { get { return Bit.IsSet(_flags, 0x40); } set {  Bit.Set(ref _flags, 0x40, value); }  }
+        public bool Flags_7    { get { return Bit.IsSet(_flags, 0x80); } set {  Bit.Set(ref _flags, 0x80, value); }  }
 
         /// <summary>
         /// Only the low three bits of the second flag byte are exposed, and only 0x1 has a stated
@@ -51,9 +51,9 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         /// </summary>
         [FieldOffset(10)]
         private byte _flgs2;
-        public bool Flgs2_0    { get { return Bit.IsSet(_flgs2, 0x1); } set {  Bit.Set(_flgs2, 0x1, value); }  } // 0x1 --> Is a holiday for cost company effects
-        public bool Flgs2_1    { get { return Bit.IsSet(_flgs2, 0x2); } set {  Bit.Set(_flgs2, 0x2, value); }  }
-        public bool Flgs2_2    { get { return Bit.IsSet(_flgs2, 0x4); } set {  Bit.Set(_flgs2, 0x4, value); }  }
+        public bool Flgs2_0    { get { return Bit.IsSet(_flgs2, 0x1); } set {  Bit.Set(ref _flgs2, 0x1, value); }  } // 0x1 --> Is a holiday for cost company effects
+        public bool Flgs2_1    { get { return Bit.IsSet(_flgs2, 0x2); } set {  Bit.Set(ref _flgs2, 0x2, value); }  }
+        public bool Flgs2_2    { get { return Bit.IsSet(_flgs2, 0x4); } set {  Bit.Set(ref _flgs2, 0x4, value); }  }
 
 
         /// <summary>

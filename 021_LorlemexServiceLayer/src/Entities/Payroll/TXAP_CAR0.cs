@@ -92,9 +92,9 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         /// </summary>
         [FieldOffset(85)]
         private byte _fb1;
-        public bool Fb1_0  { get { return Bit.IsSet(_fb1, 0x1); } set {  Bit.Set(_fb1, 0x1, value); }  } // 0x1  - roundtrip
-        public bool Fb1_1    { get { return Bit.IsSet(_fb1, 0x2); } set {  Bit.Set(_fb1, 0x2, value); }  } // 0x2  - badly structured
-        public bool Fb1_2    { get { return Bit.IsSet(_fb1, 0x4); } set {  Bit.Set(_fb1, 0x4, value); }  } // 0x4  - calculate all trips, works for circulating trips
+        public bool Fb1_0  { get { return Bit.IsSet(_fb1, 0x1); } set {  Bit.Set(ref _fb1, 0x1, value); }  } // 0x1  - roundtrip
+        public bool Fb1_1    { get { return Bit.IsSet(_fb1, 0x2); } set {  Bit.Set(ref _fb1, 0x2, value); }  } // 0x2  - badly structured
+        public bool Fb1_2    { get { return Bit.IsSet(_fb1, 0x4); } set {  Bit.Set(ref _fb1, 0x4, value); }  } // 0x4  - calculate all trips, works for circulating trips
 
 
         /// <summary>

@@ -80,10 +80,10 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         /// </summary>
         [FieldOffset(238)]
         private byte _flags;
-        public bool Flags_0  { get { return Bit.IsSet(_flags, 0x1); } set {  Bit.Set(_flags, 0x1, value); }  } // 0x1  - KM
-        public bool Flags_1    { get { return Bit.IsSet(_flags, 0x2); } set {  Bit.Set(_flags, 0x2, value); }  } // 0x2  - muntliga samtal
-        public bool Flags_2    { get { return Bit.IsSet(_flags, 0x4); } set {  Bit.Set(_flags, 0x4, value); }  } // 0x4
-        public bool Flags_3    { get { return Bit.IsSet(_flags, 0x8); } set {  Bit.Set(_flags, 0x8, value); }  } // 0x8
+        public bool Flags_0  { get { return Bit.IsSet(_flags, 0x1); } set {  Bit.Set(ref _flags, 0x1, value); }  } // 0x1  - KM
+        public bool Flags_1    { get { return Bit.IsSet(_flags, 0x2); } set {  Bit.Set(ref _flags, 0x2, value); }  } // 0x2  - muntliga samtal
+        public bool Flags_2    { get { return Bit.IsSet(_flags, 0x4); } set {  Bit.Set(ref _flags, 0x4, value); }  } // 0x4
+        public bool Flags_3    { get { return Bit.IsSet(_flags, 0x8); } set {  Bit.Set(ref _flags, 0x8, value); }  } // 0x8
 
 
         /// <summary>

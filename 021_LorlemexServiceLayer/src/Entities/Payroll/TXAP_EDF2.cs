@@ -72,9 +72,9 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         /// Bit.Set receives _flags by value in the expression shown. Any change to this property
         /// setter must keep the write landing in the struct field.
         /// </summary>
-        public bool Flags_0 { get => Bit.IsSet(_flags, 1); set => Bit.Set(_flags, 1, value); }
-        public bool Flags_1 { get => Bit.IsSet(_flags, 2); set => Bit.Set(_flags, 2, value); }
-        public bool Flags_2 { get => Bit.IsSet(_flags, 4); set => Bit.Set(_flags, 4, value); }
+        public bool Flags_0 { get => Bit.IsSet(_flags, 1); set => Bit.Set(ref _flags, 1, value); }
+        public bool Flags_1 { get => Bit.IsSet(_flags, 2); set => Bit.Set(ref _flags, 2, value); }
+        public bool Flags_2 { get => Bit.IsSet(_flags, 4); set => Bit.Set(ref _flags, 4, value); }
         public Span<byte> Lelpd => MemoryMarshal.CreateSpan(ref _lelpd[0], 3); //length = 3
         public Span<byte> Eetpd => MemoryMarshal.CreateSpan(ref _eetpd[0], 4); //length = 4
         public Span<byte> Sp1 => MemoryMarshal.CreateSpan(ref _sp1[0], 4); //length = 4

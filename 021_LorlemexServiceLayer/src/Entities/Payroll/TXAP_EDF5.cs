@@ -40,8 +40,8 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         public byte Code { get => _code; set => _code = value; }
         public Date2 Start { get => _start; set => _start = value; }
         public Date2 Stop { get => _stop; set => _stop = value; }
-        public bool Flags_0 { get => Bit.IsSet(_flags, 1); set => Bit.Set(_flags, 1, value); }
-        public bool Flags_1 { get => Bit.IsSet(_flags, 2); set => Bit.Set(_flags, 2, value); }
+        public bool Flags_0 { get => Bit.IsSet(_flags, 1); set => Bit.Set(ref _flags, 1, value); }
+        public bool Flags_1 { get => Bit.IsSet(_flags, 2); set => Bit.Set(ref _flags, 2, value); }
         public Span<byte> Per => MemoryMarshal.CreateSpan(ref _per[0], 4); //length = 4
         public Span<byte> Ytd => MemoryMarshal.CreateSpan(ref _ytd[0], 5); //length = 5
         public Span<byte> Sp1 => MemoryMarshal.CreateSpan(ref _sp1[0], 105); //length = 105

@@ -86,12 +86,12 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         /// <summary>
         /// Flag bits 0x01 to 0x20 of _fb1 map to Fb1_0 to Fb1_5. No property exposes 0x40 or 0x80.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0x01); set => Bit.Set(_fb1, 0x01, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0x02); set => Bit.Set(_fb1, 0x02, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0x04); set => Bit.Set(_fb1, 0x04, value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0x08); set => Bit.Set(_fb1, 0x08, value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0x10); set => Bit.Set(_fb1, 0x10, value); }
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0x20); set => Bit.Set(_fb1, 0x20, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0x01); set => Bit.Set(ref _fb1, 0x01, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0x02); set => Bit.Set(ref _fb1, 0x02, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0x04); set => Bit.Set(ref _fb1, 0x04, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0x08); set => Bit.Set(ref _fb1, 0x08, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0x10); set => Bit.Set(ref _fb1, 0x10, value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0x20); set => Bit.Set(ref _fb1, 0x20, value); }
         public Span<Byte> Sp1 => MemoryMarshal.CreateSpan(ref this._sp1[0], 0x07);
 
         #endregion

@@ -155,13 +155,13 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         public bool Fb1_0
         {
             get => Bit.IsSet(_fb1, 1L);
-            set => Bit.Set(_fb1, 1L, value);
+            set => Bit.Set(ref _fb1, 1L, value);
         }
 
         public bool Fb1_1
         {
             get => Bit.IsSet(_fb1, 2L);
-            set => Bit.Set(_fb1, 2L, value);
+            set => Bit.Set(ref _fb1, 2L, value);
         }
 
         public Kernel.Datatypes.Date2 Tcsd2
@@ -185,7 +185,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         public bool Fb2_0
         {
             get => Bit.IsSet(_fb2, 1L);
-            set => Bit.Set(_fb2, 1L, value);
+            set => Bit.Set(ref _fb2, 1L, value);
         }
 
         public Kernel.Datatypes.Date2 Tcd3
@@ -205,13 +205,13 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         public bool Fb3_0
         {
             get => Bit.IsSet(_fb3, 1L);
-            set => Bit.Set(_fb3, 1L, value);
+            set => Bit.Set(ref _fb3, 1L, value);
         }
 
         public bool Fb3_1
         {
             get => Bit.IsSet(_fb3, 2L);
-            set => Bit.Set(_fb3, 2L, value);
+            set => Bit.Set(ref _fb3, 2L, value);
         }
 
         public Span<byte> Fill => MemoryMarshal.CreateSpan(ref _fill[0], 20);

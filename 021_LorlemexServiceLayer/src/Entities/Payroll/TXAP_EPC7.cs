@@ -93,31 +93,31 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         public bool Flags_0
         {
             get => Bit.IsSet(_flags, 1L);
-            set => Bit.Set(_flags, 1L, value);
+            set => Bit.Set(ref _flags, 1L, value);
         }
 
         public bool Flags_1
         {
             get => Bit.IsSet(_flags, 2L);
-            set => Bit.Set(_flags, 2L, value);
+            set => Bit.Set(ref _flags, 2L, value);
         }
 
         public bool Flags_2
         {
             get => Bit.IsSet(_flags, 4L);
-            set => Bit.Set(_flags, 4L, value);
+            set => Bit.Set(ref _flags, 4L, value);
         }
 
         public bool Flags_3
         {
             get => Bit.IsSet(_flags, 8L);
-            set => Bit.Set(_flags, 8L, value);
+            set => Bit.Set(ref _flags, 8L, value);
         }
 
         public bool Flags_4
         {
             get => Bit.IsSet(_flags, 16L);
-            set => Bit.Set(_flags, 16L, value);
+            set => Bit.Set(ref _flags, 16L, value);
         }
 
         public Span<byte> Per => MemoryMarshal.CreateSpan(ref _per[0], 4);

@@ -29,51 +29,51 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         /// Only bits 0 to 5 of _fb1 have properties. Bits 6 and 7 are still stored in the byte and
         /// are kept as they are when the whole record is written back.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0b_0000_0001); set => Bit.Set(_fb1, 0b_0000_0001, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0b_0000_0010); set => Bit.Set(_fb1, 0b_0000_0010, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0b_0000_0100); set => Bit.Set(_fb1, 0b_0000_0100, value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0b_0000_1000); set => Bit.Set(_fb1, 0b_0000_1000, value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0b_0001_0000); set => Bit.Set(_fb1, 0b_0001_0000, value); }
-        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0b_0010_0000); set => Bit.Set(_fb1, 0b_0010_0000, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 0b_0000_0001); set => Bit.Set(ref _fb1, 0b_0000_0001, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 0b_0000_0010); set => Bit.Set(ref _fb1, 0b_0000_0010, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 0b_0000_0100); set => Bit.Set(ref _fb1, 0b_0000_0100, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 0b_0000_1000); set => Bit.Set(ref _fb1, 0b_0000_1000, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 0b_0001_0000); set => Bit.Set(ref _fb1, 0b_0001_0000, value); }
+        public bool Fb1_5 { get => Bit.IsSet(_fb1, 0b_0010_0000); set => Bit.Set(ref _fb1, 0b_0010_0000, value); }
         [FieldOffset(7)]
         private byte _fb2;
-        public bool Fb2_0 { get => Bit.IsSet(_fb2, 0b_0000_0001); set => Bit.Set(_fb2, 0b_0000_0001, value); } //FORMERLY LDRS-COMP-ONLY - NOT USED FOR DD
-        public bool Fb2_1 { get => Bit.IsSet(_fb2, 0b_0000_0010); set => Bit.Set(_fb2, 0b_0000_0010, value); } //FORMERLY LDRS-NOLEADS-ONLY - NOT USED
-        public bool Fb2_2 { get => Bit.IsSet(_fb2, 0b_0000_0100); set => Bit.Set(_fb2, 0b_0000_0100, value); } //FORMERLY FORENAME DISCLAIMER FLAGS
-        public bool Fb2_3 { get => Bit.IsSet(_fb2, 0b_0000_1000); set => Bit.Set(_fb2, 0b_0000_1000, value); } //FORMERLY AUTO/REAPPRAISE/START/END DATE PRIVILEGES
-        public bool Fb2_4 { get => Bit.IsSet(_fb2, 0b_0001_0000); set => Bit.Set(_fb2, 0b_0001_0000, value); } //FORMERLY MULTI-POSN PRIVILECES
-        public bool Fb2_5 { get => Bit.IsSet(_fb2, 0b_0010_0000); set => Bit.Set(_fb2, 0b_0010_0000, value); } //FORMERLY AC CAT PRIVILEGES
+        public bool Fb2_0 { get => Bit.IsSet(_fb2, 0b_0000_0001); set => Bit.Set(ref _fb2, 0b_0000_0001, value); } //FORMERLY LDRS-COMP-ONLY - NOT USED FOR DD
+        public bool Fb2_1 { get => Bit.IsSet(_fb2, 0b_0000_0010); set => Bit.Set(ref _fb2, 0b_0000_0010, value); } //FORMERLY LDRS-NOLEADS-ONLY - NOT USED
+        public bool Fb2_2 { get => Bit.IsSet(_fb2, 0b_0000_0100); set => Bit.Set(ref _fb2, 0b_0000_0100, value); } //FORMERLY FORENAME DISCLAIMER FLAGS
+        public bool Fb2_3 { get => Bit.IsSet(_fb2, 0b_0000_1000); set => Bit.Set(ref _fb2, 0b_0000_1000, value); } //FORMERLY AUTO/REAPPRAISE/START/END DATE PRIVILEGES
+        public bool Fb2_4 { get => Bit.IsSet(_fb2, 0b_0001_0000); set => Bit.Set(ref _fb2, 0b_0001_0000, value); } //FORMERLY MULTI-POSN PRIVILECES
+        public bool Fb2_5 { get => Bit.IsSet(_fb2, 0b_0010_0000); set => Bit.Set(ref _fb2, 0b_0010_0000, value); } //FORMERLY AC CAT PRIVILEGES
         /// <summary>
         /// Bit 7 of _fb2 has no property. Bits 0 to 5 keep their stored values for records that
         /// still carry them.
         /// </summary>
-        public bool Fb2_6 { get => Bit.IsSet(_fb2, 0b_0100_0000); set => Bit.Set(_fb2, 0b_0100_0000, value); } //NON DMS EMPLOYEE DETAIL
+        public bool Fb2_6 { get => Bit.IsSet(_fb2, 0b_0100_0000); set => Bit.Set(ref _fb2, 0b_0100_0000, value); } //NON DMS EMPLOYEE DETAIL
         [FieldOffset(8)]
         private byte _fb3;
-        public bool Fb3_0 { get => Bit.IsSet(_fb3, 0b_0000_0001); set => Bit.Set(_fb3, 0b_0000_0001, value); } // 1 LBP INTERNAL FLAG
-        public bool Fb3_1 { get => Bit.IsSet(_fb3, 0b_0000_0010); set => Bit.Set(_fb3, 0b_0000_0010, value); } // 2 TEMP FLAG
-        public bool Fb3_2 { get => Bit.IsSet(_fb3, 0b_0000_0100); set => Bit.Set(_fb3, 0b_0000_0100, value); } // 4 TEMP FLAG
-        public bool Fb3_3 { get => Bit.IsSet(_fb3, 0b_0000_1000); set => Bit.Set(_fb3, 0b_0000_1000, value); } // 8 INTERNAL FLAG
-        public bool Fb3_4 { get => Bit.IsSet(_fb3, 0b_0001_0000); set => Bit.Set(_fb3, 0b_0001_0000, value); } //16 
+        public bool Fb3_0 { get => Bit.IsSet(_fb3, 0b_0000_0001); set => Bit.Set(ref _fb3, 0b_0000_0001, value); } // 1 LBP INTERNAL FLAG
+        public bool Fb3_1 { get => Bit.IsSet(_fb3, 0b_0000_0010); set => Bit.Set(ref _fb3, 0b_0000_0010, value); } // 2 TEMP FLAG
+        public bool Fb3_2 { get => Bit.IsSet(_fb3, 0b_0000_0100); set => Bit.Set(ref _fb3, 0b_0000_0100, value); } // 4 TEMP FLAG
+        public bool Fb3_3 { get => Bit.IsSet(_fb3, 0b_0000_1000); set => Bit.Set(ref _fb3, 0b_0000_1000, value); } // 8 INTERNAL FLAG
+        public bool Fb3_4 { get => Bit.IsSet(_fb3, 0b_0001_0000); set => Bit.Set(ref _fb3, 0b_0001_0000, value); } //16 
         /// <summary>
         /// The numbers after the comment markers in this byte and the next are the decimal bit
         /// values, so the mask for bit n equals 2 to the power n. For example, 32 is 0b_0010_0000.
         /// </summary>
-        public bool Fb3_5 { get => Bit.IsSet(_fb3, 0b_0010_0000); set => Bit.Set(_fb3, 0b_0010_0000, value); } //32 FLAG TO SUPPRESS ERROR 526 IN SPMR9162 CHECKS - ADDED OCT 19
-        public bool Fb3_6 { get => Bit.IsSet(_fb3, 0b_0100_0000); set => Bit.Set(_fb3, 0b_0100_0000, value); } //64 FLAG TO SUPPRESS POSITION CONTINUITY CHECKS IN TXAP (TXAP50 and TXAP70) - ADDED OCT 19
-        public bool Fb3_7 { get => Bit.IsSet(_fb3, 0b_1000_0000); set => Bit.Set(_fb3, 0b_1000_0000, value); } //128 
+        public bool Fb3_5 { get => Bit.IsSet(_fb3, 0b_0010_0000); set => Bit.Set(ref _fb3, 0b_0010_0000, value); } //32 FLAG TO SUPPRESS ERROR 526 IN SPMR9162 CHECKS - ADDED OCT 19
+        public bool Fb3_6 { get => Bit.IsSet(_fb3, 0b_0100_0000); set => Bit.Set(ref _fb3, 0b_0100_0000, value); } //64 FLAG TO SUPPRESS POSITION CONTINUITY CHECKS IN TXAP (TXAP50 and TXAP70) - ADDED OCT 19
+        public bool Fb3_7 { get => Bit.IsSet(_fb3, 0b_1000_0000); set => Bit.Set(ref _fb3, 0b_1000_0000, value); } //128 
         [FieldOffset(9)]
         private byte _fb4;
-        public bool Fb4_0 { get => Bit.IsSet(_fb4, 0b_0000_0001); set => Bit.Set(_fb4, 0b_0000_0001, value); } // 1 FLAG TO EXCLUDE MPPC EMPLOYEE FROM PAYROLL INPUTS - ADDED OCT 19
-        public bool Fb4_1 { get => Bit.IsSet(_fb4, 0b_0000_0010); set => Bit.Set(_fb4, 0b_0000_0010, value); } // 2 
-        public bool Fb4_2 { get => Bit.IsSet(_fb4, 0b_0000_0100); set => Bit.Set(_fb4, 0b_0000_0100, value); } // 4 
-        public bool Fb4_3 { get => Bit.IsSet(_fb4, 0b_0000_1000); set => Bit.Set(_fb4, 0b_0000_1000, value); } // 8 
+        public bool Fb4_0 { get => Bit.IsSet(_fb4, 0b_0000_0001); set => Bit.Set(ref _fb4, 0b_0000_0001, value); } // 1 FLAG TO EXCLUDE MPPC EMPLOYEE FROM PAYROLL INPUTS - ADDED OCT 19
+        public bool Fb4_1 { get => Bit.IsSet(_fb4, 0b_0000_0010); set => Bit.Set(ref _fb4, 0b_0000_0010, value); } // 2 
+        public bool Fb4_2 { get => Bit.IsSet(_fb4, 0b_0000_0100); set => Bit.Set(ref _fb4, 0b_0000_0100, value); } // 4 
+        public bool Fb4_3 { get => Bit.IsSet(_fb4, 0b_0000_1000); set => Bit.Set(ref _fb4, 0b_0000_1000, value); } // 8 
         /// <summary>
         /// This bit lives in _fb4 but is described as the first bit of the main flags byte, so
         /// other readers expect it at this exact position.
         /// </summary>
-        public bool Fb4_4 { get => Bit.IsSet(_fb4, 0b_0001_0000); set => Bit.Set(_fb4, 0b_0001_0000, value); } //16 INTERNAL FLAG USED BY SPLG10E6 TO IDENTIFY EMPLOYEE DETAIL AS BEING IN THE SAME COMPANY GROUP AS TAK060. FIRST BIT OF MAIN FLAGS BYTE IN TXAP
-        public bool Fb4_5 { get => Bit.IsSet(_fb4, 0b_0010_0000); set => Bit.Set(_fb4, 0b_0010_0000, value); } //32 INTERNAL FLAG
+        public bool Fb4_4 { get => Bit.IsSet(_fb4, 0b_0001_0000); set => Bit.Set(ref _fb4, 0b_0001_0000, value); } //16 INTERNAL FLAG USED BY SPLG10E6 TO IDENTIFY EMPLOYEE DETAIL AS BEING IN THE SAME COMPANY GROUP AS TAK060. FIRST BIT OF MAIN FLAGS BYTE IN TXAP
+        public bool Fb4_5 { get => Bit.IsSet(_fb4, 0b_0010_0000); set => Bit.Set(ref _fb4, 0b_0010_0000, value); } //32 INTERNAL FLAG
         [FieldOffset(10)]
         private fixed byte _comp[12];
         public Span<byte> Comp => MemoryMarshal.CreateSpan(ref _comp[0], 12); //COMPANY CODE
@@ -350,8 +350,8 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         /// These two bits record whether the documents requested by Condm and Ptpdm have been
         /// returned. The remaining bits of _fb5 have no properties.
         /// </summary>
-        public bool Fb5_0 { get => Bit.IsSet(_fb5, 0b_0000_0001); set => Bit.Set(_fb5, 0b_0000_0001, value); } //IND D ON = EMPLOYMENT AGREEMENT RECEIVED BACK IN HR
-        public bool Fb5_1 { get => Bit.IsSet(_fb5, 0b_0000_0010); set => Bit.Set(_fb5, 0b_0000_0010, value); } //IND E ON = PTP PACK RECEIVED BACK IN HR
+        public bool Fb5_0 { get => Bit.IsSet(_fb5, 0b_0000_0001); set => Bit.Set(ref _fb5, 0b_0000_0001, value); } //IND D ON = EMPLOYMENT AGREEMENT RECEIVED BACK IN HR
+        public bool Fb5_1 { get => Bit.IsSet(_fb5, 0b_0000_0010); set => Bit.Set(ref _fb5, 0b_0000_0010, value); } //IND E ON = PTP PACK RECEIVED BACK IN HR
         /// <summary>
         /// Padate, Podate and Pidate are consecutive 3-byte dates at offsets 978, 981 and 984.
         /// </summary>

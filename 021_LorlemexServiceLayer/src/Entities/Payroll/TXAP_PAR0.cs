@@ -120,20 +120,20 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         /// Bit 0x01 of the byte at offset 50. Fb1_1 uses bit 0x02 of the same byte, so the two
         /// flags share storage.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_FB1, 0x01); set => Bit.Set(_FB1, 0x01, value); } /*  50 */ /* :cos_sno */
-        public bool Fb1_1 { get => Bit.IsSet(_FB1, 0x02); set => Bit.Set(_FB1, 0x02, value); } /*  50 */ /* :costing */
+        public bool Fb1_0 { get => Bit.IsSet(_FB1, 0x01); set => Bit.Set(ref _FB1, 0x01, value); } /*  50 */ /* :cos_sno */
+        public bool Fb1_1 { get => Bit.IsSet(_FB1, 0x02); set => Bit.Set(ref _FB1, 0x02, value); } /*  50 */ /* :costing */
         /// <summary>
         /// The eight Flag_n properties map bits 1 through 128 of the single byte at offset 51, with
         /// bit n equal to 1 &lt;&lt; n. Only Flag_0 has a documented meaning.
         /// </summary>
-        public bool Flag_0 { get => Bit.IsSet(_FLAG, 1); set => Bit.Set(_FLAG, 1, value); } /*  51 */  /* :PAYR_TEST */ /*YES MEANS THIS IS A TEST PAY RUN*/
-        public bool Flag_1 { get => Bit.IsSet(_FLAG, 2); set => Bit.Set(_FLAG, 2, value); } /*  51 */ 
-        public bool Flag_2 { get => Bit.IsSet(_FLAG, 4); set => Bit.Set(_FLAG, 4, value); } /*  51 */ 
-        public bool Flag_3 { get => Bit.IsSet(_FLAG, 8); set => Bit.Set(_FLAG, 8, value); } /*  51 */ 
-        public bool Flag_4 { get => Bit.IsSet(_FLAG, 16); set => Bit.Set(_FLAG, 16, value); } /*  51 */ 
-        public bool Flag_5 { get => Bit.IsSet(_FLAG, 32); set => Bit.Set(_FLAG, 32, value); } /*  51 */ 
-        public bool Flag_6 { get => Bit.IsSet(_FLAG, 64); set => Bit.Set(_FLAG, 64, value); } /*  51 */ 
-        public bool Flag_7 { get => Bit.IsSet(_FLAG, 128); set => Bit.Set(_FLAG, 128, value); } /*  51 */ 
+        public bool Flag_0 { get => Bit.IsSet(_FLAG, 1); set => Bit.Set(ref _FLAG, 1, value); } /*  51 */  /* :PAYR_TEST */ /*YES MEANS THIS IS A TEST PAY RUN*/
+        public bool Flag_1 { get => Bit.IsSet(_FLAG, 2); set => Bit.Set(ref _FLAG, 2, value); } /*  51 */ 
+        public bool Flag_2 { get => Bit.IsSet(_FLAG, 4); set => Bit.Set(ref _FLAG, 4, value); } /*  51 */ 
+        public bool Flag_3 { get => Bit.IsSet(_FLAG, 8); set => Bit.Set(ref _FLAG, 8, value); } /*  51 */ 
+        public bool Flag_4 { get => Bit.IsSet(_FLAG, 16); set => Bit.Set(ref _FLAG, 16, value); } /*  51 */ 
+        public bool Flag_5 { get => Bit.IsSet(_FLAG, 32); set => Bit.Set(ref _FLAG, 32, value); } /*  51 */ 
+        public bool Flag_6 { get => Bit.IsSet(_FLAG, 64); set => Bit.Set(ref _FLAG, 64, value); } /*  51 */ 
+        public bool Flag_7 { get => Bit.IsSet(_FLAG, 128); set => Bit.Set(ref _FLAG, 128, value); } /*  51 */ 
         public Span<byte> Npvar { get { unsafe { return MemoryMarshal.CreateSpan(ref _NPVAR[0], 2); } } }  /* 52 */
         public Span<byte> Sp2 { get { unsafe { return MemoryMarshal.CreateSpan(ref _SP2[0], 2); } } }   /* 54 */
         public ushort Niea { get => _NIEA; set => _NIEA = value; } /*  56 */

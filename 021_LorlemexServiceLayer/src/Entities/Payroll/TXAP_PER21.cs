@@ -109,7 +109,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
                 return Bit.IsSet(_flgs, 1);
             }
             set {
-                Bit.Set(_flgs, 1, value);
+                Bit.Set(ref _flgs, 1, value);
             }
         }
 
@@ -118,7 +118,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
                 return Bit.IsSet(_flgs, 2);
             }
             set {
-                Bit.Set(_flgs, 2, value);
+                Bit.Set(ref _flgs, 2, value);
             }
         }
 

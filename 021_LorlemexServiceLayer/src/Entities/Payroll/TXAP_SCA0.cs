@@ -126,11 +126,11 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         /// &lt;&lt; 0 = 1 and Fb1_4 is 1 &lt;&lt; 4 = 16. Only bits 0 to 4 have properties; bits 5
         /// to 7 can only be reached through the raw byte.
         /// </summary>
-        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(_fb1, 1, value); }
-        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(_fb1, 2, value); }
-        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(_fb1, 4, value); }
-        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(_fb1, 8, value); }
-        public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(_fb1, 16, value); }
+        public bool Fb1_0 { get => Bit.IsSet(_fb1, 1); set => Bit.Set(ref _fb1, 1, value); }
+        public bool Fb1_1 { get => Bit.IsSet(_fb1, 2); set => Bit.Set(ref _fb1, 2, value); }
+        public bool Fb1_2 { get => Bit.IsSet(_fb1, 4); set => Bit.Set(ref _fb1, 4, value); }
+        public bool Fb1_3 { get => Bit.IsSet(_fb1, 8); set => Bit.Set(ref _fb1, 8, value); }
+        public bool Fb1_4 { get => Bit.IsSet(_fb1, 16); set => Bit.Set(ref _fb1, 16, value); }
 
         [FieldOffset(440)]
         private byte _prpbp;
@@ -162,10 +162,10 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         /// Only bits 0, 1, 2 and 7 (masks 1, 2, 4 and 128) have properties here. Bits 3 to 6 are
         /// kept in the byte but have no accessor.
         /// </summary>
-        public bool Flag_0 { get => Bit.IsSet(_flag, 1); set => Bit.Set(_flag, 1, value); }
-        public bool Flag_1 { get => Bit.IsSet(_flag, 2); set => Bit.Set(_flag, 2, value); }
-        public bool Flag_2 { get => Bit.IsSet(_flag, 4); set => Bit.Set(_flag, 4, value); }
-        public bool Flag_7 { get => Bit.IsSet(_flag, 128); set => Bit.Set(_flag, 128, value); }
+        public bool Flag_0 { get => Bit.IsSet(_flag, 1); set => Bit.Set(ref _flag, 1, value); }
+        public bool Flag_1 { get => Bit.IsSet(_flag, 2); set => Bit.Set(ref _flag, 2, value); }
+        public bool Flag_2 { get => Bit.IsSet(_flag, 4); set => Bit.Set(ref _flag, 4, value); }
+        public bool Flag_7 { get => Bit.IsSet(_flag, 128); set => Bit.Set(ref _flag, 128, value); }
 
         /// <summary>
         /// This ushort starts at the odd offset 511, so it is unaligned, which the explicit layout

@@ -281,7 +281,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
     public bool Fb1_0
     { 
       get { return Bit.IsSet(_fb1, 1L); }
-      set { Bit.Set(_fb1, 1L, value); }
+      set { Bit.Set(ref _fb1, 1L, value); }
     }
     public Span<byte> Sp1
     { 
@@ -400,12 +400,12 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
     public bool Fb1_0
     { 
       get { return Bit.IsSet(_fb1, 1L); }
-      set { Bit.Set(_fb1, 1L, value); }
+      set { Bit.Set(ref _fb1, 1L, value); }
     }
     public bool Fb1_1
     { 
       get { return Bit.IsSet(_fb1, 2L); }
-      set { Bit.Set(_fb1, 2L, value); }
+      set { Bit.Set(ref _fb1, 2L, value); }
     }
     public Span<byte> Shift
     { 

@@ -1,6 +1,5 @@
 namespace Lorlemex.ServiceLayer.Models.Accounts {
     using Lorlemex.Kernel.Datatypes;
-    using Lorlemex.Kernel.Datatypes.Attributes;
     using Lorlemex.ServiceLayer.Entities.Accounts;
 
     using System;

@@ -4,6 +4,7 @@ using entity = Lorlemex.ServiceLayer.Entities.Accounts.TXAC_DAY99;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// TXAC_DAY99 contains day end dataset details
     /// </summary>

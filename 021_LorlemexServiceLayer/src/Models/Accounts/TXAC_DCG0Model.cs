@@ -3,6 +3,7 @@ using entity = Lorlemex.ServiceLayer.Entities.Accounts.TXAC_DCG0;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// TXAC_DCG0 Period Day Count (GLPOMAST) Dataset
     /// </summary>

@@ -3,6 +3,7 @@ using entity = Lorlemex.ServiceLayer.Entities.Accounts.TXAC_DCS0;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// TXAC_DCS0 Period Day Count (COALAST) Dataset
     /// </summary>

@@ -2,6 +2,7 @@ using entity = Lorlemex.ServiceLayer.Entities.Accounts.TXAC_DEF0;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// TXAC_DEF0 holds  Narration Translation
     /// </summary>

@@ -5,6 +5,7 @@ using entity = Lorlemex.ServiceLayer.Entities.Accounts.TXAC_DEF1;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// TXAC_DEF1 /// Key7 Description
     /// </summary>

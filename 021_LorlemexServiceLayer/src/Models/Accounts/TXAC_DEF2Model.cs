@@ -4,6 +4,7 @@ using entity = Lorlemex.ServiceLayer.Entities.Accounts.TXAC_DEF2;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// TXAC_DEF2 file structure
     /// </summary>

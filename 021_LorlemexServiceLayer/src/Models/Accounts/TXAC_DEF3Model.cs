@@ -2,6 +2,7 @@ using entity = Lorlemex.ServiceLayer.Entities.Accounts.TXAC_DEF3;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// TXAC_DEF3 contains Table key7 Process spec.
     /// </summary>

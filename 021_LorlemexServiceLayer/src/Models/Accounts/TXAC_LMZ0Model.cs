@@ -1,8 +1,6 @@
 using System;
 using Lorlemex.Kernel.Datatypes;
-using Lorlemex.Kernel.Attributes;
 using Lorlemex.Kernel;
-using Lorlemex.Kernel.Exceptions;
 using Lorlemex.ServiceLayer.Entities.Accounts;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts

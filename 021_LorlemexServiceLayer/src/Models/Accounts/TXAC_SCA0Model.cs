@@ -2,6 +2,7 @@ using System;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// Typed view over one fixed-layout settings record. Every property except RandomRecordNumber
     /// reads from or writes to the single record held in _rec, so two models built from separate

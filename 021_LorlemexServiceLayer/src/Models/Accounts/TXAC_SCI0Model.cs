@@ -2,13 +2,7 @@ using System;
 using System.Linq.Expressions;
 using Lorlemex.Kernel.Datatypes;
 using Lorlemex.Kernel.FileManager.Client;
-using Lorlemex.Kernel.FileManager.Client.Plugins;
-using Lorlemex.Kernel.FileManager.Client.Plugins.CursorManager;
-using Lorlemex.Kernel.FileManager.Client.Plugins.High;
-using Lorlemex.Kernel.FileManager.Client.Plugins.InstanceManager;
 using Lorlemex.ServiceLayer.Entities.Accounts;
-using IManagedFileHigh = Lorlemex.Kernel.FileManager.Client.Plugins.High.IManagedFile;
-using MF18 = Lorlemex.Kernel.FileManager.Client.Plugins.High.MF18;
 #nullable enable
 
 namespace Lorlemex.ServiceLayer.Models.Accounts

@@ -6,10 +6,10 @@ using Lorlemex.Kernel.Datatypes;
 using Lorlemex.Kernel.FileManager;
 using Lorlemex.Parameters;
 
-using Entities = Lorlemex.ServiceLayer.Entities.Accounts;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Entities = Lorlemex.ServiceLayer.Entities.Accounts;
     /// <summary>
     /// Wraps a copy of one record; changes stay in this wrapper until UnderlyingRecord is written
     /// back.
@@ -37,14 +37,14 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         /// Span properties expose the field's storage inside this wrapper's copy, so writes through
         /// them need no setter.
         /// </summary>
-        public System.Span<byte> Ins => _rec.Ins.Span;
+        public System.Span<byte> Ins => _rec.Ins;
         /// <summary>
         /// Tuid is a span of uint, so its length counts elements rather than bytes.
         /// </summary>
-        public System.Span<uint> Tuid => _rec.Tuid.Span;
-        public System.Span<byte> Value => _rec.Value.Span;
-        public System.Span<byte> Change => _rec.Change.Span;
-        public string Sp1 { get => Text.ToStringUnpadded(_rec.Sp1.Span); set => Text.ToTextLeftJustified(value, _rec.Sp1.Span); }
+        public System.Span<uint> Tuid => _rec.Tuid;
+        public System.Span<byte> Value => _rec.Value;
+        public System.Span<byte> Change => _rec.Change;
+        public string Sp1 { get => Text.ToStringUnpadded(_rec.Sp1); set => Text.ToTextLeftJustified(value, _rec.Sp1); }
         public uint Acno { get => _rec.Acno; set => _rec.Acno = value; }
     }
 }

@@ -6,10 +6,10 @@ using Lorlemex.Kernel.Datatypes;
 using Lorlemex.Kernel.FileManager;
 using Lorlemex.Parameters;
 
-using Entities = Lorlemex.ServiceLayer.Entities.Accounts;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Entities = Lorlemex.ServiceLayer.Entities.Accounts;
     /// <summary>
     /// Wraps a copy of one record; property setters change this copy, not the stored record.
     /// </summary>
@@ -25,7 +25,7 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         /// The read form is trimmed, so reading back may not equal the stored bytes when the value
         /// had trailing padding.
         /// </summary>
-        public string Des { get => Text.ToStringUnpadded(_rec.Des.Span); set => Text.ToTextLeftJustified(value, _rec.Des.Span); }
+        public string Des { get => Text.ToStringUnpadded(_rec.Des); set => Text.ToTextLeftJustified(value, _rec.Des); }
         public byte Stat { get => _rec.Stat; set => _rec.Stat = value; }
     }
 }

@@ -6,10 +6,10 @@ using Lorlemex.Kernel.Datatypes;
 using Lorlemex.Kernel.FileManager;
 using Lorlemex.Parameters;
 
-using Entities = Lorlemex.ServiceLayer.Entities.Accounts;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Entities = Lorlemex.ServiceLayer.Entities.Accounts;
     /// <summary>
     /// Wraps one stored record by value, so edits change this copy only until the caller writes
     /// UnderlyingRecord back to the file.
@@ -35,6 +35,6 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         /// Reading drops the padding; writing pads into the fixed field, and a longer value cannot
         /// grow the field.
         /// </summary>
-        public string Sp1 { get => Text.ToStringUnpadded(_rec.Sp1.Span); set => Text.ToTextLeftJustified(value, _rec.Sp1.Span); }
+        public string Sp1 { get => Text.ToStringUnpadded(_rec.Sp1); set => Text.ToTextLeftJustified(value, _rec.Sp1); }
     }
 }

@@ -6,10 +6,10 @@ using Lorlemex.Kernel.Datatypes;
 using Lorlemex.Kernel.FileManager;
 using Lorlemex.Parameters;
 
-using Entities = Lorlemex.ServiceLayer.Entities.Accounts;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Entities = Lorlemex.ServiceLayer.Entities.Accounts;
     /// <summary>
     /// Wraps a copy of one record; setters and span writes change only this copy until the caller
     /// writes UnderlyingRecord back.
@@ -71,42 +71,42 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         /// Amount fields are exposed as raw byte spans with no conversion; the caller must read and
         /// write the record's own layout.
         /// </summary>
-        public System.Span<byte> Exr => _rec.Exr.Span;
-        public System.Span<byte> Net => _rec.Net.Span;
-        public System.Span<byte> Vat => _rec.Vat.Span;
-        public System.Span<byte> Cos => _rec.Cos.Span;
-        public System.Span<byte> Crc => _rec.Crc.Span;
-        public System.Span<byte> Cdt => _rec.Cdt.Span;
-        public System.Span<byte> Sda => _rec.Sda.Span;
+        public System.Span<byte> Exr => _rec.Exr;
+        public System.Span<byte> Net => _rec.Net;
+        public System.Span<byte> Vat => _rec.Vat;
+        public System.Span<byte> Cos => _rec.Cos;
+        public System.Span<byte> Crc => _rec.Crc;
+        public System.Span<byte> Cdt => _rec.Cdt;
+        public System.Span<byte> Sda => _rec.Sda;
         public byte Dpd { get => _rec.Dpd; set => _rec.Dpd = value; }
-        public System.Span<byte> Sdr => _rec.Sdr.Span;
+        public System.Span<byte> Sdr => _rec.Sdr;
         public byte Pay { get => _rec.Pay; set => _rec.Pay = value; }
         /// <summary>
         /// Date fields are passed whole in both directions with no range check here.
         /// </summary>
         public Date2 Dat { get => _rec.Dat; set => _rec.Dat = value; }
         public Date2 Odt { get => _rec.Odt; set => _rec.Odt = value; }
-        public System.Span<byte> Bno => _rec.Bno.Span;
+        public System.Span<byte> Bno => _rec.Bno;
         /// <summary>
         /// Text fields drop their padding on read and are padded left-justified to the fixed width
         /// on write.
         /// </summary>
-        public string Drf { get => Text.ToStringUnpadded(_rec.Drf.Span); set => Text.ToTextLeftJustified(value, _rec.Drf.Span); }
-        public string Orf { get => Text.ToStringUnpadded(_rec.Orf.Span); set => Text.ToTextLeftJustified(value, _rec.Orf.Span); }
-        public string Intrf { get => Text.ToStringUnpadded(_rec.Intrf.Span); set => Text.ToTextLeftJustified(value, _rec.Intrf.Span); }
-        public string Ono { get => Text.ToStringUnpadded(_rec.Ono.Span); set => Text.ToTextLeftJustified(value, _rec.Ono.Span); }
-        public string Des { get => Text.ToStringUnpadded(_rec.Des.Span); set => Text.ToTextLeftJustified(value, _rec.Des.Span); }
-        public string Vno { get => Text.ToStringUnpadded(_rec.Vno.Span); set => Text.ToTextLeftJustified(value, _rec.Vno.Span); }
+        public string Drf { get => Text.ToStringUnpadded(_rec.Drf); set => Text.ToTextLeftJustified(value, _rec.Drf); }
+        public string Orf { get => Text.ToStringUnpadded(_rec.Orf); set => Text.ToTextLeftJustified(value, _rec.Orf); }
+        public string Intrf { get => Text.ToStringUnpadded(_rec.Intrf); set => Text.ToTextLeftJustified(value, _rec.Intrf); }
+        public string Ono { get => Text.ToStringUnpadded(_rec.Ono); set => Text.ToTextLeftJustified(value, _rec.Ono); }
+        public string Des { get => Text.ToStringUnpadded(_rec.Des); set => Text.ToTextLeftJustified(value, _rec.Des); }
+        public string Vno { get => Text.ToStringUnpadded(_rec.Vno); set => Text.ToTextLeftJustified(value, _rec.Vno); }
         /// <summary>
         /// U_Job and U_Sclk both come from the nested member u and may share its storage, so
         /// setting one can change what the other reads.
         /// </summary>
-        public string U_Job { get => Text.ToStringUnpadded(_rec.u.Job.Span); set => Text.ToTextLeftJustified(value, _rec.u.Job.Span); }
+        public string U_Job { get => Text.ToStringUnpadded(_rec.u.Job); set => Text.ToTextLeftJustified(value, _rec.u.Job); }
         public Clock U_Sclk { get => _rec.u.Sclk; set => _rec.u.Sclk = value; }
-        public System.Span<byte> Coc => _rec.Coc.Span;
+        public System.Span<byte> Coc => _rec.Coc;
         public byte Notc { get => _rec.Notc; set => _rec.Notc = value; }
-        public string Con { get => Text.ToStringUnpadded(_rec.Con.Span); set => Text.ToTextLeftJustified(value, _rec.Con.Span); }
-        public string Adv { get => Text.ToStringUnpadded(_rec.Adv.Span); set => Text.ToTextLeftJustified(value, _rec.Adv.Span); }
+        public string Con { get => Text.ToStringUnpadded(_rec.Con); set => Text.ToTextLeftJustified(value, _rec.Con); }
+        public string Adv { get => Text.ToStringUnpadded(_rec.Adv); set => Text.ToTextLeftJustified(value, _rec.Adv); }
         public ushort Oinvto { get => _rec.Oinvto; set => _rec.Oinvto = value; }
         public ushort Odelto { get => _rec.Odelto; set => _rec.Odelto = value; }
         public byte Van { get => _rec.Van; set => _rec.Van = value; }
@@ -116,11 +116,11 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         /// </summary>
         public uint Tuid { get => _rec.Tuid; set => _rec.Tuid = value; }
         public Clock Tclk { get => _rec.Tclk; set => _rec.Tclk = value; }
-        public string Des2 { get => Text.ToStringUnpadded(_rec.Des2.Span); set => Text.ToTextLeftJustified(value, _rec.Des2.Span); }
-        public string Iref { get => Text.ToStringUnpadded(_rec.Iref.Span); set => Text.ToTextLeftJustified(value, _rec.Iref.Span); }
-        public System.Span<byte> Weight => _rec.Weight.Span;
-        public System.Span<byte> Volume => _rec.Volume.Span;
-        public System.Span<byte> Odisc => _rec.Odisc.Span;
+        public string Des2 { get => Text.ToStringUnpadded(_rec.Des2); set => Text.ToTextLeftJustified(value, _rec.Des2); }
+        public string Iref { get => Text.ToStringUnpadded(_rec.Iref); set => Text.ToTextLeftJustified(value, _rec.Iref); }
+        public System.Span<byte> Weight => _rec.Weight;
+        public System.Span<byte> Volume => _rec.Volume;
+        public System.Span<byte> Odisc => _rec.Odisc;
         public byte Till { get => _rec.Till; set => _rec.Till = value; }
         public byte Ptype { get => _rec.Ptype; set => _rec.Ptype = value; }
         public byte Ooc { get => _rec.Ooc; set => _rec.Ooc = value; }
@@ -132,17 +132,17 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         public uint Cacno { get => _rec.Cacno; set => _rec.Cacno = value; }
         public uint Invac { get => _rec.Invac; set => _rec.Invac = value; }
         public uint Delac { get => _rec.Delac; set => _rec.Delac = value; }
-        public System.Span<byte> Comrt => _rec.Comrt.Span;
+        public System.Span<byte> Comrt => _rec.Comrt;
         public uint Adr { get => _rec.Adr; set => _rec.Adr = value; }
         public uint Spi { get => _rec.Spi; set => _rec.Spi = value; }
         public uint Ptr { get => _rec.Ptr; set => _rec.Ptr = value; }
-        public string Delno { get => Text.ToStringUnpadded(_rec.Delno.Span); set => Text.ToTextLeftJustified(value, _rec.Delno.Span); }
-        public string Opid { get => Text.ToStringUnpadded(_rec.Opid.Span); set => Text.ToTextLeftJustified(value, _rec.Opid.Span); }
+        public string Delno { get => Text.ToStringUnpadded(_rec.Delno); set => Text.ToTextLeftJustified(value, _rec.Delno); }
+        public string Opid { get => Text.ToStringUnpadded(_rec.Opid); set => Text.ToTextLeftJustified(value, _rec.Opid); }
         public byte Pmeth { get => _rec.Pmeth; set => _rec.Pmeth = value; }
         public byte Addr { get => _rec.Addr; set => _rec.Addr = value; }
-        public string Docref { get => Text.ToStringUnpadded(_rec.Docref.Span); set => Text.ToTextLeftJustified(value, _rec.Docref.Span); }
-        public string Eccc { get => Text.ToStringUnpadded(_rec.Eccc.Span); set => Text.ToTextLeftJustified(value, _rec.Eccc.Span); }
-        public System.Span<byte> Ddamt => _rec.Ddamt.Span;
+        public string Docref { get => Text.ToStringUnpadded(_rec.Docref); set => Text.ToTextLeftJustified(value, _rec.Docref); }
+        public string Eccc { get => Text.ToStringUnpadded(_rec.Eccc); set => Text.ToTextLeftJustified(value, _rec.Eccc); }
+        public System.Span<byte> Ddamt => _rec.Ddamt;
         /// <summary>
         /// Identifier fields are copied as given; zero or duplicate values are not rejected here.
         /// </summary>
@@ -155,12 +155,12 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         public bool Fb4_0 { get => _rec.Fb4_0; set => _rec.Fb4_0 = value; }
         public byte Vcm { get => _rec.Vcm; set => _rec.Vcm = value; }
         public uint Prtbn { get => _rec.Prtbn; set => _rec.Prtbn = value; }
-        public string Crid { get => Text.ToStringUnpadded(_rec.Crid.Span); set => Text.ToTextLeftJustified(value, _rec.Crid.Span); }
+        public string Crid { get => Text.ToStringUnpadded(_rec.Crid); set => Text.ToTextLeftJustified(value, _rec.Crid); }
         public byte Mrs { get => _rec.Mrs; set => _rec.Mrs = value; }
         /// <summary>
         /// Sp2 is text and is padded like the other string fields, while Sp1 in this record is a
         /// byte.
         /// </summary>
-        public string Sp2 { get => Text.ToStringUnpadded(_rec.Sp2.Span); set => Text.ToTextLeftJustified(value, _rec.Sp2.Span); }
+        public string Sp2 { get => Text.ToStringUnpadded(_rec.Sp2); set => Text.ToTextLeftJustified(value, _rec.Sp2); }
     }
 }

@@ -2,6 +2,7 @@ using System;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     ///     Represents a facade of the Accounts entity TXAC_URL19 (Entity URL) for use by external entities.
     /// </summary>

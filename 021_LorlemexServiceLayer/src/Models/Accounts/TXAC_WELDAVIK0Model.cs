@@ -4,6 +4,7 @@ using entity = Lorlemex.ServiceLayer.Entities.Accounts.TXAC_WELDAVIK0;
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// TXAC_WELDAVIK0 Period Day Count Total Dataset (SYSR1)
     /// </summary>

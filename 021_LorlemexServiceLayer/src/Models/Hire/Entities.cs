@@ -6,6 +6,7 @@ using Lorlemex.ServiceLayer.Models.Hire;
 
 namespace Lorlemex.ServiceLayer.Models.Hire
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// Wraps one hire record by value; edits change only this copy until UnderlyingRecord is
     /// written back.
@@ -106,6 +107,7 @@ namespace Lorlemex.ServiceLayer.Models.Hire
 
 namespace Lorlemex.ServiceLayer.Models.Accounts
 {
+    using Kernel = global::Lorlemex.Kernel;
     /// <summary>
     /// Wraps one accounts record by value; setters change only this copy until it is stored through
     /// UnderlyingRecord.

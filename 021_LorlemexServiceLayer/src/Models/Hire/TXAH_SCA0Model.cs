@@ -3,6 +3,7 @@ using Lorlemex.ServiceLayer.Entities.Hire;
 using Text = Lorlemex.Kernel.Datatypes.Text;
 
 namespace Lorlemex.ServiceLayer.Models.Hire;
+using Kernel = global::Lorlemex.Kernel;
 
 /// <summary>
 /// Wraps one company-wide settings record of the hire system and exposes its fields as typed

@@ -1,4 +1,3 @@
-using WholeNumber = Lorlemex.Kernel.Datatypes.WholeNumber;
 using Text = Lorlemex.Kernel.Datatypes.Text;
 using Date2 = Lorlemex.Kernel.Datatypes.Date2;
 using System;

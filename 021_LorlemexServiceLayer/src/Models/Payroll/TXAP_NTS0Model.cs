@@ -1,4 +1,3 @@
-using WholeNumber = Lorlemex.Kernel.Datatypes.WholeNumber;
 using Date2 = Lorlemex.Kernel.Datatypes.Date2;
 using System;
 using Lorlemex.ServiceLayer.Entities.Payroll;

@@ -1,3 +1,4 @@
+using Lorlemex.Infrastructure;
 using Lorlemex.Kernel.Config;
 using Lorlemex.Parameters;
 

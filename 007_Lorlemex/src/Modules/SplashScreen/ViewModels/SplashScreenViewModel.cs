@@ -6,7 +6,6 @@ using System.Windows.Threading;
 using Lorlemex.Infrastructure;
 using Lorlemex.Infrastructure.Services.Dialogs;
 using Lorlemex.Modules.SplashScreen.Events;
-using Lorlemex.Modules.SplashScreen.Models;
 using Lorlemex.Modules.SplashScreen.Views;
 using Lorlemex.Modules.SystemInitialisation.Models;
 using Lorlemex.ServiceLayer;

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO.Abstractions;
 using Lorlemex.Kernel;
-using Lorlemex.Kernel.Common;
+using Lorlemex.Common;
 using Lorlemex.Kernel.Datatypes;
 using Lorlemex.Kernel.Windows.Providers;
 using Lorlemex.Parameters;

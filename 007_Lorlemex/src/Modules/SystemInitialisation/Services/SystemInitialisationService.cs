@@ -3,7 +3,7 @@ using System.IO;
 using System.IO.Abstractions;
 using Lorlemex.Infrastructure.SessionManagement.Services;
 using Lorlemex.Kernel;
-using Lorlemex.Kernel.Common;
+using Lorlemex.Common;
 using Lorlemex.Kernel.FileManager.Client;
 using Lorlemex.Kernel.FileManager.Client.DataProtection;
 using Lorlemex.Kernel.FileManager.Client.FileTable;

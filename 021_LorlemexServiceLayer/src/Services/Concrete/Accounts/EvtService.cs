@@ -9,7 +9,6 @@ using Lorlemex.Kernel.FileManager.Client;
 using Lorlemex.ServiceLayer.Entities.Accounts;
 using Lorlemex.ServiceLayer.Models.Accounts;
 using Lorlemex.ServiceLayer.Services.Interfaces.Accounts;
-using Date = Lorlemex.Kernel.Datatypes.Date;
 using Date2 = Lorlemex.Kernel.Datatypes.Date2;
 using Time = Lorlemex.Kernel.Datatypes.Time;
 

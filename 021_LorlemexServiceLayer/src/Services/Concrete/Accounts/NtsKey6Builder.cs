@@ -1,3 +1,5 @@
+using Lorlemex.Kernel.Datatypes;
+
 namespace Lorlemex.ServiceLayer.Services.Concrete.Accounts
 {
     /// <summary>

@@ -202,7 +202,7 @@ namespace Lorlemex.ServiceLayer.Services.Concrete.Kernel
 
 			return result is null
 				? null
-				: new TXK_PSF_EMAILModel(result.RandomRecordNumber, result.Record);
+				: new TXK_PSF_EMAILModel(result.RandomRecordNumber, InvertRecord(result.Record));
 		}
 
 		/* * * * * * * * * * * * * * 

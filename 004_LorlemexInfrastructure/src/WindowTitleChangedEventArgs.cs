@@ -1,0 +1,9 @@
+namespace Lorlemex.Infrastructure
+{
+    using System;
+
+    public class WindowTitleChangedEventArgs : EventArgs
+    {
+        public string Title { get; set; }
+    }
+}

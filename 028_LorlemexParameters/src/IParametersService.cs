@@ -1,0 +1,11 @@
+using System.Collections.ObjectModel;
+
+namespace Lorlemex.Parameters
+{
+    public interface IParametersService
+    {
+        ReadOnlyDictionary<Company, CompanyParametersModel> ReadAllCompanyParameters();
+
+        CompanyParametersModel ReadCompanyParameters(Company company);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Lorlemex.Parameters
+{
+    public interface ISystemUserLimitProvider
+    {
+        uint GetPackageUserLimit(Package package);
+    }
+}

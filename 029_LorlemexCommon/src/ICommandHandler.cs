@@ -1,0 +1,7 @@
+namespace Lorlemex.Common
+{
+    public interface ICommandHandler<in T>
+    {
+        void Handle(T command);
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Lorlemex.Common
+{
+    public interface IDateTimeProvider
+    {
+        DateTime Now { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ElsaTix.PInvoke.Windows.Ws232
+{
+    public class Ws232Wrapper : IWs232
+    {
+    }
+}

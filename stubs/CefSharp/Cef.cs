@@ -1,0 +1,64 @@
+// Stand-in for CefSharp's Cef, CefSettingsBase, CefSharp.Wpf.CefSettings and IBrowserProcessHandler
+// (CefSharp.Common / CefSharp.Wpf): records the settings the program initialises the browser
+// engine with; no browser process is started, as no browser control is hosted.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace CefSharp
+{
+    public interface IBrowserProcessHandler : IDisposable
+    {
+    }
+
+    public abstract class CefSettingsBase
+    {
+        public string CachePath { get; set; } = string.Empty;
+
+        public string RootCachePath { get; set; } = string.Empty;
+
+        public string Locale { get; set; } = "en-US";
+
+        public string LogFile { get; set; } = string.Empty;
+
+        public IDictionary<string, string> CefCommandLineArgs { get; } = new Dictionary<string, string>();
+    }
+
+    public static class Cef
+    {
+        private static readonly object Lock = new object();
+
+        public static bool IsInitialized { get; private set; }
+
+        public static CefSettingsBase Settings { get; private set; }
+
+        /// <summary>Initialises once per process, as CefSharp allows; a second call throws.</summary>
+        public static bool Initialize(CefSettingsBase settings, bool performDependencyCheck, IBrowserProcessHandler browserProcessHandler)
+        {
+            if (settings == null) throw new ArgumentNullException(nameof(settings));
+            lock (Lock)
+            {
+                if (IsInitialized) throw new Exception("CEF can only be initialized once per process.");
+                if (!string.IsNullOrEmpty(settings.CachePath)) Directory.CreateDirectory(settings.CachePath);
+                Settings = settings;
+                IsInitialized = true;
+                return true;
+            }
+        }
+
+        public static void Shutdown()
+        {
+            lock (Lock)
+            {
+                IsInitialized = false;
+            }
+        }
+    }
+}
+
+namespace CefSharp.Wpf
+{
+    public class CefSettings : CefSharp.CefSettingsBase
+    {
+    }
+}

@@ -1,0 +1,308 @@
+// Stand-in for Prism.Events (Prism.Core): the event aggregator and PubSubEvent / PubSubEvent<T>.
+// As in Prism, a subscription holds its handler weakly unless keepSubscriberReferenceAlive is true,
+// and ThreadOption picks the thread a handler runs on.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace Prism.Events
+{
+    public enum ThreadOption
+    {
+        PublisherThread,
+        UIThread,
+        BackgroundThread
+    }
+
+    public interface IEventAggregator
+    {
+        TEventType GetEvent<TEventType>() where TEventType : EventBase, new();
+    }
+
+    public class EventAggregator : IEventAggregator
+    {
+        private readonly Dictionary<Type, EventBase> _events = new Dictionary<Type, EventBase>();
+        private readonly SynchronizationContext _syncContext = SynchronizationContext.Current;
+
+        public TEventType GetEvent<TEventType>() where TEventType : EventBase, new()
+        {
+            lock (_events)
+            {
+                if (!_events.TryGetValue(typeof(TEventType), out var existing))
+                {
+                    var newEvent = new TEventType { SynchronizationContext = _syncContext };
+                    _events[typeof(TEventType)] = newEvent;
+                    return newEvent;
+                }
+
+                return (TEventType)existing;
+            }
+        }
+    }
+
+    public class SubscriptionToken : IEquatable<SubscriptionToken>, IDisposable
+    {
+        private readonly Guid _token = Guid.NewGuid();
+        private Action<SubscriptionToken> _unsubscribeAction;
+
+        public SubscriptionToken(Action<SubscriptionToken> unsubscribeAction)
+        {
+            _unsubscribeAction = unsubscribeAction;
+        }
+
+        public bool Equals(SubscriptionToken other) => other != null && _token == other._token;
+
+        public override bool Equals(object obj) => ReferenceEquals(this, obj) || Equals(obj as SubscriptionToken);
+
+        public override int GetHashCode() => _token.GetHashCode();
+
+        public void Dispose()
+        {
+            _unsubscribeAction?.Invoke(this);
+            _unsubscribeAction = null;
+        }
+    }
+
+    /// <summary>Holds a delegate strongly, or only its target weakly so the subscriber can be collected.</summary>
+    public class DelegateReference
+    {
+        private readonly Delegate _delegate;
+        private readonly WeakReference _weakReference;
+        private readonly MethodInfo _method;
+        private readonly Type _delegateType;
+
+        public DelegateReference(Delegate @delegate, bool keepReferenceAlive)
+        {
+            if (@delegate == null) throw new ArgumentNullException(nameof(@delegate));
+            if (keepReferenceAlive || @delegate.Target == null)
+            {
+                _delegate = @delegate;
+            }
+            else
+            {
+                _weakReference = new WeakReference(@delegate.Target);
+                _method = @delegate.GetMethodInfo();
+                _delegateType = @delegate.GetType();
+            }
+        }
+
+        public Delegate Target
+        {
+            get
+            {
+                if (_delegate != null) return _delegate;
+                var target = _weakReference.Target;
+                return target == null ? null : _method.CreateDelegate(_delegateType, target);
+            }
+        }
+
+        public bool TargetEquals(Delegate @delegate)
+        {
+            if (_delegate != null) return _delegate == @delegate;
+            if (@delegate == null) return !_method.IsStatic && !_weakReference.IsAlive;
+            return _weakReference.Target == @delegate.Target && Equals(_method, @delegate.GetMethodInfo());
+        }
+    }
+
+    public interface IEventSubscription
+    {
+        SubscriptionToken SubscriptionToken { get; set; }
+
+        Action<object[]> GetExecutionStrategy();
+    }
+
+    public abstract class EventBase
+    {
+        private readonly List<IEventSubscription> _subscriptions = new List<IEventSubscription>();
+
+        public SynchronizationContext SynchronizationContext { get; set; }
+
+        protected ICollection<IEventSubscription> Subscriptions => _subscriptions;
+
+        protected virtual SubscriptionToken InternalSubscribe(IEventSubscription eventSubscription)
+        {
+            if (eventSubscription == null) throw new ArgumentNullException(nameof(eventSubscription));
+            eventSubscription.SubscriptionToken = new SubscriptionToken(Unsubscribe);
+            lock (_subscriptions)
+            {
+                _subscriptions.Add(eventSubscription);
+            }
+
+            return eventSubscription.SubscriptionToken;
+        }
+
+        protected virtual void InternalPublish(params object[] arguments)
+        {
+            foreach (var strategy in PruneAndReturnStrategies())
+            {
+                strategy(arguments);
+            }
+        }
+
+        public virtual void Unsubscribe(SubscriptionToken token)
+        {
+            lock (_subscriptions)
+            {
+                var subscription = _subscriptions.FirstOrDefault(s => s.SubscriptionToken.Equals(token));
+                if (subscription != null) _subscriptions.Remove(subscription);
+            }
+        }
+
+        public virtual bool Contains(SubscriptionToken token)
+        {
+            lock (_subscriptions)
+            {
+                return _subscriptions.Any(s => s.SubscriptionToken.Equals(token));
+            }
+        }
+
+        private List<Action<object[]>> PruneAndReturnStrategies()
+        {
+            var strategies = new List<Action<object[]>>();
+            lock (_subscriptions)
+            {
+                for (var i = _subscriptions.Count - 1; i >= 0; i--)
+                {
+                    var strategy = _subscriptions[i].GetExecutionStrategy();
+                    if (strategy == null)
+                        _subscriptions.RemoveAt(i);
+                    else
+                        strategies.Add(strategy);
+                }
+            }
+
+            strategies.Reverse();
+            return strategies;
+        }
+    }
+
+    internal sealed class EventSubscription : IEventSubscription
+    {
+        private readonly DelegateReference _action;
+        private readonly DelegateReference _filter;
+        private readonly ThreadOption _threadOption;
+        private readonly SynchronizationContext _context;
+
+        public EventSubscription(DelegateReference action, DelegateReference filter, ThreadOption threadOption, SynchronizationContext context)
+        {
+            _action = action;
+            _filter = filter;
+            _threadOption = threadOption;
+            _context = context;
+        }
+
+        public DelegateReference ActionReference => _action;
+
+        public SubscriptionToken SubscriptionToken { get; set; }
+
+        public Action<object[]> GetExecutionStrategy()
+        {
+            var action = _action.Target;
+            if (action == null) return null;
+            Delegate filter = null;
+            if (_filter != null)
+            {
+                filter = _filter.Target;
+                if (filter == null) return null;
+            }
+
+            return arguments =>
+            {
+                var argument = arguments != null && arguments.Length > 0 ? arguments[0] : null;
+                if (filter != null && !(bool)filter.DynamicInvoke(argument)) return;
+                void Invoke()
+                {
+                    if (action is Action plain) plain();
+                    else action.DynamicInvoke(argument);
+                }
+
+                switch (_threadOption)
+                {
+                    case ThreadOption.BackgroundThread:
+                        Task.Run(Invoke);
+                        break;
+                    case ThreadOption.UIThread when _context != null && _context != SynchronizationContext.Current:
+                        _context.Post(_ => Invoke(), null);
+                        break;
+                    default:
+                        Invoke();
+                        break;
+                }
+            };
+        }
+    }
+
+    public class PubSubEvent : EventBase
+    {
+        public SubscriptionToken Subscribe(Action action) => Subscribe(action, ThreadOption.PublisherThread);
+
+        public SubscriptionToken Subscribe(Action action, ThreadOption threadOption) => Subscribe(action, threadOption, false);
+
+        public SubscriptionToken Subscribe(Action action, bool keepSubscriberReferenceAlive) => Subscribe(action, ThreadOption.PublisherThread, keepSubscriberReferenceAlive);
+
+        public virtual SubscriptionToken Subscribe(Action action, ThreadOption threadOption, bool keepSubscriberReferenceAlive)
+        {
+            return InternalSubscribe(new EventSubscription(new DelegateReference(action, keepSubscriberReferenceAlive), null, threadOption, SynchronizationContext));
+        }
+
+        public virtual void Publish() => InternalPublish();
+
+        public virtual void Unsubscribe(Action subscriber)
+        {
+            lock (Subscriptions)
+            {
+                var match = Subscriptions.OfType<EventSubscription>().FirstOrDefault(s => s.ActionReference.TargetEquals(subscriber));
+                if (match != null) Subscriptions.Remove(match);
+            }
+        }
+
+        public virtual bool Contains(Action subscriber)
+        {
+            lock (Subscriptions)
+            {
+                return Subscriptions.OfType<EventSubscription>().Any(s => s.ActionReference.TargetEquals(subscriber));
+            }
+        }
+    }
+
+    public class PubSubEvent<TPayload> : EventBase
+    {
+        public SubscriptionToken Subscribe(Action<TPayload> action) => Subscribe(action, ThreadOption.PublisherThread);
+
+        public virtual SubscriptionToken Subscribe(Action<TPayload> action, Predicate<TPayload> filter) => Subscribe(action, ThreadOption.PublisherThread, false, filter);
+
+        public SubscriptionToken Subscribe(Action<TPayload> action, ThreadOption threadOption) => Subscribe(action, threadOption, false);
+
+        public SubscriptionToken Subscribe(Action<TPayload> action, bool keepSubscriberReferenceAlive) => Subscribe(action, ThreadOption.PublisherThread, keepSubscriberReferenceAlive);
+
+        public SubscriptionToken Subscribe(Action<TPayload> action, ThreadOption threadOption, bool keepSubscriberReferenceAlive) => Subscribe(action, threadOption, keepSubscriberReferenceAlive, null);
+
+        public virtual SubscriptionToken Subscribe(Action<TPayload> action, ThreadOption threadOption, bool keepSubscriberReferenceAlive, Predicate<TPayload> filter)
+        {
+            var filterReference = filter == null ? null : new DelegateReference(filter, keepSubscriberReferenceAlive);
+            return InternalSubscribe(new EventSubscription(new DelegateReference(action, keepSubscriberReferenceAlive), filterReference, threadOption, SynchronizationContext));
+        }
+
+        public virtual void Publish(TPayload payload) => InternalPublish(payload);
+
+        public virtual void Unsubscribe(Action<TPayload> subscriber)
+        {
+            lock (Subscriptions)
+            {
+                var match = Subscriptions.OfType<EventSubscription>().FirstOrDefault(s => s.ActionReference.TargetEquals(subscriber));
+                if (match != null) Subscriptions.Remove(match);
+            }
+        }
+
+        public virtual bool Contains(Action<TPayload> subscriber)
+        {
+            lock (Subscriptions)
+            {
+                return Subscriptions.OfType<EventSubscription>().Any(s => s.ActionReference.TargetEquals(subscriber));
+            }
+        }
+    }
+}
