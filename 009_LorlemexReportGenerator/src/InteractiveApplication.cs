@@ -82,7 +82,7 @@ namespace Lorlemex.ReportGenerator
 							var reader = new Utf8JsonReader(_fileSystem.File.ReadAllBytes(jsonFile));
 							// On success the inner loop is left with jsonFile pointing at a
 							// readable JSON file.
-							if(reader.TrySkip()) break;
+							try { if(reader.Read() && reader.TrySkip()) break; } catch(JsonException) { }
 							Console.WriteLine("File is not json or is malformed");
 						}
 					}

@@ -14,6 +14,7 @@ using Lorlemex.Modules.Scheduler.Updates.Views;
 using Lorlemex.Modules.Scheduler.Views;
 using System;
 using Telerik.Windows.Controls;
+using Prism.Modularity;
 using Unity;
 using Unity.Resolution;
 
@@ -74,7 +75,8 @@ namespace Lorlemex.Modules.Scheduler
                     return MakePane("Inventory Search", paneTag, _container.Resolve<StockSearchView>());
                 case PaneIdentifier.CallBoard:
                     // The call board is a generic region view whose view model receives the region
-                    // name "CallBoardRegion".
+                    // name "CallBoardRegion"; the CallBoard module fills that region once loaded.
+                    _container.Resolve<IModuleManager>().LoadModule("Lorlemex.Modules.CallBoard");
                     return MakePane("Call Board", paneTag, _container.Resolve<RegionView>(new ParameterOverride("regionName", "CallBoardRegion")));
                 default:
                     throw new ArgumentOutOfRangeException(nameof(paneIdentifier), paneIdentifier, null);

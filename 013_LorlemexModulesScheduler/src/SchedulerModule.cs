@@ -155,11 +155,11 @@ namespace Lorlemex.Modules.Scheduler
             // quick launch regions get no views.
             if (_container.Resolve<IIsFavouritesOnlySchedulerProvider>().IsFavouritesOnlyScheduler)
             {
-                _regionManager.RegisterViewWithRegion(RegionNames.ContentRegion, typeof(FavouritesView));
+                _regionManager.RegisterViewWithRegion(Lorlemex.Infrastructure.RegionNames.ContentRegion, typeof(FavouritesView));
             }
             else
             {
-                _regionManager.RegisterViewWithRegion(RegionNames.ContentRegion, typeof(MainContentView));
+                _regionManager.RegisterViewWithRegion(Lorlemex.Infrastructure.RegionNames.ContentRegion, typeof(MainContentView));
                 _regionManager.RegisterViewWithRegion("RadRibbonViewItemsRegion", typeof(RibbonTabsView));
                 _regionManager.RegisterViewWithRegion("MainDockRegion", typeof(Dock.Views.MainRadDockView));
                 _regionManager.RegisterViewWithRegion("QuickLaunchBarRegion", typeof(QuickLaunchView));

@@ -2,7 +2,6 @@ using System.IO.Abstractions;
 using System.Windows.Controls;
 using System.Windows.Markup;
 using Lorlemex.Infrastructure;
-using Lorlemex.Infrastructure.Events;
 using Lorlemex.Modules.Stock.EntryWizard.Models;
 using Lorlemex.Modules.Stock.EntryWizard.services;
 using Lorlemex.Modules.Stock.EntryWizard.Views;

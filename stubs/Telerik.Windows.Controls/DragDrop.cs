@@ -183,4 +183,15 @@ namespace Telerik.Windows.DragDrop
 
 namespace Telerik.Windows.DragDrop.Behaviors
 {
+    /// <summary>The state of a drag: the dragged items and where they come from and go.</summary>
+    public class DragDropState
+    {
+        public System.Collections.IEnumerable DraggedItems { get; set; }
+
+        public System.Collections.IEnumerable SourceItemsSource { get; set; }
+
+        public System.Collections.IEnumerable TargetItemsSource { get; set; }
+
+        public int InsertIndex { get; set; }
+    }
 }

@@ -13,6 +13,12 @@ using Telerik.Windows.Data;
 
 namespace Telerik.Windows.Controls.TaskBoard
 {
+    public enum ViewMode
+    {
+        Default,
+        Compact
+    }
+
     public class CategoryModel
     {
         public string CategoryName { get; set; }

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Lorlemex.Kernel;
 using Lorlemex.Kernel.Providers;
 
+using SqlKata;
 using SqlKata.Compilers;
 using SqlKata.Execution;
 
@@ -42,10 +43,7 @@ namespace Lorlemex.Modules.Calls.Services
             // The results go into a HashSet, so a reference that appears on several rows is
             // returned once.
             var results = await facory
-                .Query("acccon00 as con")
-                .Select("con.cref as cref")
-                .Where("con.resp", "=", responsibility)
-                .Where(q => q.Where("con.stat", "=", 2).OrWhere("con.stat", "=", 3).OrWhere("con.stat", "=", 0))
+                .FromQuery(ResponsibilityQuery(responsibility))
                 .GetAsync()
                 .ContinueWith(r => r.Result
                     .Select(d => d.cref as string)
@@ -64,16 +62,29 @@ namespace Lorlemex.Modules.Calls.Services
             var compiler = new SqlServerCompiler();
             var facory = new QueryFactory(connection, compiler);
             var results = await facory
-                .Query("acccon00 as con")
-                .Select("con.cref as cref")
-                .WhereContains("con.subj", searchText)
-                .Where(q => q.Where("con.stat", "=", 2).OrWhere("con.stat", "=", 3).OrWhere("con.stat", "=", 0))
+                .FromQuery(SearchQuery(searchText))
                 .GetAsync()
                 .ContinueWith(r => r.Result
                     .Select(d => d.cref as string)
                     .ToHashSet());
 
             return results;
+        }
+
+        internal static Query ResponsibilityQuery(string responsibility)
+        {
+            return new Query("acccon00 as con")
+                .Select("con.cref as cref")
+                .Where("con.resp", "=", responsibility)
+                .Where(q => q.Where("con.stat", "=", 2).OrWhere("con.stat", "=", 3).OrWhere("con.stat", "=", 0));
+        }
+
+        internal static Query SearchQuery(string searchText)
+        {
+            return new Query("acccon00 as con")
+                .Select("con.cref as cref")
+                .WhereContains("con.subj", searchText)
+                .Where(q => q.Where("con.stat", "=", 2).OrWhere("con.stat", "=", 3).OrWhere("con.stat", "=", 0));
         }
 
         private string MakeConnectionString()

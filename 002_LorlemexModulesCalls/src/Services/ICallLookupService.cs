@@ -1,4 +1,3 @@
-using Lorlemex.Parameters.Shared.Lookups;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

@@ -8,9 +8,10 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
     public partial class FileManagerIndexfileWrapper
     {
         /// <summary>
-        /// The key and record number last found in each index. A sequential read whose key equals
-        /// the last key found goes on from that entry; any other key starts a new search. Changes
-        /// to the index, a failed read and closing the index forget the position.
+        /// The key and record number last found by a sequential read of each index. A sequential
+        /// read whose key equals that key goes on from that entry; any other key starts a new
+        /// search. Changes to the index, exact reads, a failed read and closing the index forget
+        /// the position.
         /// </summary>
         private readonly ConcurrentDictionary<CompanyIndexFile, (byte[] Key, uint Rrn)> _positions = new();
 
@@ -130,7 +131,8 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
             Marshal.Copy(key, keyBuffer, 0, keyLength);
 
             // A sequential read goes on from the last entry found when the caller hands back the key
-            // found; otherwise it starts afresh at the caller's key.
+            // found; otherwise it starts afresh at the caller's key: before its first duplicate going
+            // forward, after its last one going backward (InitialiseDrn adds 3 to MaxValue - 3).
             _positions.TryGetValue(companyIndexFile, out var position);
             var continuing = IsSequential(direction) && position.Key != null
                 && keyBuffer.AsSpan(0, keyLength).SequenceEqual(position.Key);
@@ -157,7 +159,10 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
 
             rrn = ipb.ip.drn - 2;
             Marshal.Copy(keyBuffer, 0, key, keyLength);
-            _positions[companyIndexFile] = (keyBuffer.AsSpan(0, keyLength).ToArray(), rrn);
+            if (IsSequential(direction))
+                _positions[companyIndexFile] = (keyBuffer.AsSpan(0, keyLength).ToArray(), rrn);
+            else
+                _positions.TryRemove(companyIndexFile, out _);
 
             return companyDataFile == null || _filemanagerContext.DatafileWrapper.ReadRecord(companyDataFile, rrn, rec);
         }

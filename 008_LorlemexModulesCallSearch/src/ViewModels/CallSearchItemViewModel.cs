@@ -100,7 +100,7 @@ namespace Lorlemex.Modules.CallSearch.ViewModels
                     Tags.Add(new TagModel("Telesales", new SolidColorBrush(Color.FromRgb(65, 39, 34))));
 
                     break;
-                case CallType.Service:
+                case CallType.CustomerServices:
                     Tags.Add(new TagModel("Services", new SolidColorBrush(Color.FromRgb(71, 71, 71))));
 
                     break;
@@ -111,7 +111,7 @@ namespace Lorlemex.Modules.CallSearch.ViewModels
                 case CallType.Project:
                     Tags.Add(new TagModel("Project",new SolidColorBrush(Color.FromRgb(170, 17, 85))));
                     break;
-                case CallType.Technical:
+                case CallType.ResearchAndDevelopment:
                     Tags.Add(new TagModel("R&D", new SolidColorBrush(Color.FromRgb(140, 122, 169))));
                     break;
                 default: 
@@ -127,7 +127,7 @@ namespace Lorlemex.Modules.CallSearch.ViewModels
         {
             return status switch
             {
-                CallStatus.OutStanding => "Outstanding",
+                CallStatus.Outstanding => "Outstanding",
                 CallStatus.CallBack => "CallBack",
                 CallStatus.InProgress => "InProgress",
                 CallStatus.Completed => throw new ArgumentOutOfRangeException(nameof(status), status, null),

@@ -153,7 +153,7 @@ namespace Lorlemex.Modules.CallSearch.ViewModels
                 {
                         CallStatus.CallBack
                     ,   CallStatus.InProgress
-                    ,   CallStatus.OutStanding
+                    ,   CallStatus.Outstanding
                 };
                 // Cards whose reference is no longer returned by the search are removed; removal
                 // is posted to the UI thread because the board is bound to this collection.

@@ -26,7 +26,7 @@ public class ContactSyncSemaphore : IContactSyncSemaphore, IDisposable
     {
         // An existing semaphore is joined instead of replaced, so all processes share one count,
         // with a maximum of 255.
-        if (!_semaphoreFactory.TryOpenExisting(_name, ref _semaphore))
+        if (!_semaphoreFactory.TryOpenExisting(_name, out _semaphore))
         {
             _semaphore = _semaphoreFactory.Make(255, 255, _name);
         }

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
-using Lorlemex.Infrastructure.Searching;
 using Prism.Mvvm;
 
 namespace Lorlemex.Modules.Scheduler.Searches

@@ -124,13 +124,13 @@ namespace Lorlemex.Modules.CallBoard.ViewModels
                 case CallType.Sales:
                     Tags.Add(new TagModel("Sales", new SolidColorBrush(Color.FromRgb(54,70,82))));
                     break;
-                case CallType.Services:
+                case CallType.CustomerServices:
                     Tags.Add(new TagModel("Services", new SolidColorBrush(Color.FromRgb(71,71,71))));
                     break;
                 case CallType.Accounts:
                     Tags.Add(new TagModel("Accounts", new SolidColorBrush(Color.FromRgb(134,131,109))));
                     break;
-                case CallType.RAndD:
+                case CallType.ResearchAndDevelopment:
                     Tags.Add(new TagModel("R&D", new SolidColorBrush(Color.FromRgb(140,122,169))));
                     break;
                 case CallType.Project:
@@ -142,7 +142,7 @@ namespace Lorlemex.Modules.CallBoard.ViewModels
             }
         }
         /// <summary>
-        /// Actioned calls show under "CallBack". Any other status throws, so callers must pass only
+        /// CallBack calls show under "CallBack". Any other status throws, so callers must pass only
         /// these three statuses.
         /// </summary>
         string MakeCategoryName(CallStatus status)
@@ -150,9 +150,9 @@ namespace Lorlemex.Modules.CallBoard.ViewModels
             switch (status)
             {
 
-                case CallStatus.OutStanding:
+                case CallStatus.Outstanding:
                     return "Outstanding";
-                case CallStatus.Actioned:
+                case CallStatus.CallBack:
                     return "CallBack";
                 case CallStatus.InProgress:
                     return "InProgress";

@@ -132,9 +132,9 @@ namespace Lorlemex.Modules.CallBoard.ViewModels
                 var callReferences = await _callLookupService.CallReferencesForResponsibilityAsync(_userContext.User.UserId);
                 var callBoardStatuses = new HashSet<CallStatus>()
                 {
-                    CallStatus.Actioned,
+                    CallStatus.CallBack,
                     CallStatus.InProgress,
-                    CallStatus.OutStanding,
+                    CallStatus.Outstanding,
                 };
 
                 var existingCalls = Calls.Keys;

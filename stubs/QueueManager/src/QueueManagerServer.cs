@@ -21,6 +21,7 @@ namespace Lorlemex.Stubs.QueueManager
 
         private const int HeaderLength = 35;
         private const int MaxDataLength = FrameLength - HeaderLength;
+        private const string SessionQueueName = "AXISuser";
 
         private const ushort Connect = 0x80, Detach = 0x81, KillOthersInGroup = 0x86;
         private const ushort Make = 1, Delete = 2, Open = 3, Close = 4, Read = 5, Write = 6;
@@ -30,6 +31,7 @@ namespace Lorlemex.Stubs.QueueManager
         private readonly object _sync = new object();
         private readonly Dictionary<string, NamedQueue> _queues = new Dictionary<string, NamedQueue>(StringComparer.Ordinal);
         private readonly List<Client> _clients = new List<Client>();
+        private readonly HashSet<ushort> _departedClientIds = new HashSet<ushort>();
         private readonly CancellationTokenSource _stopping = new CancellationTokenSource();
         private TcpListener _listener;
         private ushort _lastClientId;
@@ -43,6 +45,15 @@ namespace Lorlemex.Stubs.QueueManager
         public IPEndPoint EndPoint => (IPEndPoint)_listener.LocalEndpoint;
 
         public string AdrFilePath => Path.Combine(_home, $"axis{QueueManagerServiceType}.adr");
+
+        public int ClientCount
+        {
+            get
+            {
+                lock (_sync)
+                    return _clients.Count;
+            }
+        }
 
         public void Start()
         {
@@ -166,7 +177,8 @@ namespace Lorlemex.Stubs.QueueManager
                 {
                     var queue = client.PendingQueue;
                     queue.Reserved--;
-                    queue.Messages.Enqueue(pending);
+                    queue.Messages.Enqueue(MarkDepartedSessions(client.PendingQueueName, pending));
+                    client.Held.RemoveAll(h => h.Key == queue);
                     client.PendingWrite = null;
                     client.PendingQueue = null;
                     replies.Add(Answer(frame, Ok));
@@ -267,15 +279,16 @@ namespace Lorlemex.Stubs.QueueManager
                     }
                     var written = new byte[named.MessageLength];
                     Array.Copy(frame, HeaderLength, written, 0, Math.Min(MaxDataLength, written.Length));
-                    client.Held.RemoveAll(h => h.Key == named);
                     if (written.Length <= MaxDataLength)
                     {
-                        named.Messages.Enqueue(written);
+                        named.Messages.Enqueue(MarkDepartedSessions(name, written));
+                        client.Held.RemoveAll(h => h.Key == named);
                     }
                     else
                     {
                         named.Reserved++;
                         client.PendingQueue = named;
+                        client.PendingQueueName = name;
                         client.PendingWrite = written;
                         client.PendingOffset = MaxDataLength;
                     }
@@ -336,6 +349,35 @@ namespace Lorlemex.Stubs.QueueManager
                     held.Key.Messages.Enqueue(held.Value);
             }
             client.Held.Clear();
+
+            if (client.Id == 0)
+                return;
+            _departedClientIds.Add(client.Id);
+            if (_queues.TryGetValue(SessionQueueName, out var sessions))
+            {
+                foreach (var message in sessions.Messages)
+                    MarkDepartedSessions(SessionQueueName, message);
+            }
+        }
+
+        /// <summary>
+        /// The clients never remove their own rows from the session table (AXISuser: an 8-byte
+        /// header, then 8-byte rows of node, VC, company[3], PC, status, flags). They reclaim rows
+        /// flagged dead (0x80), so the service flags the rows whose VC (low byte) and PC (high
+        /// byte) hold the id of a client that has gone; a table out with another client is flagged
+        /// when it is written back.
+        /// </summary>
+        private byte[] MarkDepartedSessions(string queueName, byte[] message)
+        {
+            if (queueName != SessionQueueName || _departedClientIds.Count == 0)
+                return message;
+            for (var row = 8; row + 8 <= message.Length; row += 8)
+            {
+                var clientId = (ushort)(message[row + 1] | (message[row + 5] << 8));
+                if (message[row] != 255 && _departedClientIds.Contains(clientId))
+                    message[row + 7] |= 0x80;
+            }
+            return message;
         }
 
         public void Dispose()
@@ -381,6 +423,7 @@ namespace Lorlemex.Stubs.QueueManager
             public ushort Id { get; set; }
             public List<KeyValuePair<NamedQueue, byte[]>> Held { get; } = new List<KeyValuePair<NamedQueue, byte[]>>();
             public NamedQueue PendingQueue { get; set; }
+            public string PendingQueueName { get; set; }
             public byte[] PendingWrite { get; set; }
             public int PendingOffset { get; set; }
         }

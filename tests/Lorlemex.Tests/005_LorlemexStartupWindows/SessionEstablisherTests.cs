@@ -40,4 +40,19 @@ public class SessionEstablisherTests : IDisposable
             sessions => sessions.ListOtherAliveEntries(ushort.MaxValue, QueueManagerStandIn.Group).Select(p => p.Key).ToList());
         Assert.Equal(new[] { firstUser }, alive);
     }
+
+    [Fact]
+    public void The_session_of_a_program_that_went_away_is_reclaimed_by_the_next()
+    {
+        ushort leftUser;
+        using (var left = new SessionClient(_standIn, _files))
+            leftUser = left.Establisher.EstablishSession("ABC");
+        Assert.True(SpinWait.SpinUntil(() => _standIn.Server.ClientCount == 0, TimeSpan.FromSeconds(5)));
+
+        using var next = new SessionClient(_standIn, _files);
+        var nextUser = next.Establisher.EstablishSession("ABC");
+
+        Assert.Equal(leftUser, nextUser);
+        Assert.True(next.Establisher.IsFirstUserUp);
+    }
 }

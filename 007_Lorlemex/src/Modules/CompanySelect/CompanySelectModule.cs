@@ -73,7 +73,7 @@ public partial class CompanySelectModule : IModule
 
                 // Set on every close, OK or not, so the waiting thread is always released.
                 companySelectFinished.Set();
-            });
+            }, (System.Windows.Window)null); // no owner: the shell belongs to another thread
         }));
 
         companySelectFinished.WaitOne();

@@ -38,6 +38,8 @@ namespace Lorlemex.Modules.FileManager
                 .UseFileTableInitialisation()
                 .UseFileTableReader()
                 .UseFileConfigurationProvider();
+            // The native file-manager DLL is replaced by the managed one.
+            _unityContainer.RegisterSingleton<Kernel.FileManager.Client.Interop.IFileManagerDll, Lorlemex.Stubs.FileManager.ManagedFileManagerDll>();
 
             containerRegistry.Register<IFileManagerInterfaceFactory, FileManagerInterfaceFactory>();
             // This transient registration is shadowed once a connection exists; StartFileManager

@@ -61,8 +61,8 @@ namespace Lorlemex.Modules.Login
                 ));
 
             containerRegistry.RegisterSingleton<ILoginManager,              LoginManager>("loginManager");
-            containerRegistry.Register<ILoginBroadcaster, LoginBroadcaster>();
             containerRegistry.Register<IKernelUserIdConverterRule, KernelUserIdLorlemexIdConverterRule>();
+            containerRegistry.Register<IUserKernelRegistrator, UserKernelRegistrator>();
             // Resolving ILoginManager unnamed returns this decorator. It wraps the singleton
             // "loginManager", so the state that PerformLogin reads from CurrentUser is shared.
             _unityContainer.RegisterType(typeof(ILoginManager),             typeof(LoginManagerLoggedDecorator),

@@ -50,7 +50,7 @@ namespace Lorlemex.Modules.QueueManager
 
         private void StartQueueManager()
         {
-            _startServiceCommandHandler.Handle(new StartServiceCommand(ServiceType.QueueManagers));
+            _startServiceCommandHandler.Handle(new StartServiceCommand(ServiceType.QueueManager));
         }
 
         private void ConnectQueueManager()

@@ -15,9 +15,9 @@ namespace Lorlemex.Modules.Statusbar
     {
 
         private IUnityContainer _container;
-        private Prism.Regions.IRegionManager _regionManager;
+        private global::Prism.Regions.IRegionManager _regionManager;
 
-        public StatusbarModule(IUnityContainer container, Prism.Regions.IRegionManager regionManager)
+        public StatusbarModule(IUnityContainer container, global::Prism.Regions.IRegionManager regionManager)
         {
             _container = container;
             _regionManager = regionManager;

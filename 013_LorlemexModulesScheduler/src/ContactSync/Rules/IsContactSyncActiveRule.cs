@@ -1,6 +1,6 @@
 using Lorlemex.Kernel.Config;
 using Lorlemex.Kernel.Providers;
-using Lorlemex.Parameters.Package;
+using static Lorlemex.Parameters.Package;
 
 namespace Lorlemex.Modules.Scheduler.ContactSync.Rules;
 

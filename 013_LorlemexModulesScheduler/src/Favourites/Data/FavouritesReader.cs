@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Abstractions;
-using IniFileParser.Model;
+using IniParser.Model;
 
 namespace Lorlemex.Modules.Scheduler.Favourites.Data;
 

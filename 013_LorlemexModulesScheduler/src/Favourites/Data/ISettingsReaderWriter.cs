@@ -1,4 +1,4 @@
-using IniFileParser.Model;
+using IniParser.Model;
 
 namespace Lorlemex.Modules.Scheduler.Favourites.Data
 {

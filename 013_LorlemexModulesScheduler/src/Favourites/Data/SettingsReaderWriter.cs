@@ -1,7 +1,7 @@
 using System.IO;
 using System.IO.Abstractions;
-using IniFileParser;
-using IniFileParser.Model;
+using IniParser;
+using IniParser.Model;
 
 namespace Lorlemex.Modules.Scheduler.Favourites.Data;
 
@@ -31,7 +31,7 @@ public class SettingsReaderWriter : ISettingsReaderWriter
         {
             using (StreamReader reader = new StreamReader(stream))
             {
-                var parser = new IniStreamParser();
+                var parser = new StreamIniDataParser();
 
                 return parser.ReadData(reader);
             }

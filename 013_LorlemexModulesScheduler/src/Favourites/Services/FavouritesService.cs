@@ -10,7 +10,7 @@ using Lorlemex.Kernel.Windows.Providers;
 using Lorlemex.Modules.Scheduler.Common;
 using Lorlemex.Modules.Scheduler.Favourites.Data;
 using Lorlemex.Modules.Scheduler.Favourites.Models;
-using IniFileParser.Model;
+using IniParser.Model;
 
 namespace Lorlemex.Modules.Scheduler.Favourites.Services
 {

@@ -165,6 +165,12 @@ namespace Lorlemex.Modules.Scheduler.Favourites.ViewModels
             _groups = new ObservableCollection<FavouriteGroupViewModel>();
 
 
+            // if favourites directory doesn't exist, create it 
+            if (!_filesystem.Directory.Exists(favouritesService.UserFavouritesRoot))
+            {
+                _filesystem.Directory.CreateDirectory(favouritesService.UserFavouritesRoot);
+            }
+
             // set up a file system watcher to monitor changes to the users favourite data
             _fileSystemWatcher = new FileSystemWatcher
                                  {
@@ -179,17 +185,10 @@ namespace Lorlemex.Modules.Scheduler.Favourites.ViewModels
             // second, queued reload.
             _fileSystemWatcher.EnableRaisingEvents = false;
 
-            // CreateDefault runs inside the load if needed, so the root directory and settings.ini
-            // exist before the check below.
+            // CreateDefault runs inside the load if needed, so settings.ini exists after it.
             LoadFavouriteData();
 
             _fileSystemWatcher.EnableRaisingEvents = true;
-
-            // if favourites directory doesn't exist, create it 
-            if (!_filesystem.Directory.Exists(favouritesService.UserFavouritesRoot))
-            {
-                _filesystem.Directory.CreateDirectory(favouritesService.UserFavouritesRoot);
-            }
 
             // don't want to respond to file system watcher changes while we are already loading favourites
             _loadingFavourites = false;
@@ -421,12 +420,12 @@ namespace Lorlemex.Modules.Scheduler.Favourites.ViewModels
         /// </summary>
         private bool CanDeleteGroup()
         {
-            return SelectedGroup != null && !(SelectedGroup is IFavouritesRootGroupData);
+            return SelectedGroup != null && !SelectedGroup.Model.IsMasterGroup;
         }
 
         private bool CanStartRenameGroup()
         {
-            return SelectedGroup != null && !(SelectedGroup is IFavouritesRootGroupData);
+            return SelectedGroup != null && !SelectedGroup.Model.IsMasterGroup;
         }
 
         private void StartRenameGroup()

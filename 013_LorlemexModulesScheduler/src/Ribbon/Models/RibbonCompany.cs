@@ -1,5 +1,5 @@
 using Lorlemex.Parameters;
-using Lorlemex.Parameters.Package;
+using static Lorlemex.Parameters.Package;
 
 namespace Lorlemex.Modules.Scheduler.Ribbon.Models
 {

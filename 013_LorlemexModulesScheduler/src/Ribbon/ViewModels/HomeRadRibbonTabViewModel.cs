@@ -10,7 +10,6 @@ using Lorlemex.Infrastructure;
 using Lorlemex.Kernel;
 using Lorlemex.Kernel.Providers;
 using Lorlemex.Kernel.Windows.Providers;
-using Lorlemex.Modules.Scheduler.Contracts.Services;
 using Lorlemex.Modules.Scheduler.Dock.Events;
 using Lorlemex.Modules.Scheduler.Feeds.Events;
 using Lorlemex.Modules.Scheduler.Feeds.Services;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using Lorlemex.Infrastructure;
-using Lorlemex.Infrastructure.Interfaces;
-using Lorlemex.Infrastructure.Operators;
 using Lorlemex.Kernel;
 using Lorlemex.Kernel.Providers;
 using Lorlemex.Modules.Scheduler.Ribbon.Helpers;

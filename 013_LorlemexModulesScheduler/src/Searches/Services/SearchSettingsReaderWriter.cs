@@ -1,5 +1,4 @@
 using Lorlemex.Kernel;
-using Lorlemex.Kernel.Ini.Interfaces;
 using Lorlemex.Kernel.Windows.Providers;
 using System;
 using System.IO;

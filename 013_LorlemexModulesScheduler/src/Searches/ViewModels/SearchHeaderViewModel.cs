@@ -70,8 +70,7 @@ namespace Lorlemex.Modules.Scheduler.Searches.ViewModels
             // settings.
             SearchSettings = _searchSettingsReaderWriter.LoadDefault<TS>(searchName);
 
-            // The handler is attached only to this instance. If LoadSettingsFromGuidSave later
-            // replaces SearchSettings, edits to the new object are not auto-saved.
+            // LoadSettingsFromGuidSave moves this handler to the settings it loads.
             SearchSettings.PropertyChanged += SearchSettingsOnPropertyChanged;
         }
 
@@ -95,9 +94,10 @@ namespace Lorlemex.Modules.Scheduler.Searches.ViewModels
                 var searchSettings = _searchSettingsReaderWriter.LoadFromGuid<TS>(_guid);
                 if (searchSettings != null)
                 {
-                    // The setter is private and raises no change notification, so bindings are not
-                    // told about the new object.
+                    SearchSettings.PropertyChanged -= SearchSettingsOnPropertyChanged;
                     SearchSettings = searchSettings;
+                    SearchSettings.PropertyChanged += SearchSettingsOnPropertyChanged;
+                    RaisePropertyChanged(nameof(SearchSettings));
                 }
             }
             catch (Exception e)
@@ -363,6 +363,11 @@ namespace Lorlemex.Modules.Scheduler.Searches.ViewModels
 
         public ICommand CloseLimitMessageCommand { get; }
 
-        public T SelectedItem { get; set; }
+        private T _selectedItem;
+        public T SelectedItem
+        {
+            get => _selectedItem;
+            set => SetProperty(ref _selectedItem, value);
+        }
     }      
 }

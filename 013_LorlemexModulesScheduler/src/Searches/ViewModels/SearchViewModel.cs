@@ -1,3 +1,16 @@
+using System;
+using System.Windows;
+using System.Windows.Input;
+using Lorlemex.Infrastructure.Persistence;
+using Lorlemex.Infrastructure.Persistence.GridViewPersistence;
+using Lorlemex.Infrastructure.Persistence.GridViewPersistence.Models;
+using Lorlemex.Infrastructure.Persistence.GridViewPersistence.Services;
+using Lorlemex.Modules.Scheduler.Searches.Providers;
+using Prism.Commands;
+using Prism.Mvvm;
+using Serilog;
+using Telerik.Windows.Controls;
+
 namespace Lorlemex.Modules.Scheduler.Searches.ViewModels;
 
 /// <summary>

@@ -92,7 +92,7 @@ namespace Lorlemex.Modules.Scheduler.Searches.Views
         /// <summary>
         /// Column set passed to persistence alongside the grid on load and save.
         /// </summary>
-        public GridViewColumnCollection Columns { get; } = new GridViewColumnCollection();
+        public Telerik.Windows.Controls.GridViewColumnCollection Columns { get; } = new Telerik.Windows.Controls.GridViewColumnCollection();
         
         public SearchView()
         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
-using Lorlemex.Infrastructure.Enums;
 using Lorlemex.Infrastructure.Mvvm;
 using Lorlemex.Modules.Stock.EntryWizard.Models;
 using Lorlemex.ServiceLayer.Services.Interfaces.Accounts;
@@ -182,13 +181,18 @@ namespace Lorlemex.Modules.Stock.EntryWizard.Wizard.ViewModels
         {
             if (string.IsNullOrWhiteSpace(AltReference))
             {
-                MessageBox.Show("Please enter an alternative reference", "Alternative Reference Required");
+                ShowValidationMessage("Please enter an alternative reference", "Alternative Reference Required");
                 return false;
             }
 
             //validation pass
             return true;
         }
+
+        /// <summary>
+        /// Tells the user why the step cannot be left.
+        /// </summary>
+        protected virtual void ShowValidationMessage(string message, string caption) => MessageBox.Show(message, caption);
 
         #endregion
 

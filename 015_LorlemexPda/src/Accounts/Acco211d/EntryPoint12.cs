@@ -81,6 +81,12 @@ namespace Lorlemex.Pda.Accounts.Acco211d
         [FieldOffset(19)]
         private byte _flg1;
         #endregion
+
+        public EntryPoint16(string callReference)
+        {
+            // The call reference is left-justified into the fixed 10 bytes of the block.
+            Text.ToTextLeftJustified(callReference, Cref);
+        }
     }
     #endregion
 

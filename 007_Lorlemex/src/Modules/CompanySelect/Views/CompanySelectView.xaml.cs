@@ -27,6 +27,6 @@ public partial class CompanySelectView
     private void lstView_MouseDoubleClick(object sender, MouseButtonEventArgs e)
     {
         var model = (CompanySelectViewModel?)DataContext;
-        (model?.ConfirmCommand as DelegateCommand)?.Execute(null);
+        model?.ConfirmCommand?.Execute(null);
     }
 }

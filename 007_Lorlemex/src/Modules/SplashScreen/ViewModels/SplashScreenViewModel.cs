@@ -311,7 +311,9 @@ namespace Lorlemex.Modules.SplashScreen.ViewModels
 				new AutoResetEvent(false), // [1] = cancel
 			};
 
-			_eventAggregator.GetEvent<LoginAttemptEvent>().Subscribe(e =>
+			// Kept alive: the handlers capture only locals, so a weak subscription could be collected
+			// while the user types.
+			var attemptToken = _eventAggregator.GetEvent<LoginAttemptEvent>().Subscribe(e =>
 			{
 				try
 				{
@@ -324,12 +326,12 @@ namespace Lorlemex.Modules.SplashScreen.ViewModels
 				{
 					_eventAggregator.GetEvent<LoginFailedEvent>().Publish(new LoginFailedEvent { ErrorMessage = exception.Message });
 				}
-			});
+			}, true);
 
-			_eventAggregator.GetEvent<LoginCancelEvent>().Subscribe(() =>
+			var cancelToken = _eventAggregator.GetEvent<LoginCancelEvent>().Subscribe(() =>
 			{
 				loginWaitHandles[1].Set();
-			});
+			}, true);
 
 
 			var navigationParameters = new NavigationParameters();
@@ -344,6 +346,8 @@ namespace Lorlemex.Modules.SplashScreen.ViewModels
 
 			// Index 0 is the success handle, so any other index means cancel.
 			var result = WaitHandle.WaitAny(loginWaitHandles) == 0;
+			_eventAggregator.GetEvent<LoginAttemptEvent>().Unsubscribe(attemptToken);
+			_eventAggregator.GetEvent<LoginCancelEvent>().Unsubscribe(cancelToken);
 
 			// Navigates back to the progress screen whether login succeeded or was cancelled.
 			ShowInitialisationScreen();

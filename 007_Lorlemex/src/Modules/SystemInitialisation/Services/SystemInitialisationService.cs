@@ -13,6 +13,7 @@ using Lorlemex.Modules.SplashScreen;
 using Lorlemex.Modules.SystemInitialisation.Models;
 using Lorlemex.Parameters;
 using Lorlemex.ServiceLayer;
+using Lorlemex.ServiceLayer.Models.Kernel;
 using Lorlemex.ServiceLayer.Services.Interfaces.Kernel;
 
 namespace Lorlemex.Modules.SystemInitialisation.Services

@@ -2,7 +2,6 @@ namespace Lorlemex.Modules.Scheduler.Searches.Campaigns.Models
 {
   using System.ComponentModel;
   using System.ComponentModel.DataAnnotations;
-  using Lorlemex.Modules.Scheduler.Searches.Models;
 
   /// <summary>
   /// Provides the configurable search options for the campaign search.

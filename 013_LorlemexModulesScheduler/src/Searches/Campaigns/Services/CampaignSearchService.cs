@@ -5,7 +5,6 @@ namespace Lorlemex.Modules.Scheduler.Searches.Campaigns.Services
   using System.Threading.Tasks;
   using Lorlemex.Modules.Scheduler.Searches.Campaigns.Models;
   using Lorlemex.Modules.Scheduler.Searches.Services;
-  using Lorlemex.Modules.Scheduler.Searches.Models;
   using SqlKata;
   using SqlKata.Compilers;
   using SqlKata.Execution;

@@ -1,7 +1,6 @@
 namespace Lorlemex.Modules.Scheduler.Searches.Customers.Models
 {
   using System.ComponentModel.DataAnnotations;
-  using Lorlemex.Modules.Scheduler.Searches.Models;
 
   /// <summary>
   /// Provides the configurable search options for the customer search.

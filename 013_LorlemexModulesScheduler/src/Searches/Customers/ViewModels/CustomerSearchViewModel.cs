@@ -12,7 +12,6 @@ using Serilog;
 using System;
 using System.Windows;
 using System.Windows.Input;
-using Telerik.Windows.DragDrop.Behaviors;
 using Telerik.Windows.DragDrop;
 using System.Windows.Controls;
 
@@ -26,8 +25,8 @@ namespace Lorlemex.Modules.Scheduler.Searches.Customers.ViewModels
         public ICommand CreateCustomerCommand { get; }
 
         public CustomerSearchViewModel(
-            Services.ISearchService<CustomerSearchModel> searchService, 
-            Services.ISearchSettingsReaderWriter searchSettingsReaderWriter,
+            Searches.Services.ISearchService<CustomerSearchModel> searchService, 
+            Searches.Services.ISearchSettingsReaderWriter searchSettingsReaderWriter,
             IShortcutFactory shortcutFactory, 
             IProgramLauncher programLauncher, 
             IPaneConfigurationPathLocator paneConfigurationPathLocator, 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using Lorlemex.Modules.Scheduler.Searches.Models;
 
 namespace Lorlemex.Modules.Scheduler.Searches.SalesOrders.Models
 {

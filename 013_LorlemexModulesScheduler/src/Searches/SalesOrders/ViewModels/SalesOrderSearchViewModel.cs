@@ -4,7 +4,6 @@ using System.Windows.Input;
 using Lorlemex.Infrastructure;
 using Lorlemex.Infrastructure.Persistence.GridViewPersistence.Services;
 using Lorlemex.Kernel;
-using Lorlemex.Kernel.Ini.Interfaces;
 using Lorlemex.Modules.Scheduler.Searches.Providers;
 using Lorlemex.Modules.Scheduler.Searches.SalesOrders.Models;
 using Lorlemex.Modules.Scheduler.Searches.SalesOrders.Services;

@@ -1,6 +1,5 @@
 using Lorlemex.Kernel;
 using Lorlemex.Kernel.Datatypes;
-using Lorlemex.Kernel.Ini.Documents.AccoCPlus;
 using Lorlemex.Kernel.Shortcuts;
 using Lorlemex.Infrastructure.Persistence.GridViewPersistence.Services;
 using Lorlemex.Modules.Scheduler.Searches.Providers;
@@ -17,10 +16,8 @@ using System.Windows;
 using System.Windows.Input;
 using Lorlemex.Infrastructure;
 using Telerik.Windows.DragDrop;
-using Lorlemex.Modules.Controls.Services;
 using Lorlemex.Modules.Scheduler.Searches.Services;
 using IProgramLauncher = Lorlemex.Pda.IProgramLauncher;
-using Telerik.Windows.DragDrop.Behaviors;
 using System.Xml.XPath;
 
 namespace Lorlemex.Modules.Scheduler.Searches.Stock.ViewModels

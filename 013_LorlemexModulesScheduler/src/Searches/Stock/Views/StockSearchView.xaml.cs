@@ -1,7 +1,6 @@
 using Lorlemex.Kernel;
 using Lorlemex.Kernel.Datatypes;
 using Lorlemex.Kernel.Ini;
-using Lorlemex.Kernel.Ini.Documents.AxislinkIr;
 using Lorlemex.Kernel.Shortcuts;
 using Lorlemex.Modules.Scheduler.Searches.Stock.Models;
 using System.Windows;

@@ -1,3 +1,21 @@
+using System.Diagnostics;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using Lorlemex.Infrastructure;
+using Lorlemex.Infrastructure.Persistence.GridViewPersistence.Services;
+using Lorlemex.Kernel;
+using Lorlemex.Kernel.Shortcuts;
+using Lorlemex.Modules.Scheduler.Searches.Providers;
+using Lorlemex.Modules.Scheduler.Searches.Services;
+using Lorlemex.Modules.Scheduler.Searches.Suppliers.Models;
+using Lorlemex.Modules.Scheduler.Searches.ViewModels;
+using Lorlemex.Pda;
+using Lorlemex.Pda.Accounts.Acco311c;
+using Prism.Commands;
+using Serilog;
+using Telerik.Windows.DragDrop;
+
 namespace Lorlemex.Modules.Scheduler.Searches.Suppliers.ViewModels;
 
 public class SupplierSearchViewModel : SearchViewModel<SupplierSearchModel, SupplierSearchSettings>, IDragAware
