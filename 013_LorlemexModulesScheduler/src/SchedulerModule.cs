@@ -86,6 +86,7 @@ namespace Lorlemex.Modules.Scheduler
         public void RegisterTypes(IContainerRegistry containerRegistry)
         {
             _container.RegisterType<ISchedulerFunctionRunner, SchedulerFunctionRunner>();
+            _container.RegisterType<Lorlemex.Pda.IProgramLauncher, Lorlemex.Pda.ProgramLauncher>();
 
             _container.RegisterType<IFavouritesService, FavouritesService>();
             _container.RegisterType<IFavouriteLaunchService, FavouriteLaunchService>();

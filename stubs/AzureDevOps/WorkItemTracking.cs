@@ -1,11 +1,10 @@
 // Stand-in for the Azure DevOps .NET client (Microsoft.VisualStudio.Services.Common/.WebApi and
 // Microsoft.TeamFoundation.WorkItemTracking.WebApi): basic (PAT) credentials, a connection, and a
-// work-item client that creates a work item by POSTing a JSON patch document to the REST API.
+// work-item client. The work-item server can't be had here, so the client sends nothing over the
+// network: it keeps each work item's JSON patch document in a local folder and numbers it.
 using System;
 using System.Collections.Generic;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Text;
+using System.IO;
 using System.Text.Json;
 using System.Threading.Tasks;
 using Microsoft.VisualStudio.Services.Common;
@@ -16,7 +15,6 @@ namespace Microsoft.VisualStudio.Services.Common
 {
     public abstract class FederatedCredential
     {
-        internal abstract AuthenticationHeaderValue CreateHeader();
     }
 
     public sealed class VssBasicCredential : FederatedCredential
@@ -30,11 +28,6 @@ namespace Microsoft.VisualStudio.Services.Common
         public string UserName { get; }
 
         public string Password { get; }
-
-        internal override AuthenticationHeaderValue CreateHeader()
-        {
-            return new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.ASCII.GetBytes(UserName + ":" + Password)));
-        }
     }
 
     public class VssCredentials
@@ -55,15 +48,16 @@ namespace Microsoft.VisualStudio.Services.WebApi
         protected VssHttpClientBase(Uri baseUrl, VssCredentials credentials)
         {
             BaseAddress = baseUrl;
-            Client = new HttpClient();
-            if (credentials?.Federated != null) Client.DefaultRequestHeaders.Authorization = credentials.Federated.CreateHeader();
+            Credentials = credentials;
         }
 
         public Uri BaseAddress { get; }
 
-        protected HttpClient Client { get; }
+        protected VssCredentials Credentials { get; }
 
-        public void Dispose() => Client.Dispose();
+        public void Dispose()
+        {
+        }
     }
 
     public class VssConnection : IDisposable
@@ -103,12 +97,7 @@ namespace Microsoft.VisualStudio.Services.WebApi.Patch
 {
     public enum Operation
     {
-        Add,
-        Remove,
-        Replace,
-        Move,
-        Copy,
-        Test
+        Add
     }
 }
 
@@ -119,8 +108,6 @@ namespace Microsoft.VisualStudio.Services.WebApi.Patch.Json
         public Operation Operation { get; set; }
 
         public string Path { get; set; }
-
-        public string From { get; set; }
 
         public object Value { get; set; }
     }
@@ -137,8 +124,7 @@ namespace Microsoft.VisualStudio.Services.WebApi.Patch.Json
                     ["op"] = operation.Operation.ToString().ToLowerInvariant(),
                     ["path"] = operation.Path
                 };
-                if (operation.From != null) entry["from"] = operation.From;
-                if (operation.Operation != Operation.Remove) entry["value"] = operation.Value;
+                entry["value"] = operation.Value;
                 operations.Add(entry);
             }
 
@@ -153,11 +139,6 @@ namespace Microsoft.TeamFoundation.WorkItemTracking.WebApi.Models
     {
         public int? Id { get; set; }
 
-        public int? Rev { get; set; }
-
-        public IDictionary<string, object> Fields { get; set; } = new Dictionary<string, object>();
-
-        public string Url { get; set; }
     }
 }
 
@@ -172,35 +153,14 @@ namespace Microsoft.TeamFoundation.WorkItemTracking.WebApi
         {
         }
 
-        /// <summary>POST {organization}/{project}/_apis/wit/workitems/${type} with the patch document.</summary>
-        public async Task<WorkItem> CreateWorkItemAsync(JsonPatchDocument document, string project, string type, bool? validateOnly = null, bool? bypassRules = null, bool? suppressNotifications = null, object userState = null)
+        /// <summary>Keeps the patch document as {LocalApplicationData}/WorkItems/{host}/{project}/{id}.{type}.json.</summary>
+        public Task<WorkItem> CreateWorkItemAsync(JsonPatchDocument document, string project, string type)
         {
-            var url = $"{BaseAddress.AbsoluteUri.TrimEnd('/')}/{Uri.EscapeDataString(project)}/_apis/wit/workitems/${Uri.EscapeDataString(type)}?api-version=7.0";
-            if (validateOnly == true) url += "&validateOnly=true";
-            if (bypassRules == true) url += "&bypassRules=true";
-            if (suppressNotifications == true) url += "&suppressNotifications=true";
-
-            using var content = new StringContent(document.ToJson(), Encoding.UTF8);
-            content.Headers.ContentType = new MediaTypeHeaderValue("application/json-patch+json");
-            using var response = await Client.PostAsync(url, content).ConfigureAwait(false);
-            var body = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-            if (!response.IsSuccessStatusCode)
-                throw new HttpRequestException($"Creating the work item failed: {(int)response.StatusCode} {response.ReasonPhrase}. {body}");
-
-            using var json = JsonDocument.Parse(body);
-            var root = json.RootElement;
-            var item = new WorkItem
-            {
-                Id = root.TryGetProperty("id", out var id) ? id.GetInt32() : null,
-                Rev = root.TryGetProperty("rev", out var rev) ? rev.GetInt32() : null,
-                Url = root.TryGetProperty("url", out var itemUrl) ? itemUrl.GetString() : null
-            };
-            if (root.TryGetProperty("fields", out var fields))
-            {
-                foreach (var field in fields.EnumerateObject()) item.Fields[field.Name] = field.Value.ToString();
-            }
-
-            return item;
+            var folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "WorkItems", BaseAddress.Host, project);
+            Directory.CreateDirectory(folder);
+            var id = Directory.GetFiles(folder, "*.json").Length + 1;
+            File.WriteAllText(Path.Combine(folder, $"{id}.{type}.json"), document.ToJson());
+            return Task.FromResult(new WorkItem { Id = id });
         }
     }
 }

@@ -15,12 +15,6 @@ namespace CefSharp
     {
         public string CachePath { get; set; } = string.Empty;
 
-        public string RootCachePath { get; set; } = string.Empty;
-
-        public string Locale { get; set; } = "en-US";
-
-        public string LogFile { get; set; } = string.Empty;
-
         public IDictionary<string, string> CefCommandLineArgs { get; } = new Dictionary<string, string>();
     }
 
@@ -30,8 +24,6 @@ namespace CefSharp
 
         public static bool IsInitialized { get; private set; }
 
-        public static CefSettingsBase Settings { get; private set; }
-
         /// <summary>Initialises once per process, as CefSharp allows; a second call throws.</summary>
         public static bool Initialize(CefSettingsBase settings, bool performDependencyCheck, IBrowserProcessHandler browserProcessHandler)
         {
@@ -40,17 +32,8 @@ namespace CefSharp
             {
                 if (IsInitialized) throw new Exception("CEF can only be initialized once per process.");
                 if (!string.IsNullOrEmpty(settings.CachePath)) Directory.CreateDirectory(settings.CachePath);
-                Settings = settings;
                 IsInitialized = true;
                 return true;
-            }
-        }
-
-        public static void Shutdown()
-        {
-            lock (Lock)
-            {
-                IsInitialized = false;
             }
         }
     }

@@ -46,12 +46,6 @@ namespace Telerik.Windows.Controls
         StartsWithCaseSensitive
     }
 
-    public enum AutoCompleteSelectionMode
-    {
-        Single,
-        Multiple
-    }
-
     /// <summary>Picks the items whose text (at the search path) matches the search text under the mode.</summary>
     public class FilteringBehavior
     {
@@ -88,12 +82,6 @@ namespace Telerik.Windows.Controls
         public static readonly DependencyProperty FilteringBehaviorProperty =
             DependencyProperty.Register(nameof(FilteringBehavior), typeof(FilteringBehavior), typeof(RadAutoCompleteBox), new PropertyMetadata(null));
 
-        public static readonly DependencyProperty SelectionModeProperty =
-            DependencyProperty.Register(nameof(SelectionMode), typeof(AutoCompleteSelectionMode), typeof(RadAutoCompleteBox), new PropertyMetadata(AutoCompleteSelectionMode.Single));
-
-        public static readonly DependencyProperty WatermarkContentProperty =
-            DependencyProperty.Register(nameof(WatermarkContent), typeof(object), typeof(RadAutoCompleteBox), new PropertyMetadata(null));
-
         private readonly List<object> _filtered = new List<object>();
         private IEnumerable _source;
         private bool _settingSource;
@@ -129,20 +117,6 @@ namespace Telerik.Windows.Controls
             get => (FilteringBehavior)GetValue(FilteringBehaviorProperty);
             set => SetValue(FilteringBehaviorProperty, value);
         }
-
-        public AutoCompleteSelectionMode SelectionMode
-        {
-            get => (AutoCompleteSelectionMode)GetValue(SelectionModeProperty);
-            set => SetValue(SelectionModeProperty, value);
-        }
-
-        public object WatermarkContent
-        {
-            get => GetValue(WatermarkContentProperty);
-            set => SetValue(WatermarkContentProperty, value);
-        }
-
-        public IEnumerable FilteredItems => _filtered;
 
         protected override void OnItemsSourceChanged(IEnumerable oldValue, IEnumerable newValue)
         {

@@ -12,6 +12,8 @@ using System.Windows.Media;
 
 namespace Telerik.Windows
 {
+    public delegate void RadRoutedEventHandler(object sender, RadRoutedEventArgs e);
+
     public class RadRoutedEventArgs : RoutedEventArgs
     {
         public RadRoutedEventArgs()
@@ -39,19 +41,8 @@ namespace Telerik.Windows.Controls
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
 
-        protected virtual void OnPropertyChanged<T>(Expression<Func<T>> propertyExpression)
-        {
-            if (propertyExpression.Body is MemberExpression member) OnPropertyChanged(member.Member.Name);
-        }
 
-        protected void RaisePropertyChanged(string propertyName) => OnPropertyChanged(propertyName);
 
-        public static void InvokeOnUIThread(Action action)
-        {
-            var dispatcher = Application.Current?.Dispatcher;
-            if (dispatcher == null || dispatcher.CheckAccess()) action();
-            else dispatcher.Invoke(action);
-        }
 
         public void Dispose()
         {
@@ -75,7 +66,6 @@ namespace Telerik.Windows.Controls
             return found;
         }
 
-        public static T FindChildByType<T>(this DependencyObject element) where T : DependencyObject => element.ChildrenOfType<T>().FirstOrDefault();
 
         public static T ParentOfType<T>(this DependencyObject element) where T : DependencyObject
         {
@@ -139,26 +129,7 @@ namespace Telerik.Windows.Controls
 
     public static class StyleManager
     {
-        public static event EventHandler ApplicationThemeChanged;
-
-        private static Theme _applicationTheme;
-
-        public static Theme ApplicationTheme
-        {
-            get => _applicationTheme;
-            set
-            {
-                _applicationTheme = value;
-                ApplicationThemeChanged?.Invoke(null, EventArgs.Empty);
-            }
-        }
-
-        public static readonly DependencyProperty ThemeProperty =
-            DependencyProperty.RegisterAttached("Theme", typeof(Theme), typeof(StyleManager), new PropertyMetadata(null));
-
-        public static Theme GetTheme(DependencyObject element) => (Theme)element.GetValue(ThemeProperty);
-
-        public static void SetTheme(DependencyObject element, Theme value) => element.SetValue(ThemeProperty, value);
+        public static Theme ApplicationTheme { get; set; }
     }
 
     /// <summary>The Fluent palette: loading a preset sets the palette colours and the application's window brushes.</summary>
@@ -172,17 +143,12 @@ namespace Telerik.Windows.Controls
 
         public static FluentPalette Palette { get; } = new FluentPalette();
 
-        public static ColorVariation CurrentVariation { get; private set; } = ColorVariation.Light;
-
         public Color PrimaryBackgroundColor { get; set; } = Colors.White;
 
         public Color MarkerColor { get; set; } = Colors.Black;
 
-        public Color AccentColor { get; set; } = Color.FromRgb(0x00, 0x78, 0xD4);
-
         public static void LoadPreset(ColorVariation variation)
         {
-            CurrentVariation = variation;
             var dark = variation == ColorVariation.Dark;
             Palette.PrimaryBackgroundColor = dark ? Color.FromRgb(0x2B, 0x2B, 0x2B) : Colors.White;
             Palette.MarkerColor = dark ? Colors.White : Colors.Black;
@@ -198,6 +164,21 @@ namespace Telerik.Windows.Controls
 
     public class RadMenuItem : MenuItem
     {
+        /// <summary>Telerik's Click is a routed event whose handlers take RadRoutedEventArgs.</summary>
+        public static new readonly RoutedEvent ClickEvent =
+            EventManager.RegisterRoutedEvent("Click", RoutingStrategy.Bubble, typeof(RadRoutedEventHandler), typeof(RadMenuItem));
+
+        public new event RadRoutedEventHandler Click
+        {
+            add => AddHandler(ClickEvent, value);
+            remove => RemoveHandler(ClickEvent, value);
+        }
+
+        protected override void OnClick()
+        {
+            base.OnClick();
+            RaiseEvent(new RadRoutedEventArgs(ClickEvent, this));
+        }
     }
 
     public class RadContextMenu : ContextMenu
@@ -221,39 +202,23 @@ namespace Telerik.Windows.Controls
     {
         public string Filter { get; set; }
 
-        public int FilterIndex { get; set; } = 1;
-
         public string FileName { get; set; }
-
-        public IEnumerable<string> FileNames { get; private set; } = Array.Empty<string>();
-
-        public string InitialDirectory { get; set; }
-
-        public bool MultiSelect { get; set; }
-
-        public Window Owner { get; set; }
-
-        public bool? DialogResult { get; private set; }
 
         public bool? ShowDialog()
         {
             var dialog = new Microsoft.Win32.OpenFileDialog
             {
                 Filter = NormalizeFilter(Filter),
-                FilterIndex = FilterIndex,
-                FileName = FileName ?? string.Empty,
-                InitialDirectory = InitialDirectory ?? string.Empty,
-                Multiselect = MultiSelect
+                FileName = FileName ?? string.Empty
             };
 
-            DialogResult = Owner != null ? dialog.ShowDialog(Owner) : dialog.ShowDialog();
-            if (DialogResult == true)
+            var result = dialog.ShowDialog();
+            if (result == true)
             {
                 FileName = dialog.FileName;
-                FileNames = dialog.FileNames;
             }
 
-            return DialogResult;
+            return result;
         }
 
         private static string NormalizeFilter(string filter)

@@ -50,16 +50,6 @@ namespace Telerik.Windows.Controls
         public string AffectedElementSerializationTag { get; }
     }
 
-    public class LayoutSerializationLoadingEventArgs : LayoutSerializationEventArgs
-    {
-        public LayoutSerializationLoadingEventArgs(DependencyObject affectedElement, string affectedElementSerializationTag)
-            : base(affectedElement, affectedElementSerializationTag)
-        {
-        }
-
-        public bool Cancel { get; set; }
-    }
-
     public class LayoutSerializationCustomLoadingEventArgs : EventArgs
     {
         public LayoutSerializationCustomLoadingEventArgs(string customElementTypeName, string affectedElementSerializationTag)
@@ -85,6 +75,22 @@ namespace Telerik.Windows.Controls
 
         public static readonly DependencyProperty CanUserCloseProperty =
             DependencyProperty.Register(nameof(CanUserClose), typeof(bool), typeof(RadPane), new PropertyMetadata(true, OnTitleChanged));
+
+        static RadPane()
+        {
+            ContentProperty.OverrideMetadata(typeof(RadPane), new FrameworkPropertyMetadata(null, null, CoerceContent));
+        }
+
+        /// <summary>Content moved here from another pane is first taken out of that pane.</summary>
+        private static object CoerceContent(DependencyObject d, object value)
+        {
+            if (value is FrameworkElement element && element.Parent is RadPane other && !ReferenceEquals(other, d))
+            {
+                other.Content = null;
+            }
+
+            return value;
+        }
 
         public object Title
         {
@@ -206,11 +212,7 @@ namespace Telerik.Windows.Controls
 
         public event EventHandler<LayoutSerializationEventArgs> ElementLoaded;
 
-        public event EventHandler<LayoutSerializationLoadingEventArgs> ElementLoading;
-
         public event EventHandler<LayoutSerializationCustomLoadingEventArgs> CustomElementLoading;
-
-        public event EventHandler<LayoutSerializationEventArgs> ElementLayoutSaving;
 
         public event EventHandler<StateChangeEventArgs> Close
         {
@@ -316,7 +318,6 @@ namespace Telerik.Windows.Controls
                 var groupElement = new XElement("RadPaneGroup", new XAttribute("Key", GroupKey(group, i)));
                 foreach (var pane in group.Items.OfType<RadPane>())
                 {
-                    ElementLayoutSaving?.Invoke(this, new LayoutSerializationEventArgs(pane, GetSerializationTag(pane)));
                     groupElement.Add(new XElement("RadPane",
                         new XAttribute("SerializationTag", GetSerializationTag(pane) ?? string.Empty),
                         new XAttribute("Title", pane.Title?.ToString() ?? string.Empty),
@@ -345,10 +346,6 @@ namespace Telerik.Windows.Controls
                 foreach (var paneElement in groupElement.Elements("RadPane"))
                 {
                     var tag = (string)paneElement.Attribute("SerializationTag");
-                    var loading = new LayoutSerializationLoadingEventArgs(null, tag);
-                    ElementLoading?.Invoke(this, loading);
-                    if (loading.Cancel) continue;
-
                     var custom = new LayoutSerializationCustomLoadingEventArgs(typeof(RadPane).FullName, tag);
                     CustomElementLoading?.Invoke(this, custom);
                     var pane = custom.CustomElement as RadPane ?? new RadPane();

@@ -48,10 +48,11 @@ namespace Telerik.Windows.DragDrop
         public static readonly DependencyProperty AllowCapturedDragProperty =
             DependencyProperty.RegisterAttached("AllowCapturedDrag", typeof(bool), typeof(DragDropManager), new FrameworkPropertyMetadata(false, FrameworkPropertyMetadataOptions.Inherits, OnAllowDragChanged));
 
-        private static readonly DependencyProperty StartPointProperty =
-            DependencyProperty.RegisterAttached("StartPoint", typeof(Point?), typeof(DragDropManager), new PropertyMetadata(null));
+        private static readonly DependencyProperty IsHookedProperty =
+            DependencyProperty.RegisterAttached("IsHooked", typeof(bool), typeof(DragDropManager), new PropertyMetadata(false));
 
-        private static readonly HashSet<UIElement> Hooked = new HashSet<UIElement>();
+        // One mouse press starts at most one drag, however many elements on the path are hooked.
+        private static Point? _pressPoint;
 
         public static bool GetAllowDrag(DependencyObject obj) => (bool)obj.GetValue(AllowDragProperty);
 
@@ -70,15 +71,6 @@ namespace Telerik.Windows.DragDrop
             }
         }
 
-        public static void AddDragInitializeHandler(DependencyObject element, DragInitializeEventHandler handler, bool handledEventsToo)
-        {
-            if (element is UIElement uiElement)
-            {
-                uiElement.AddHandler(DragInitializeEvent, handler, handledEventsToo);
-                Hook(uiElement);
-            }
-        }
-
         public static void RemoveDragInitializeHandler(DependencyObject element, DragInitializeEventHandler handler)
         {
             (element as UIElement)?.RemoveHandler(DragInitializeEvent, handler);
@@ -91,25 +83,26 @@ namespace Telerik.Windows.DragDrop
 
         private static void Hook(UIElement element)
         {
-            if (!Hooked.Add(element)) return;
-            element.PreviewMouseLeftButtonDown += (s, e) => element.SetValue(StartPointProperty, (Point?)e.GetPosition(element));
-            element.PreviewMouseLeftButtonUp += (s, e) => element.ClearValue(StartPointProperty);
+            if ((bool)element.GetValue(IsHookedProperty)) return;
+            element.SetValue(IsHookedProperty, true);
+            element.PreviewMouseLeftButtonDown += (s, e) => _pressPoint = e.GetPosition(null);
+            element.PreviewMouseLeftButtonUp += (s, e) => _pressPoint = null;
             element.PreviewMouseMove += OnPreviewMouseMove;
         }
 
         private static void OnPreviewMouseMove(object sender, MouseEventArgs e)
         {
             var element = (UIElement)sender;
-            if (e.LeftButton != MouseButtonState.Pressed || element.GetValue(StartPointProperty) is not Point start) return;
+            if (e.LeftButton != MouseButtonState.Pressed || _pressPoint is not Point start) return;
 
-            var position = e.GetPosition(element);
+            var position = e.GetPosition(null);
             if (Math.Abs(position.X - start.X) < SystemParameters.MinimumHorizontalDragDistance &&
                 Math.Abs(position.Y - start.Y) < SystemParameters.MinimumVerticalDragDistance) return;
 
-            element.ClearValue(StartPointProperty);
             if (e.OriginalSource is not DependencyObject source || !(GetAllowDrag(source) || GetAllowCapturedDrag(source))) return;
+            _pressPoint = null;
 
-            var args = new DragInitializeEventArgs(DragInitializeEvent, source) { RelativeStartPoint = start };
+            var args = new DragInitializeEventArgs(DragInitializeEvent, source) { RelativeStartPoint = e.GetPosition(source as IInputElement) };
             if (source is UIElement uiSource) uiSource.RaiseEvent(args);
             else element.RaiseEvent(args);
 
@@ -175,9 +168,6 @@ namespace Telerik.Windows.DragDrop
     {
         public static IDataObject GeneratePayload(object dataConverter) => new DataObject();
 
-        public static object GetDataFromObject(object draggedObject, string format) => (draggedObject as IDataObject)?.GetData(format);
-
-        public static void SetData(object draggedObject, string format, object data) => (draggedObject as IDataObject)?.SetData(format, data);
     }
 }
 

@@ -89,18 +89,6 @@ namespace Telerik.Windows.Controls
 
         public string UniqueName { get; set; }
 
-        public bool IsReadOnly { get; set; }
-
-        public bool IsSortable { get; set; } = true;
-
-        public bool IsFilterable { get; set; } = true;
-
-        public bool IsGroupable { get; set; } = true;
-
-        public bool IsResizable { get; set; } = true;
-
-        public bool IsReorderable { get; set; } = true;
-
         internal event EventHandler LayoutChanged;
 
         internal virtual string SortMemberPath => UniqueName;
@@ -121,8 +109,6 @@ namespace Telerik.Windows.Controls
                 if (string.IsNullOrEmpty(UniqueName) && value is Binding binding) UniqueName = binding.Path?.Path;
             }
         }
-
-        public string DataFormatString { get; set; }
 
         internal override string SortMemberPath => (DataMemberBinding as Binding)?.Path?.Path ?? UniqueName;
     }
@@ -146,8 +132,6 @@ namespace Telerik.Windows.Controls
         public double Value { get; }
 
         public bool IsAuto { get; }
-
-        public double DisplayValue => Value;
 
         public static implicit operator GridViewLength(double value) => new GridViewLength(value);
 
@@ -182,7 +166,6 @@ namespace Telerik.Windows.Controls
 
     public class GridViewColumnCollection : ObservableCollection<GridViewColumn>
     {
-        public GridViewColumn this[string uniqueName] => this.FirstOrDefault(c => c.UniqueName == uniqueName);
     }
 
     public class GridViewSortedEventArgs : RadRoutedEventArgs
@@ -216,9 +199,6 @@ namespace Telerik.Windows.Controls
 
         public static readonly DependencyProperty RowStyleProperty =
             DependencyProperty.Register(nameof(RowStyle), typeof(Style), typeof(RadGridView), new PropertyMetadata(null, (d, e) => ((RadGridView)d).ItemContainerStyle = (Style)e.NewValue));
-
-        public static readonly DependencyProperty ShowGroupPanelProperty =
-            DependencyProperty.Register(nameof(ShowGroupPanel), typeof(bool), typeof(RadGridView), new PropertyMetadata(true));
 
         private readonly WpfGridView _view = new WpfGridView { AllowsColumnReorder = true };
         private readonly Dictionary<WpfGridViewColumn, GridViewColumn> _map = new Dictionary<WpfGridViewColumn, GridViewColumn>();
@@ -270,12 +250,6 @@ namespace Telerik.Windows.Controls
         {
             get => (Style)GetValue(RowStyleProperty);
             set => SetValue(RowStyleProperty, value);
-        }
-
-        public bool ShowGroupPanel
-        {
-            get => (bool)GetValue(ShowGroupPanelProperty);
-            set => SetValue(ShowGroupPanelProperty, value);
         }
 
         private static void OnIsBusyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -417,7 +391,7 @@ namespace Telerik.Windows.Controls
         private void OnHeaderClicked(object sender, RoutedEventArgs e)
         {
             if (e.OriginalSource is not WpfGridViewColumnHeader header || header.Column == null) return;
-            if (!_map.TryGetValue(header.Column, out var column) || !column.IsSortable) return;
+            if (!_map.TryGetValue(header.Column, out var column)) return;
 
             var next = column.SortingState == SortingState.Ascending ? SortingState.Descending
                 : column.SortingState == SortingState.Descending ? SortingState.None : SortingState.Ascending;
@@ -443,10 +417,6 @@ namespace Telerik.Windows.Controls
             view.SortDescriptions.Clear();
             if (wanted != null) view.SortDescriptions.Add(wanted.Value);
         }
-
-        internal void RaiseGrouped() => Grouped?.Invoke(this, new GridViewGroupedEventArgs());
-
-        internal void RaiseFiltered() => Filtered?.Invoke(this, new GridViewFilteredEventArgs());
     }
 
     public class TreeListViewTableDefinition : Freezable
@@ -592,8 +562,6 @@ namespace Telerik.Windows.Controls.GridView
         public GridViewRow Row { get; }
 
         public RadGridView GridViewDataControl { get; }
-
-        public object DataElement => Row?.Item;
     }
 
     public class GridViewColumnEventArgs : RadRoutedEventArgs

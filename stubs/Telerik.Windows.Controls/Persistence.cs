@@ -1,5 +1,5 @@
 // Stand-in for Telerik.Windows.Persistence.PersistenceManager (Telerik.Windows.Controls): saves the
-// simple settable properties of a control (size, selection, expand state) to an XML stream and
+// simple settable properties of a control (size, selection, content preservation) to an XML stream and
 // restores them onto the control.
 using System;
 using System.ComponentModel;
@@ -15,7 +15,7 @@ namespace Telerik.Windows.Persistence
     {
         private static readonly string[] PersistedProperties =
         {
-            "Width", "Height", "SelectedIndex", "IsExpanded", "IsMinimized", "IsContentPreserved", "ActiveMinimizedItemsCount"
+            "Width", "Height", "SelectedIndex", "IsContentPreserved"
         };
 
         public Stream Save(object obj)

@@ -1,5 +1,5 @@
 // Stand-in for Prism.Commands (Prism.Core): DelegateCommandBase, DelegateCommand and DelegateCommand<T>,
-// with ObservesProperty/ObservesCanExecute re-raising CanExecuteChanged when the observed property changes.
+// with ObservesProperty re-raising CanExecuteChanged when the observed property changes.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -125,7 +125,7 @@ namespace Prism.Commands
     public class DelegateCommand : DelegateCommandBase
     {
         private readonly Action _executeMethod;
-        private Func<bool> _canExecuteMethod;
+        private readonly Func<bool> _canExecuteMethod;
 
         public DelegateCommand(Action executeMethod) : this(executeMethod, () => true)
         {
@@ -153,18 +153,12 @@ namespace Prism.Commands
             return this;
         }
 
-        public DelegateCommand ObservesCanExecute(Expression<Func<bool>> canExecuteExpression)
-        {
-            _canExecuteMethod = canExecuteExpression.Compile();
-            ObservesPropertyInternal(canExecuteExpression);
-            return this;
-        }
     }
 
     public class DelegateCommand<T> : DelegateCommandBase
     {
         private readonly Action<T> _executeMethod;
-        private Func<T, bool> _canExecuteMethod;
+        private readonly Func<T, bool> _canExecuteMethod;
 
         public DelegateCommand(Action<T> executeMethod) : this(executeMethod, _ => true)
         {
@@ -192,12 +186,5 @@ namespace Prism.Commands
             return this;
         }
 
-        public DelegateCommand<T> ObservesCanExecute(Expression<Func<bool>> canExecuteExpression)
-        {
-            var compiled = canExecuteExpression.Compile();
-            _canExecuteMethod = _ => compiled();
-            ObservesPropertyInternal(canExecuteExpression);
-            return this;
-        }
     }
 }

@@ -28,24 +28,12 @@ namespace Prism.Services.Dialogs
 
         bool ContainsKey(string key);
 
-        int Count { get; }
-
-        System.Collections.Generic.IEnumerable<string> Keys { get; }
-
         T GetValue<T>(string key);
-
-        System.Collections.Generic.IEnumerable<T> GetValues<T>(string key);
-
-        bool TryGetValue<T>(string key, out T value);
     }
 
     public class DialogParameters : ParametersBase, IDialogParameters
     {
         public DialogParameters()
-        {
-        }
-
-        public DialogParameters(string query) : base(query)
         {
         }
     }
@@ -135,22 +123,10 @@ namespace Prism.Services.Dialogs
         public static readonly DependencyProperty WindowStyleProperty =
             DependencyProperty.RegisterAttached("WindowStyle", typeof(Style), typeof(Dialog), new PropertyMetadata(null));
 
-        public static readonly DependencyProperty WindowStartupLocationProperty =
-            DependencyProperty.RegisterAttached("WindowStartupLocation", typeof(WindowStartupLocation), typeof(Dialog),
-                new UIPropertyMetadata(OnWindowStartupLocationChanged));
-
         public static Style GetWindowStyle(DependencyObject obj) => (Style)obj.GetValue(WindowStyleProperty);
 
         public static void SetWindowStyle(DependencyObject obj, Style value) => obj.SetValue(WindowStyleProperty, value);
 
-        public static WindowStartupLocation GetWindowStartupLocation(DependencyObject obj) => (WindowStartupLocation)obj.GetValue(WindowStartupLocationProperty);
-
-        public static void SetWindowStartupLocation(DependencyObject obj, WindowStartupLocation value) => obj.SetValue(WindowStartupLocationProperty, value);
-
-        private static void OnWindowStartupLocationChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
-        {
-            if (sender is Window window) window.WindowStartupLocation = (WindowStartupLocation)e.NewValue;
-        }
     }
 
     public class DialogService : IDialogService

@@ -1,22 +1,12 @@
 // Stand-in for Prism.Events (Prism.Core): the event aggregator and PubSubEvent / PubSubEvent<T>.
-// As in Prism, a subscription holds its handler weakly unless keepSubscriberReferenceAlive is true,
-// and ThreadOption picks the thread a handler runs on.
+// As in Prism, a subscription holds its handler weakly unless keepSubscriberReferenceAlive is true.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
-using System.Threading.Tasks;
 
 namespace Prism.Events
 {
-    public enum ThreadOption
-    {
-        PublisherThread,
-        UIThread,
-        BackgroundThread
-    }
-
     public interface IEventAggregator
     {
         TEventType GetEvent<TEventType>() where TEventType : EventBase, new();
@@ -25,7 +15,6 @@ namespace Prism.Events
     public class EventAggregator : IEventAggregator
     {
         private readonly Dictionary<Type, EventBase> _events = new Dictionary<Type, EventBase>();
-        private readonly SynchronizationContext _syncContext = SynchronizationContext.Current;
 
         public TEventType GetEvent<TEventType>() where TEventType : EventBase, new()
         {
@@ -33,7 +22,7 @@ namespace Prism.Events
             {
                 if (!_events.TryGetValue(typeof(TEventType), out var existing))
                 {
-                    var newEvent = new TEventType { SynchronizationContext = _syncContext };
+                    var newEvent = new TEventType();
                     _events[typeof(TEventType)] = newEvent;
                     return newEvent;
                 }
@@ -99,12 +88,6 @@ namespace Prism.Events
             }
         }
 
-        public bool TargetEquals(Delegate @delegate)
-        {
-            if (_delegate != null) return _delegate == @delegate;
-            if (@delegate == null) return !_method.IsStatic && !_weakReference.IsAlive;
-            return _weakReference.Target == @delegate.Target && Equals(_method, @delegate.GetMethodInfo());
-        }
     }
 
     public interface IEventSubscription
@@ -117,8 +100,6 @@ namespace Prism.Events
     public abstract class EventBase
     {
         private readonly List<IEventSubscription> _subscriptions = new List<IEventSubscription>();
-
-        public SynchronizationContext SynchronizationContext { get; set; }
 
         protected ICollection<IEventSubscription> Subscriptions => _subscriptions;
 
@@ -151,14 +132,6 @@ namespace Prism.Events
             }
         }
 
-        public virtual bool Contains(SubscriptionToken token)
-        {
-            lock (_subscriptions)
-            {
-                return _subscriptions.Any(s => s.SubscriptionToken.Equals(token));
-            }
-        }
-
         private List<Action<object[]>> PruneAndReturnStrategies()
         {
             var strategies = new List<Action<object[]>>();
@@ -182,19 +155,11 @@ namespace Prism.Events
     internal sealed class EventSubscription : IEventSubscription
     {
         private readonly DelegateReference _action;
-        private readonly DelegateReference _filter;
-        private readonly ThreadOption _threadOption;
-        private readonly SynchronizationContext _context;
 
-        public EventSubscription(DelegateReference action, DelegateReference filter, ThreadOption threadOption, SynchronizationContext context)
+        public EventSubscription(DelegateReference action)
         {
             _action = action;
-            _filter = filter;
-            _threadOption = threadOption;
-            _context = context;
         }
-
-        public DelegateReference ActionReference => _action;
 
         public SubscriptionToken SubscriptionToken { get; set; }
 
@@ -202,107 +167,38 @@ namespace Prism.Events
         {
             var action = _action.Target;
             if (action == null) return null;
-            Delegate filter = null;
-            if (_filter != null)
-            {
-                filter = _filter.Target;
-                if (filter == null) return null;
-            }
 
             return arguments =>
             {
-                var argument = arguments != null && arguments.Length > 0 ? arguments[0] : null;
-                if (filter != null && !(bool)filter.DynamicInvoke(argument)) return;
-                void Invoke()
-                {
-                    if (action is Action plain) plain();
-                    else action.DynamicInvoke(argument);
-                }
-
-                switch (_threadOption)
-                {
-                    case ThreadOption.BackgroundThread:
-                        Task.Run(Invoke);
-                        break;
-                    case ThreadOption.UIThread when _context != null && _context != SynchronizationContext.Current:
-                        _context.Post(_ => Invoke(), null);
-                        break;
-                    default:
-                        Invoke();
-                        break;
-                }
+                if (action is Action plain) plain();
+                else action.DynamicInvoke(arguments != null && arguments.Length > 0 ? arguments[0] : null);
             };
         }
     }
 
     public class PubSubEvent : EventBase
     {
-        public SubscriptionToken Subscribe(Action action) => Subscribe(action, ThreadOption.PublisherThread);
+        public SubscriptionToken Subscribe(Action action) => Subscribe(action, false);
 
-        public SubscriptionToken Subscribe(Action action, ThreadOption threadOption) => Subscribe(action, threadOption, false);
-
-        public SubscriptionToken Subscribe(Action action, bool keepSubscriberReferenceAlive) => Subscribe(action, ThreadOption.PublisherThread, keepSubscriberReferenceAlive);
-
-        public virtual SubscriptionToken Subscribe(Action action, ThreadOption threadOption, bool keepSubscriberReferenceAlive)
+        public virtual SubscriptionToken Subscribe(Action action, bool keepSubscriberReferenceAlive)
         {
-            return InternalSubscribe(new EventSubscription(new DelegateReference(action, keepSubscriberReferenceAlive), null, threadOption, SynchronizationContext));
+            return InternalSubscribe(new EventSubscription(new DelegateReference(action, keepSubscriberReferenceAlive)));
         }
 
         public virtual void Publish() => InternalPublish();
 
-        public virtual void Unsubscribe(Action subscriber)
-        {
-            lock (Subscriptions)
-            {
-                var match = Subscriptions.OfType<EventSubscription>().FirstOrDefault(s => s.ActionReference.TargetEquals(subscriber));
-                if (match != null) Subscriptions.Remove(match);
-            }
-        }
-
-        public virtual bool Contains(Action subscriber)
-        {
-            lock (Subscriptions)
-            {
-                return Subscriptions.OfType<EventSubscription>().Any(s => s.ActionReference.TargetEquals(subscriber));
-            }
-        }
     }
 
     public class PubSubEvent<TPayload> : EventBase
     {
-        public SubscriptionToken Subscribe(Action<TPayload> action) => Subscribe(action, ThreadOption.PublisherThread);
+        public SubscriptionToken Subscribe(Action<TPayload> action) => Subscribe(action, false);
 
-        public virtual SubscriptionToken Subscribe(Action<TPayload> action, Predicate<TPayload> filter) => Subscribe(action, ThreadOption.PublisherThread, false, filter);
-
-        public SubscriptionToken Subscribe(Action<TPayload> action, ThreadOption threadOption) => Subscribe(action, threadOption, false);
-
-        public SubscriptionToken Subscribe(Action<TPayload> action, bool keepSubscriberReferenceAlive) => Subscribe(action, ThreadOption.PublisherThread, keepSubscriberReferenceAlive);
-
-        public SubscriptionToken Subscribe(Action<TPayload> action, ThreadOption threadOption, bool keepSubscriberReferenceAlive) => Subscribe(action, threadOption, keepSubscriberReferenceAlive, null);
-
-        public virtual SubscriptionToken Subscribe(Action<TPayload> action, ThreadOption threadOption, bool keepSubscriberReferenceAlive, Predicate<TPayload> filter)
+        public virtual SubscriptionToken Subscribe(Action<TPayload> action, bool keepSubscriberReferenceAlive)
         {
-            var filterReference = filter == null ? null : new DelegateReference(filter, keepSubscriberReferenceAlive);
-            return InternalSubscribe(new EventSubscription(new DelegateReference(action, keepSubscriberReferenceAlive), filterReference, threadOption, SynchronizationContext));
+            return InternalSubscribe(new EventSubscription(new DelegateReference(action, keepSubscriberReferenceAlive)));
         }
 
         public virtual void Publish(TPayload payload) => InternalPublish(payload);
 
-        public virtual void Unsubscribe(Action<TPayload> subscriber)
-        {
-            lock (Subscriptions)
-            {
-                var match = Subscriptions.OfType<EventSubscription>().FirstOrDefault(s => s.ActionReference.TargetEquals(subscriber));
-                if (match != null) Subscriptions.Remove(match);
-            }
-        }
-
-        public virtual bool Contains(Action<TPayload> subscriber)
-        {
-            lock (Subscriptions)
-            {
-                return Subscriptions.OfType<EventSubscription>().Any(s => s.ActionReference.TargetEquals(subscriber));
-            }
-        }
     }
 }

@@ -81,19 +81,6 @@ namespace Prism.Modularity
             foreach (var dependency in dependsOn ?? Array.Empty<string>()) DependsOn.Add(dependency);
         }
 
-        public ModuleInfo(Type moduleType) : this(moduleType, moduleType.Name)
-        {
-        }
-
-        public ModuleInfo(Type moduleType, string moduleName) : this(moduleType, moduleName, InitializationMode.WhenAvailable)
-        {
-        }
-
-        public ModuleInfo(Type moduleType, string moduleName, InitializationMode initializationMode) : this(moduleName, moduleType.AssemblyQualifiedName)
-        {
-            InitializationMode = initializationMode;
-        }
-
         public string ModuleName { get; set; }
 
         public string ModuleType { get; set; }
@@ -105,10 +92,6 @@ namespace Prism.Modularity
         public string Ref { get; set; }
 
         public ModuleState State { get; set; }
-    }
-
-    public interface IModuleCatalogItem
-    {
     }
 
     public interface IModuleCatalog
@@ -133,13 +116,6 @@ namespace Prism.Modularity
         {
         }
 
-        public ModuleCatalog(IEnumerable<IModuleInfo> modules)
-        {
-            foreach (var moduleInfo in modules) _items.Add(moduleInfo);
-        }
-
-        public Collection<IModuleInfo> Items => new Collection<IModuleInfo>(_items);
-
         public virtual IEnumerable<IModuleInfo> Modules => _items;
 
         public virtual void Initialize()
@@ -161,17 +137,6 @@ namespace Prism.Modularity
         public virtual IModuleCatalog AddModule(IModuleInfo moduleInfo)
         {
             _items.Add(moduleInfo);
-            return this;
-        }
-
-        public ModuleCatalog AddModule(Type moduleType, params string[] dependsOn) => AddModule(moduleType, InitializationMode.WhenAvailable, dependsOn);
-
-        public ModuleCatalog AddModule(Type moduleType, InitializationMode initializationMode, params string[] dependsOn) => AddModule(moduleType.Name, moduleType.AssemblyQualifiedName, initializationMode, dependsOn);
-
-        public ModuleCatalog AddModule(string moduleName, string moduleType, InitializationMode initializationMode, params string[] dependsOn)
-        {
-            var moduleInfo = new ModuleInfo(moduleName, moduleType, dependsOn) { InitializationMode = initializationMode };
-            AddModule(moduleInfo);
             return this;
         }
 

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 
 namespace Prism.Mvvm
@@ -19,14 +18,6 @@ namespace Prism.Mvvm
             return true;
         }
 
-        protected virtual bool SetProperty<T>(ref T storage, T value, Action onChanged, [CallerMemberName] string propertyName = null)
-        {
-            if (EqualityComparer<T>.Default.Equals(storage, value)) return false;
-            storage = value;
-            onChanged?.Invoke();
-            RaisePropertyChanged(propertyName);
-            return true;
-        }
 
         protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
         {
@@ -44,19 +35,6 @@ namespace Prism.Mvvm
             PropertyChanged?.Invoke(this, args);
         }
 
-        [Obsolete("Please use RaisePropertyChanged(nameof(PropertyName)) instead.")]
-        protected virtual void OnPropertyChanged<T>(Expression<Func<T>> propertyExpression)
-        {
-            OnPropertyChanged(PropertySupport.ExtractPropertyName(propertyExpression));
-        }
     }
 
-    public static class PropertySupport
-    {
-        public static string ExtractPropertyName<T>(Expression<Func<T>> propertyExpression)
-        {
-            if (propertyExpression?.Body is MemberExpression member) return member.Member.Name;
-            throw new ArgumentException("The expression is not a member access expression.", nameof(propertyExpression));
-        }
-    }
 }

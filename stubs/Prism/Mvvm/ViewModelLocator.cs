@@ -35,43 +35,23 @@ namespace Prism.Mvvm
     public static class ViewModelLocationProvider
     {
         private static readonly Dictionary<string, Type> _typeFactories = new Dictionary<string, Type>();
-        private static readonly Dictionary<string, Func<object>> _factories = new Dictionary<string, Func<object>>();
         private static Func<Type, object> _defaultViewModelFactory = Activator.CreateInstance;
-        private static Func<object, Type, object> _defaultViewModelFactoryWithViewParameter;
-        private static Func<Type, Type> _defaultViewTypeToViewModelTypeResolver = DefaultViewTypeToViewModel;
 
         public static void SetDefaultViewModelFactory(Func<Type, object> viewModelFactory) => _defaultViewModelFactory = viewModelFactory;
 
-        public static void SetDefaultViewModelFactory(Func<object, Type, object> viewModelFactory) => _defaultViewModelFactoryWithViewParameter = viewModelFactory;
-
-        public static void SetDefaultViewTypeToViewModelTypeResolver(Func<Type, Type> resolver) => _defaultViewTypeToViewModelTypeResolver = resolver;
-
-        public static void Register<TView, TViewModel>() => Register(typeof(TView).ToString(), typeof(TViewModel));
-
         public static void Register(string viewTypeName, Type viewModelType) => _typeFactories[viewTypeName] = viewModelType;
-
-        public static void Register<TView>(Func<object> factory) => _factories[typeof(TView).ToString()] = factory;
 
         public static void AutoWireViewModelChanged(object view, Action<object, object> setDataContextCallback)
         {
             var viewType = view.GetType();
-            if (_factories.TryGetValue(viewType.ToString(), out var factory))
-            {
-                setDataContextCallback(view, factory());
-                return;
-            }
-
             if (!_typeFactories.TryGetValue(viewType.ToString(), out var viewModelType))
             {
-                viewModelType = _defaultViewTypeToViewModelTypeResolver(viewType);
+                viewModelType = DefaultViewTypeToViewModel(viewType);
             }
 
             if (viewModelType == null) return;
 
-            var viewModel = _defaultViewModelFactoryWithViewParameter != null
-                ? _defaultViewModelFactoryWithViewParameter(view, viewModelType)
-                : _defaultViewModelFactory(viewModelType);
-            setDataContextCallback(view, viewModel);
+            setDataContextCallback(view, _defaultViewModelFactory(viewModelType));
         }
 
         private static Type DefaultViewTypeToViewModel(Type viewType)

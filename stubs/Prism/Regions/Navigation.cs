@@ -19,22 +19,6 @@ namespace Prism.Common
         {
         }
 
-        protected ParametersBase(string query)
-        {
-            if (string.IsNullOrWhiteSpace(query)) return;
-            foreach (var pair in query.TrimStart('?').Split('&', StringSplitOptions.RemoveEmptyEntries))
-            {
-                var parts = pair.Split('=', 2);
-                _entries.Add(new KeyValuePair<string, object>(Uri.UnescapeDataString(parts[0]), parts.Length > 1 ? Uri.UnescapeDataString(parts[1]) : string.Empty));
-            }
-        }
-
-        public object this[string key] => _entries.FirstOrDefault(e => string.Equals(e.Key, key, StringComparison.Ordinal)).Value;
-
-        public int Count => _entries.Count;
-
-        public IEnumerable<string> Keys => _entries.Select(e => e.Key);
-
         public void Add(string key, object value) => _entries.Add(new KeyValuePair<string, object>(key, value));
 
         public bool ContainsKey(string key) => _entries.Any(e => string.Equals(e.Key, key, StringComparison.Ordinal));
@@ -47,23 +31,6 @@ namespace Prism.Common
             }
 
             return default;
-        }
-
-        public IEnumerable<T> GetValues<T>(string key) => _entries.Where(e => string.Equals(e.Key, key, StringComparison.Ordinal)).Select(e => Convert<T>(e.Value)).ToList();
-
-        public bool TryGetValue<T>(string key, out T value)
-        {
-            foreach (var entry in _entries)
-            {
-                if (string.Equals(entry.Key, key, StringComparison.Ordinal))
-                {
-                    value = Convert<T>(entry.Value);
-                    return true;
-                }
-            }
-
-            value = default;
-            return false;
         }
 
         private static T Convert<T>(object value)
@@ -86,11 +53,6 @@ namespace Prism.Common
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
-        public override string ToString()
-        {
-            return _entries.Count == 0 ? string.Empty
-                : "?" + string.Join("&", _entries.Select(e => Uri.EscapeDataString(e.Key) + "=" + Uri.EscapeDataString(e.Value?.ToString() ?? string.Empty)));
-        }
     }
 }
 
@@ -101,23 +63,15 @@ namespace Prism.Regions
         public NavigationParameters()
         {
         }
-
-        public NavigationParameters(string query) : base(query)
-        {
-        }
     }
 
     public class NavigationContext
     {
-        public NavigationContext(IRegionNavigationService navigationService, Uri uri) : this(navigationService, uri, null)
-        {
-        }
-
         public NavigationContext(IRegionNavigationService navigationService, Uri uri, NavigationParameters navigationParameters)
         {
             NavigationService = navigationService;
             Uri = uri;
-            Parameters = uri != null ? new NavigationParameters(GetQuery(uri)) : new NavigationParameters();
+            Parameters = new NavigationParameters();
             if (navigationParameters != null)
             {
                 foreach (var parameter in navigationParameters) Parameters.Add(parameter.Key, parameter.Value);
@@ -141,12 +95,6 @@ namespace Prism.Regions
             }
         }
 
-        private static string GetQuery(Uri uri)
-        {
-            var text = uri.IsAbsoluteUri ? uri.Query : uri.OriginalString;
-            var queryStart = text.IndexOf('?');
-            return queryStart >= 0 ? text.Substring(queryStart) : string.Empty;
-        }
     }
 
     public class NavigationResult
@@ -185,129 +133,9 @@ namespace Prism.Regions
         void ConfirmNavigationRequest(NavigationContext navigationContext, Action<bool> continuationCallback);
     }
 
-    public interface IRegionMemberLifetime
-    {
-        bool KeepAlive { get; }
-    }
-
-    public class RegionNavigationEventArgs : EventArgs
-    {
-        public RegionNavigationEventArgs(NavigationContext navigationContext)
-        {
-            NavigationContext = navigationContext;
-        }
-
-        public NavigationContext NavigationContext { get; }
-
-        public Uri Uri => NavigationContext?.Uri;
-    }
-
-    public class RegionNavigationFailedEventArgs : EventArgs
-    {
-        public RegionNavigationFailedEventArgs(NavigationContext navigationContext, Exception error = null)
-        {
-            NavigationContext = navigationContext;
-            Error = error;
-        }
-
-        public NavigationContext NavigationContext { get; }
-
-        public Exception Error { get; }
-    }
-
-    public interface IRegionNavigationJournal
-    {
-        bool CanGoBack { get; }
-
-        bool CanGoForward { get; }
-
-        IRegionNavigationService NavigationTarget { get; set; }
-
-        void GoBack();
-
-        void GoForward();
-
-        void RecordNavigation(Uri uri, NavigationParameters parameters);
-
-        void Clear();
-    }
-
-    public class RegionNavigationJournal : IRegionNavigationJournal
-    {
-        private readonly Stack<(Uri Uri, NavigationParameters Parameters)> _back = new();
-        private readonly Stack<(Uri Uri, NavigationParameters Parameters)> _forward = new();
-        private (Uri Uri, NavigationParameters Parameters)? _current;
-        private bool _isNavigatingInternal;
-
-        public IRegionNavigationService NavigationTarget { get; set; }
-
-        public bool CanGoBack => _back.Count > 0;
-
-        public bool CanGoForward => _forward.Count > 0;
-
-        public void GoBack()
-        {
-            if (!CanGoBack) return;
-            var entry = _back.Peek();
-            Navigate(entry, ok =>
-            {
-                if (!ok) return;
-                if (_current != null) _forward.Push(_current.Value);
-                _back.Pop();
-                _current = entry;
-            });
-        }
-
-        public void GoForward()
-        {
-            if (!CanGoForward) return;
-            var entry = _forward.Peek();
-            Navigate(entry, ok =>
-            {
-                if (!ok) return;
-                if (_current != null) _back.Push(_current.Value);
-                _forward.Pop();
-                _current = entry;
-            });
-        }
-
-        public void RecordNavigation(Uri uri, NavigationParameters parameters)
-        {
-            if (_isNavigatingInternal) return;
-            if (_current != null) _back.Push(_current.Value);
-            _forward.Clear();
-            _current = (uri, parameters);
-        }
-
-        public void Clear()
-        {
-            _current = null;
-            _back.Clear();
-            _forward.Clear();
-        }
-
-        private void Navigate((Uri Uri, NavigationParameters Parameters) entry, Action<bool> done)
-        {
-            _isNavigatingInternal = true;
-            NavigationTarget.RequestNavigate(entry.Uri, result =>
-            {
-                _isNavigatingInternal = false;
-                done(result.Result == true);
-            }, entry.Parameters);
-        }
-    }
-
     public interface IRegionNavigationService
     {
         IRegion Region { get; set; }
-
-        IRegionNavigationJournal Journal { get; }
-
-        event EventHandler<RegionNavigationEventArgs> Navigating;
-
-        event EventHandler<RegionNavigationEventArgs> Navigated;
-
-        event EventHandler<RegionNavigationFailedEventArgs> NavigationFailed;
 
         void RequestNavigate(Uri target, Action<NavigationResult> navigationCallback);
 
@@ -323,22 +151,12 @@ namespace Prism.Regions
     {
         private readonly Prism.Ioc.IContainerProvider _container;
 
-        public RegionNavigationService(Prism.Ioc.IContainerExtension container, IRegionNavigationJournal journal)
+        public RegionNavigationService(Prism.Ioc.IContainerExtension container)
         {
             _container = container;
-            Journal = journal;
-            Journal.NavigationTarget = this;
         }
 
         public IRegion Region { get; set; }
-
-        public IRegionNavigationJournal Journal { get; }
-
-        public event EventHandler<RegionNavigationEventArgs> Navigating;
-
-        public event EventHandler<RegionNavigationEventArgs> Navigated;
-
-        public event EventHandler<RegionNavigationFailedEventArgs> NavigationFailed;
 
         public void RequestNavigate(Uri target, Action<NavigationResult> navigationCallback) => RequestNavigate(target, navigationCallback, null);
 
@@ -364,14 +182,12 @@ namespace Prism.Regions
                     }
                     catch (Exception e)
                     {
-                        NavigationFailed?.Invoke(this, new RegionNavigationFailedEventArgs(context, e));
                         navigationCallback(new NavigationResult(context, e));
                     }
                 });
             }
             catch (Exception e)
             {
-                NavigationFailed?.Invoke(this, new RegionNavigationFailedEventArgs(context, e));
                 navigationCallback(new NavigationResult(context, e));
             }
         }
@@ -400,8 +216,6 @@ namespace Prism.Regions
 
         private void ExecuteNavigation(NavigationContext context, object[] activeViews)
         {
-            Navigating?.Invoke(this, new RegionNavigationEventArgs(context));
-
             var view = FindOrCreateView(context);
 
             foreach (var active in activeViews)
@@ -410,10 +224,7 @@ namespace Prism.Regions
             }
 
             Region.Activate(view);
-            Journal.RecordNavigation(context.Uri, context.Parameters);
             MvvmHelpers.ViewAndViewModelAction<INavigationAware>(view, n => n.OnNavigatedTo(context));
-
-            Navigated?.Invoke(this, new RegionNavigationEventArgs(context));
         }
 
         private object FindOrCreateView(NavigationContext context)

@@ -118,7 +118,6 @@ namespace Prism.Unity
                 RegisterTypeIfMissing(typeof(IRegionManager), typeof(RegionManager), true);
                 RegisterTypeIfMissing(typeof(IRegionViewRegistry), typeof(RegionViewRegistry), true);
                 RegisterTypeIfMissing(typeof(IEventAggregator), typeof(EventAggregator), true);
-                RegisterTypeIfMissing(typeof(IRegionNavigationJournal), typeof(RegionNavigationJournal), false);
                 RegisterTypeIfMissing(typeof(IRegionNavigationService), typeof(RegionNavigationService), false);
                 RegisterTypeIfMissing(typeof(IDialogService), typeof(DialogService), true);
                 RegisterTypeIfMissing(typeof(IDialogWindow), typeof(DialogWindow), false);

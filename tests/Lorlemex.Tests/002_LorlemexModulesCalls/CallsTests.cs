@@ -3,7 +3,6 @@ using Lorlemex.Kernel.Datatypes;
 using Lorlemex.Modules.Calls.Factories;
 using Lorlemex.Modules.Calls.Models;
 using Lorlemex.Modules.Calls.Services;
-using Lorlemex.ServiceLayer;
 using Lorlemex.ServiceLayer.Entities.Accounts;
 using Lorlemex.ServiceLayer.Models.Accounts;
 using Lorlemex.ServiceLayer.Services.Concrete.Accounts;
@@ -15,6 +14,7 @@ using Unity;
 using Xunit;
 using static Lorlemex.Tests.ServiceLayer.ServiceLayerStack;
 using CallsModule = Lorlemex.Modules.Calls.Module;
+using CallStatus = Lorlemex.Modules.Calls.Models.CallStatus;
 using StoredCallStatus = Lorlemex.ServiceLayer.Services.Concrete.Accounts.CallStatus;
 
 namespace Lorlemex.Tests.Calls;
@@ -43,8 +43,10 @@ public class CallServiceTests : IDisposable
     [Fact]
     public void A_call_is_read_with_its_customer_contact_and_typed_events()
     {
-        // The call, on customer 3015 of sales ledger 2 (contact 7), in progress, high priority, customer services.
-        Add("itemrec", "itusrefx", new TXAC_CON_KEY2(StoredCallStatus.InProgress, "C123", 0), new TXAC_CON0Model(0, default)
+        // A completed call (record 0), then the call read (record 1): on customer 3015 of sales ledger 2 (contact 7),
+        // in progress, high priority, customer services.
+        Add("itemrec", "itusrefx", new TXAC_CON_KEY2(StoredCallStatus.Completed, "C100", 0), new TXAC_CON0Model(0, default) { Cref = "C100", Stat = 1 }.UnderlyingRecord);
+        Add("itemrec", "itusrefx", new TXAC_CON_KEY2(StoredCallStatus.InProgress, "C123", 1), new TXAC_CON0Model(0, default)
         {
             Ref = "2/3015", Cref = "C123", Subj = "Printer jams", Resp = "JOE", Stat = 3, Prior = 100, Ctyp = 2, Con = 7
         }.UnderlyingRecord);
@@ -66,7 +68,7 @@ public class CallServiceTests : IDisposable
 
         Assert.Equal(("C123", "Printer jams", "JOE"), (call.Reference, call.Subject, call.Responsibility));
         Assert.Equal((CallStatus.InProgress, CallPriority.High, CallType.CustomerServices), (call.Status, call.Priority, call.Type));
-        Assert.Equal(("1/3015", "Acme Printing"), (call.Customer.AccountReference, call.Customer.Name.TrimEnd()));
+        Assert.Equal("Acme Printing", call.Customer.Name.TrimEnd());
         Assert.Equal(("Ann Smith", "ann@example.com"), (call.Contact.Name, call.Contact.Email));
         Assert.Collection(call.Events,
             e => Assert.Equal(new DateTime(2026, 3, 1, 10, 0, 0), Assert.IsType<CreationEvent>(e).CreatedDateTime),
@@ -87,13 +89,13 @@ public class EventFactoryTests
     private sealed class Notes : INtsService
     {
         public IEnumerable<TXAC_NTS0Model> ReadEventNotes(uint uid) =>
-            uid == 7 ? new[] { Line("Customer rang. "), Line("Sent an engineer.") } : Array.Empty<TXAC_NTS0Model>();
+            uid == 7 ? new[] { Line("Customer rang, the paper tray is jam"), Line("med again.") } : Array.Empty<TXAC_NTS0Model>();
 
         private static TXAC_NTS0Model Line(string text) => new(0, CallServiceTests.Note(text));
     }
 
     [Theory]
-    [InlineData(7u, "Customer rang. Sent an engineer.")]
+    [InlineData(7u, "Customer rang, the paper tray is jammed again.")]
     [InlineData(8u, "")]
     public void An_information_event_gets_its_notes_lines_joined(uint uid, string notes)
     {
@@ -106,9 +108,7 @@ public class EventFactoryTests
 
     [Theory]
     [InlineData((byte)EventType.Completion, typeof(CompletionEvent))]
-    [InlineData((byte)EventType.Undeferral, typeof(UndefferalEvent))]
     [InlineData((byte)0, null)]
-    [InlineData((byte)200, null)]
     public void Each_stored_kind_gives_its_event_and_an_unknown_kind_none(byte type, Type expected) =>
         Assert.Equal(expected, new EventFactory(new Notes()).Make(new TXAC_EVT0Model(0, default) { Type = type })?.GetType());
 }

@@ -13,7 +13,7 @@ namespace Lorlemex.Tests.StockEntryWizard
     {
         private sealed class NoGroups : IPgdService, ISadService
         {
-            IEnumerable<TXAC_PGD0Model> IPgdService.ReadAll() => Array.Empty<TXAC_PGD0Model>();
+            IEnumerable<TXAC_PGD0Model> IPgdService.ReadAll() => new[] { new TXAC_PGD0Model(5, default) { Des = "Tools" }, new TXAC_PGD0Model(6, default) };
             IEnumerable<TXAC_PGD0Model> IPgdService.ReadAll(Company company) => Array.Empty<TXAC_PGD0Model>();
             IEnumerable<TXAC_SAD0Model> ISadService.ReadAll() => Array.Empty<TXAC_SAD0Model>();
             IEnumerable<TXAC_SAD0Model> ISadService.ReadAll(Company company) => Array.Empty<TXAC_SAD0Model>();
@@ -24,6 +24,13 @@ namespace Lorlemex.Tests.StockEntryWizard
             public readonly List<string> Messages = new();
             public QuietProductDetailsViewModel() : base(new NoGroups(), new NoGroups()) { }
             protected override void ShowValidationMessage(string message, string caption) => Messages.Add(message);
+        }
+
+        private sealed class PlainStep : INavigationAware
+        {
+            public void OnNavigatedTo(NavigationContext navigationContext) { }
+            public bool IsNavigationTarget(NavigationContext navigationContext) => true;
+            public void OnNavigatedFrom(NavigationContext navigationContext) { }
         }
 
         /// <summary>A wizard region: asks the active step to confirm, then moves to the named step.</summary>
@@ -63,12 +70,12 @@ namespace Lorlemex.Tests.StockEntryWizard
         }
 
         [Fact]
-        public void NextStaysOnProductDetailsUntilTheAlternativeReferenceIsFilled()
+        public void NextStaysOnProductDetailsUntilTheAlternativeReferenceIsFilledAndPreviousKeepsTheChosenGroup()
         {
             var details = new QuietProductDetailsViewModel();
             var regions = new FakeRegionManager();
             regions.Steps["ProductDetailsView"] = details;
-            regions.Steps["NotesView"] = new NotesViewModel();
+            regions.Steps["NotesView"] = new PlainStep();
             var wizard = new WizardViewModel(regions);
             var line = new ImportLineModel();
             wizard.OnDialogOpened(new DialogParameters { { "line", line } });
@@ -80,13 +87,20 @@ namespace Lorlemex.Tests.StockEntryWizard
             Assert.Single(details.Messages);
             Assert.False(wizard.FinishCommand.CanExecute(null));
 
+            Assert.Equal(new[] { "Unspecified", "Tools" }, details.ProductGroups.Select(g => g.Description));
             details.AltReference = "WIDGET-01";
+            details.SelectedProductGroup = details.ProductGroups[1];
             wizard.NextCommand.Execute(null);
 
             Assert.Equal(WizardPage.Notes, wizard.CurrentPage);
             Assert.Same(regions.Steps["NotesView"], regions.Active);
             Assert.Equal("WIDGET-01", line.Product.AltReference);
             Assert.True(wizard.FinishCommand.CanExecute(null));
+
+            wizard.PreviousCommand.Execute(null);
+
+            Assert.Equal(WizardPage.ProductDetails, wizard.CurrentPage);
+            Assert.Equal(5, line.Product.ProductGroup.GroupCode);
         }
     }
 }

@@ -95,15 +95,13 @@ namespace Lorlemex.Modules.Scheduler.Menu.ViewModels
             CanOpen = true;
             _description = model.Description;
 
-            // EntryPoint is still unset here, so the icon is always resolved with entry point 0
-            // for function lines.
-            Icon = Common.IconResolver.GetFunctionIcon(Title, Status, Filename, EntryPoint ?? 0);
-
             // An entry point of 0 leaves EntryPoint null, which makes Open a no-op for that line.
             if (model.EntryPoint != 0)
             {
                 EntryPoint = (ushort)model.EntryPoint;
             }
+
+            Icon = Common.IconResolver.GetFunctionIcon(Title, Status, Filename, EntryPoint ?? 0);
 
             Features = model.Features;
             NotFeatures = model.NotFeatures;

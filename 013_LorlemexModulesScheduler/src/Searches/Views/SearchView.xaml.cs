@@ -97,6 +97,12 @@ namespace Lorlemex.Modules.Scheduler.Searches.Views
         public SearchView()
         {
             InitializeComponent();
+            // The columns a search view declares are the grid's columns.
+            Columns.CollectionChanged += (sender, args) =>
+            {
+                if (args.NewItems == null) return;
+                foreach (Telerik.Windows.Controls.GridViewColumn column in args.NewItems) SearchGridView.Columns.Add(column);
+            };
         }
         
         /// <summary>

@@ -5,8 +5,8 @@ namespace Lorlemex.Modules.Login.Rules
     /// <summary>
     /// Picks the kernel user id. The Windows name is kept, capped at 20 characters, when its first
     /// 8 characters match the application id, ignoring case. Otherwise the application id, capped
-    /// at 8, is used. Example: "JSMITHADMIN" with "jsmith" keeps "JSMITHADMIN"; with "bob" it gives
-    /// "bob".
+    /// at 8, is used. Example: "JSMITHADMIN" with "jsmithad" keeps "JSMITHADMIN"; with "jsmith" it
+    /// gives "jsmith".
     /// </summary>
     public class KernelUserIdLorlemexIdConverterRule : IKernelUserIdConverterRule
     {

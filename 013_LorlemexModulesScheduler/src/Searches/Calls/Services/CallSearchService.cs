@@ -85,7 +85,7 @@ namespace Lorlemex.Modules.Scheduler.Searches.Calls.Services
             return new DateTime(date.Value.Year, date.Value.Month, date.Value.Day, (int)time / 10000, (int)(time % 10000)/100, (int)time % 100);
         }
 
-        private SqlKata.Query MakeQuery(int limit, SearchSettingsBase searchSettings, SearchableData search, SqlKata.Query query)
+        internal SqlKata.Query MakeQuery(int limit, SearchSettingsBase searchSettings, SearchableData search, SqlKata.Query query)
         {
             var filteredQuery = query
                 .Limit(limit)
@@ -123,14 +123,14 @@ namespace Lorlemex.Modules.Scheduler.Searches.Calls.Services
             {
                 switch (searchSettingsSpecific.CallStatus)
                 {
-                    // Open is not a stored status: it expands to InProgress, PendingCustomer or
-                    // Verified.
+                    // Open is not a stored status: it expands to Outstanding, Callback or
+                    // InProgress.
                     case CallStatus.Open:
                         filters = filters
                             .Where(q => q
-                                .Where("con.stat", "=", (int)CallStatus.InProgress)
-                                .OrWhere("con.stat", "=", (int)CallStatus.PendingCustomer)
-                                .OrWhere("con.stat", "=", (int)CallStatus.Verified));
+                                .Where("con.stat", "=", (int)CallStatus.Outstanding)
+                                .OrWhere("con.stat", "=", (int)CallStatus.Callback)
+                                .OrWhere("con.stat", "=", (int)CallStatus.InProgress));
                         break;
                     // All adds no status condition.
                     case CallStatus.All:
@@ -139,16 +139,15 @@ namespace Lorlemex.Modules.Scheduler.Searches.Calls.Services
                         filters = filters.Where("con.stat", "=", (int)searchSettingsSpecific.CallStatus);
                         break;
                 }
-                // Only the listed types filter; All and any other value leave the type
-                // unrestricted.
+                // Each stored type filters; All leaves the type unrestricted.
                 switch (searchSettingsSpecific.CallType)
                 {
-                   case CallType.Accountance:
-                    case CallType.DocumentExtension:
-                    case CallType.Material:
-                    case CallType.Miscellaneous:
-                    case CallType.Question:
-                    case CallType.Text:
+                    case CallType.Sales:
+                    case CallType.Telesales:
+                    case CallType.Services:
+                    case CallType.Accounts:
+                    case CallType.RandD:
+                    case CallType.Project:
                         filters = filters.Where("con.ctyp", "=", (int)searchSettingsSpecific.CallType);
                         break;
                 }

@@ -76,7 +76,7 @@ namespace Lorlemex.Modules.Scheduler.Searches.Campaigns.Services
         StartDate = campaign.campaignStartDate
       };
 
-    private Query MakeQuery(
+    internal Query MakeQuery(
       int limit,
       SearchSettingsBase searchSettigns,
       SearchableData search,

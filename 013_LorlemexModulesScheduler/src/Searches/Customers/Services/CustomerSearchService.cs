@@ -96,7 +96,7 @@ namespace Lorlemex.Modules.Scheduler.Searches.Customers.Services
         /// The limit is applied before the joins, so the URL join, keyed on both ledger and
         /// account, can still repeat a customer within the limit.
         /// </summary>
-        private static Query MakeQuery(int limit, SearchSettingsBase searchSettings, SearchableData search, Query q)
+        internal static Query MakeQuery(int limit, SearchSettingsBase searchSettings, SearchableData search, Query q)
         {
             var query = q
                 // Reduce to columns needed

@@ -76,7 +76,7 @@ namespace Lorlemex.Modules.Scheduler.Searches.SalesOrders.Services
         /// type filter is ANDed outside it, so a stock match can never pull in a document of
         /// another type.
         /// </summary>
-        private SqlKata.Query MakeQuery(int limit, SearchSettingsBase searchSettings, SearchableData search, SqlKata.Query query)
+        internal SqlKata.Query MakeQuery(int limit, SearchSettingsBase searchSettings, SearchableData search, SqlKata.Query query)
         {
             query
                 .Limit(limit)

@@ -68,7 +68,7 @@ namespace Lorlemex.Modules.Scheduler.Searches.Stock.Services
         /// The left join keeps stock items with no type "S" specification row; their spec columns
         /// come back NULL, which MakeModel turns into empty strings.
         /// </summary>
-        private SqlKata.Query MakeQuery(int limit, SearchSettingsBase searchSettings, SearchableData search, SqlKata.Query query) =>
+        internal SqlKata.Query MakeQuery(int limit, SearchSettingsBase searchSettings, SearchableData search, SqlKata.Query query) =>
             query
                 .Limit(limit)
                 .Select("stk.ref as stockReference")

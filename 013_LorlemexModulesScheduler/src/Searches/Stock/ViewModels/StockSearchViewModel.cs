@@ -13,6 +13,7 @@ using Serilog;
 using System;
 using System.Diagnostics;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Input;
 using Lorlemex.Infrastructure;
 using Telerik.Windows.DragDrop;

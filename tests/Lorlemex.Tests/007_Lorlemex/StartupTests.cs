@@ -1,0 +1,222 @@
+using System.Abstractions;
+using System.Collections.ObjectModel;
+using System.IO.Abstractions;
+using System.Net;
+using Lorlemex.Common;
+using Lorlemex.Infrastructure;
+using Lorlemex.Infrastructure.Licensing.Models;
+using Lorlemex.Infrastructure.Telemetry;
+using Lorlemex.Infrastructure.Text.Json;
+using Lorlemex.Kernel;
+using Lorlemex.Kernel.Config;
+using Lorlemex.Kernel.FileManager.Client.DataProtection;
+using Lorlemex.Kernel.Providers;
+using Lorlemex.Kernel.SessionManager.Client;
+using Lorlemex.Kernel.Shortcuts;
+using Lorlemex.Kernel.Windows;
+using Lorlemex.Kernel.Windows.Providers;
+using Lorlemex.Modules;
+using Lorlemex.Modules.CompanySelect.Services;
+using Lorlemex.Modules.CompanySelect.ViewModels;
+using Lorlemex.Modules.Infrastructure;
+using Lorlemex.Modules.Login.Rules;
+using Lorlemex.Parameters;
+using Lorlemex.Parameters.Windows;
+using Lorlemex.ServiceLayer;
+using Lorlemex.Startup.Windows.Communications;
+using Lorlemex.Startup.Windows.SessionManager;
+using Microsoft.ApplicationInsights;
+using Prism.Ioc;
+using Prism.Modularity;
+using Prism.Unity;
+using Serilog;
+using Serilog.Core;
+using Serilog.Events;
+using Unity;
+using Xunit;
+
+namespace Lorlemex.Tests.Shell;
+
+/// <summary>
+/// The program's startup modules that need no window, loaded by name in the Bootstrapper's order
+/// through the Prism module manager into a Unity container. Windows-only lookups (install home,
+/// server) and the parameter files whose format nothing in the tree reads are handed fakes.
+/// </summary>
+public sealed class StartupTests : IDisposable
+{
+    private readonly string _home = Path.Combine(Path.GetTempPath(), "lorlemex-shell-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+    private readonly UnityContainer _container = new();
+    private readonly UnityContainerExtension _extension;
+    private readonly ModuleManager _moduleManager;
+    private readonly ListSink _log = new();
+
+    public StartupTests()
+    {
+        Directory.CreateDirectory(_home);
+        File.WriteAllBytes(_home + ParametersModule.SystemParametersFileName, new byte[1024]);
+        File.WriteAllText(_home + "axis.ini", "[Kernel]\nExcludedPackage=PAY\n");
+
+        _extension = new UnityContainerExtension(_container);
+        _container.RegisterInstance<IContainerExtension>(_extension);
+        var catalog = new ModuleCatalog();
+        foreach (var type in new[]
+                 {
+                     typeof(SystemModule), typeof(Lorlemex.Modules.Windows.WindowsModule), typeof(CommonModule), typeof(TelemetryModule),
+                     typeof(KernelModule), typeof(ParametersModule), typeof(Lorlemex.Modules.Communications.CommunicationsModule),
+                     typeof(Lorlemex.Modules.DataProtection.DataProtectionModule), typeof(AccountsModule),
+                     typeof(Lorlemex.Modules.Licensing.LicensingModule), typeof(Lorlemex.Modules.Toolbar.ToolbarModule)
+                 })
+        {
+            catalog.AddModule(new ModuleInfo(type.Name, type.AssemblyQualifiedName) { InitializationMode = InitializationMode.OnDemand });
+        }
+
+        _moduleManager = new ModuleManager(new ModuleInitializer(_extension), catalog);
+        _container.RegisterInstance(new StartupParameters("CO4", ModuleNames.Scheduler2020, 1, "Axis Lorlemex Scheduler", 'M', false));
+    }
+
+    public void Dispose()
+    {
+        _container.Dispose();
+        Directory.Delete(_home, true);
+    }
+
+    private void Start()
+    {
+        Load("SystemModule", "WindowsModule", "CommonModule");
+        // InfrastructureModule's dialogs are windows; its services are registered as it does.
+        InfrastructureModule.RegisterServices(_extension);
+        Load("TelemetryModule");
+        _container.RegisterInstance<ILogger>(new LoggerConfiguration().WriteTo.Sink(_log).CreateLogger());
+        Load("KernelModule");
+
+        _container.RegisterInstance(new LorlemexHome(_home));
+        _container.RegisterInstance(new ServerContext(""));
+        _container.RegisterInstance<ICompanyGroupParser>(new OneGroup());
+        _container.RegisterInstance<IParametersService>(new ThreeCompanies());
+        // Registered as CompanySelectModule does; the module itself shows a dialog.
+        _container.RegisterType<ICompanySelectPackageExcluder, CompanySelectPackageExcluder>();
+
+        Load("ParametersModule", "CommunicationsModule", "DataProtectionModule", "AccountsModule", "ToolbarModule");
+    }
+
+    private void Load(params string[] modules)
+    {
+        foreach (var module in modules)
+        {
+            _moduleManager.LoadModule(module);
+        }
+    }
+
+    [Fact]
+    public void StartupModules_RegisterWhatLaterModulesAndViewModelsResolve()
+    {
+        Start();
+
+        foreach (var type in new[]
+                 {
+                     typeof(IFileSystem), typeof(IEnvironment), typeof(IReflection), typeof(ITerminalServices), typeof(IDateTimeProvider),
+                     typeof(TelemetryClient), typeof(TelemetryContext), typeof(IJsonReaderWriter<DatasetFileModel>),
+                     typeof(IKernelPathsProvider), typeof(ILogsLocationProvider), typeof(IServiceFactory), typeof(IShortcutFactory),
+                     typeof(IFunctionRunner), typeof(ISystemUserLimitProvider), typeof(IPackageProvider), typeof(ISqlConnectionStringProvider),
+                     typeof(ICommunicationsStarter), typeof(IServiceConnectionFactory), typeof(IDataProtectionStateFactory)
+                 })
+        {
+            Assert.NotNull(_container.Resolve(type));
+        }
+
+        Assert.Equal("CO4", _container.Resolve<CompanyContext>().LoadedCompanyGroup.GroupId);
+        Assert.Equal("Main", _container.Resolve<CompanyParametersModel>().Name);
+        Assert.Same(_container.Resolve<CompanyParametersModel>(), _container.Resolve<ICompanyParametersProvider>().LoadedParameters);
+        Assert.Equal('M', _container.Resolve<FunctionDetails>().SecurityStatus);
+        Assert.Equal('M', _container.Resolve<ISecurityStatusProvider>().SecurityStatus);
+        Assert.Equal(Package.PackageType.Payroll, Assert.Single(_container.Resolve<IKernelConfigurationCached>().ExcludedPackages).Type);
+        Assert.True(_container.IsRegistered<Lorlemex.ServiceLayer.Services.Interfaces.Kernel.IDlfService>());
+        Assert.True(_container.IsRegistered<Lorlemex.ServiceLayer.Services.Interfaces.Accounts.ISldService>());
+    }
+
+    [Fact]
+    public void CompanySelect_ListsUpperCasedCompaniesWhosePackageIsNotExcluded()
+    {
+        Start();
+
+        var viewModel = _container.Resolve<CompanySelectViewModel>();
+
+        Assert.Equal(new[] { "CO4", "CO6" }, viewModel.Items.Select(i => i.Id));
+        Assert.Same(viewModel.Items[0], viewModel.SelectedItem);
+    }
+
+    [Fact]
+    public void Licensing_AgainstRefusingServer_IsLoggedAndStartupCarriesOn()
+    {
+        Start();
+        var refusing = new RefusingHandler();
+        _container.RegisterInstance<IHttpClientFactory>(new HandlerClientFactory(refusing));
+        _container.RegisterInstance(new IsFirstUser(true));
+
+        Load("LicensingModule");
+
+        var failure = Assert.Single(_log.Events, e => e.Level == LogEventLevel.Error);
+        Assert.Equal("Licensing Failure", failure.MessageTemplate.Text);
+        Assert.Contains("Forbidden", failure.Exception.Message);
+        Assert.Equal(1, refusing.Requests);
+        Assert.False(File.Exists(_container.Resolve<IKernelPathsProvider>().InstanceFilePath));
+    }
+
+    [Theory]
+    [InlineData("JSMITH", "jsmith", "JSMITH")]
+    [InlineData("JSMITHADMIN", "jsmith", "jsmith")]
+    [InlineData("JSMITHAD-SUPPORT-TEAM-1", "jsmithad", "JSMITHAD-SUPPORT-TEA")]
+    [InlineData("bob", "ALICEBROWN", "ALICEBRO")]
+    [InlineData("bob", null, "bob")]
+    public void KernelUserId_KeepsWindowsNameOnlyWhenItsFirstEightMatch(string kernelUserId, string userId, string expected)
+    {
+        Assert.Equal(expected, new KernelUserIdLorlemexIdConverterRule().ConvertKernelUserId(kernelUserId, userId));
+    }
+
+    private sealed class ListSink : ILogEventSink
+    {
+        public List<LogEvent> Events { get; } = new();
+
+        public void Emit(LogEvent logEvent) => Events.Add(logEvent);
+    }
+
+    private sealed class OneGroup : ICompanyGroupParser
+    {
+        public List<CompanyGroup> ParseCompanyGroups(Span<byte> groups) =>
+            new() { new CompanyGroup("CO4", new[] { new Company("CO4"), new Company("co5"), new Company("co6") }) };
+    }
+
+    private sealed class ThreeCompanies : IParametersService
+    {
+        private readonly ReadOnlyDictionary<Company, CompanyParametersModel> _companies = new(new Dictionary<Company, CompanyParametersModel>
+        {
+            { new Company("CO4"), new CompanyParametersModel { CompanyId = "CO4", Name = "Main", Package = new Package("ACC") } },
+            { new Company("co5"), new CompanyParametersModel { CompanyId = "co5", Name = "Wages", Package = new Package("PAY") } },
+            { new Company("co6"), new CompanyParametersModel { CompanyId = "co6", Name = "Branch", Package = new Package("ACC") } }
+        });
+
+        public ReadOnlyDictionary<Company, CompanyParametersModel> ReadAllCompanyParameters() => _companies;
+
+        public CompanyParametersModel ReadCompanyParameters(Company company) => _companies[company];
+    }
+
+    private sealed class RefusingHandler : HttpMessageHandler
+    {
+        public int Requests { get; private set; }
+
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            Requests++;
+            return Task.FromResult(new HttpResponseMessage(HttpStatusCode.Forbidden));
+        }
+    }
+
+    private sealed class HandlerClientFactory : IHttpClientFactory
+    {
+        private readonly HttpMessageHandler _handler;
+
+        public HandlerClientFactory(HttpMessageHandler handler) => _handler = handler;
+
+        public HttpClient CreateClient(string name) => new(_handler, false);
+    }
+}
