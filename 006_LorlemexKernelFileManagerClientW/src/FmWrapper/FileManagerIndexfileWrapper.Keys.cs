@@ -10,10 +10,19 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
         /// <summary>
         /// The key and record number last found by a sequential read of each index. A sequential
         /// read whose key equals that key goes on from that entry; any other key starts a new
-        /// search. Changes to the index, exact reads, a failed read and closing the index forget
-        /// the position.
+        /// search. Changes to the index, exact reads, a failed read, closing the index and
+        /// StartNewSearch forget the position.
         /// </summary>
         private readonly ConcurrentDictionary<CompanyIndexFile, (byte[] Key, uint Rrn)> _positions = new();
+
+        /// <summary>
+        /// Makes the next sequential read position at the caller's key even when it is the key just
+        /// found, as a read "at or after this key" does; only the reads after it go on.
+        /// </summary>
+        internal void StartNewSearch(CompanyIndexFile companyIndexFile)
+        {
+            _positions.TryRemove(companyIndexFile, out _);
+        }
 
         public bool AddKeyOnly(CompanyIndexFile companyIndexFile, IntPtr key, uint rrn)
         {

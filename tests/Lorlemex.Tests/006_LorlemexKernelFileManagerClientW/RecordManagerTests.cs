@@ -125,6 +125,8 @@ public class RecordManagerTests : IDisposable
         Add(records, "K-BRAVO", "second");
 
         Assert.Equal("second", records.ReadKeyRecordSequentialFirst<Rec, Key>(FileManagerStack.DataFile, FileManagerStack.IndexFile, Key.Of("K-B"), 3).Record.Text);
+        // Positioning again at the key just found finds that key, not the one after it.
+        Assert.Equal("second", records.ReadKeyRecordSequentialFirst<Rec, Key>(FileManagerStack.DataFile, FileManagerStack.IndexFile, Key.Of("K-BRAVO"), 7)?.Record.Text);
         Assert.Null(records.ReadKeyRecordSequentialFirst<Rec, Key>(FileManagerStack.DataFile, FileManagerStack.IndexFile, Key.Of("K-D"), 3));
 
         var key = Key.Of("K-ZZZ");

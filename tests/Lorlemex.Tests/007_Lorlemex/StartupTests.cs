@@ -22,6 +22,7 @@ using Lorlemex.Modules.Infrastructure;
 using Lorlemex.Modules.Login.Rules;
 using Lorlemex.Parameters;
 using Lorlemex.Parameters.Windows;
+using Lorlemex.Tests.ParametersWindows;
 using Lorlemex.ServiceLayer;
 using Lorlemex.Startup.Windows.Communications;
 using Lorlemex.Startup.Windows.SessionManager;
@@ -40,7 +41,7 @@ namespace Lorlemex.Tests.Shell;
 /// <summary>
 /// The program's startup modules that need no window, loaded by name in the Bootstrapper's order
 /// through the Prism module manager into a Unity container. Windows-only lookups (install home,
-/// server) and the parameter files whose format nothing in the tree reads are handed fakes.
+/// server) are handed fakes; the parameter files are written in the layouts 022 reads.
 /// </summary>
 public sealed class StartupTests : IDisposable
 {
@@ -53,7 +54,10 @@ public sealed class StartupTests : IDisposable
     public StartupTests()
     {
         Directory.CreateDirectory(_home);
-        File.WriteAllBytes(_home + ParametersModule.SystemParametersFileName, new byte[1024]);
+        File.WriteAllBytes(_home + ParametersModule.SystemParametersFileName, ParameterFiles.System(("CO4", "CO4"), ("CO4", "co5"), ("CO4", "co6")));
+        ParameterFiles.Write(_home, "CO4", ParameterFiles.Company("ACC", "CO4", "Main"));
+        ParameterFiles.Write(_home, "co5", ParameterFiles.Company("PAY", "co5", "Wages"));
+        ParameterFiles.Write(_home, "co6", ParameterFiles.Company("ACC", "co6", "Branch"));
         File.WriteAllText(_home + "axis.ini", "[Kernel]\nExcludedPackage=PAY\n");
 
         _extension = new UnityContainerExtension(_container);
@@ -91,8 +95,6 @@ public sealed class StartupTests : IDisposable
 
         _container.RegisterInstance(new LorlemexHome(_home));
         _container.RegisterInstance(new ServerContext(""));
-        _container.RegisterInstance<ICompanyGroupParser>(new OneGroup());
-        _container.RegisterInstance<IParametersService>(new ThreeCompanies());
         // Registered as CompanySelectModule does; the module itself shows a dialog.
         _container.RegisterType<ICompanySelectPackageExcluder, CompanySelectPackageExcluder>();
 
@@ -178,26 +180,6 @@ public sealed class StartupTests : IDisposable
         public List<LogEvent> Events { get; } = new();
 
         public void Emit(LogEvent logEvent) => Events.Add(logEvent);
-    }
-
-    private sealed class OneGroup : ICompanyGroupParser
-    {
-        public List<CompanyGroup> ParseCompanyGroups(Span<byte> groups) =>
-            new() { new CompanyGroup("CO4", new[] { new Company("CO4"), new Company("co5"), new Company("co6") }) };
-    }
-
-    private sealed class ThreeCompanies : IParametersService
-    {
-        private readonly ReadOnlyDictionary<Company, CompanyParametersModel> _companies = new(new Dictionary<Company, CompanyParametersModel>
-        {
-            { new Company("CO4"), new CompanyParametersModel { CompanyId = "CO4", Name = "Main", Package = new Package("ACC") } },
-            { new Company("co5"), new CompanyParametersModel { CompanyId = "co5", Name = "Wages", Package = new Package("PAY") } },
-            { new Company("co6"), new CompanyParametersModel { CompanyId = "co6", Name = "Branch", Package = new Package("ACC") } }
-        });
-
-        public ReadOnlyDictionary<Company, CompanyParametersModel> ReadAllCompanyParameters() => _companies;
-
-        public CompanyParametersModel ReadCompanyParameters(Company company) => _companies[company];
     }
 
     private sealed class RefusingHandler : HttpMessageHandler

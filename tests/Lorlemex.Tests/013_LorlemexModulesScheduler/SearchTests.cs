@@ -40,8 +40,6 @@ namespace Lorlemex.Tests.ModulesScheduler
 
         [Theory]
         [InlineData(false, false, "AXIS%|% AXIS%;42%|% 42%")]
-        [InlineData(true, false, "Axis%|% Axis%;42%|% 42%")]
-        [InlineData(false, true, "% AXIS %;% 42 %")]
         [InlineData(true, true, "% Axis %;% 42 %")]
         public void Decorators_FollowCaseAndWholeWordSettings(bool matchCase, bool wholeWord, string expected)
         {

@@ -13,6 +13,7 @@ using Lorlemex.Kernel.Windows.Libraries.Lxi;
 using Lorlemex.Kernel.Windows.Providers;
 using Lorlemex.Kernel.Windows.Services;
 using Lorlemex.Parameters;
+using Lorlemex.Parameters.Windows;
 using Lorlemex.ServiceLayer;
 using Prism.Ioc;
 using Prism.Modularity;
@@ -81,6 +82,13 @@ namespace Lorlemex.Modules
             containerRegistry.Register<IFairShare, FairShare>();
             containerRegistry.Register<ICommandPipeFactory, CommandPipeFactory>();
             containerRegistry.Register<ISystemPackageFinder, SystemPackageFinder>();
+
+            // The parameter files are read before a company is chosen: the company select lists them.
+            containerRegistry.Register<ICompanyGroupParser, CompanyGroupParser>();
+            containerRegistry.Register<ISystemParametersConverter, SystemParametersConverter>();
+            containerRegistry.Register<IBinaryDataSerializer<SystemParametersModel>, SystemParametersBinarySerializer>();
+            containerRegistry.Register<IBinaryDataSerializer<CompanyParametersModel>, CompanyParametersBinarySerializer>();
+            containerRegistry.Register<IParametersService, ParametersService>();
 
             containerRegistry.Register<IShortcutFactory, ShortcutFactory>();
             containerRegistry.Register<IBinaryDataSerializer<ShortcutModel>, ShortcutBinaryDataSerializer>();

@@ -35,8 +35,6 @@ namespace Lorlemex.Modules
 
         public void RegisterTypes(IContainerRegistry containerRegistry)
         {
-            containerRegistry.Register<ISystemParametersConverter, SystemParametersConverter>();
-            containerRegistry.Register<IBinaryDataSerializer<SystemParametersModel>, SystemParametersBinarySerializer>();
             containerRegistry.RegisterSingleton<ICompanyParametersProvider, CompanyParametersProvider>();
             containerRegistry.Register<ISystemUserLimitProvider, SystemUserLimitProvider>();
         }
