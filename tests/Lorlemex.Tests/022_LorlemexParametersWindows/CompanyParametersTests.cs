@@ -29,7 +29,6 @@ namespace Lorlemex.Tests.ParametersWindows
         public static byte[] Company(string package, string companyId, string name)
         {
             var file = new byte[800];
-            Array.Fill(file, (byte)' ');
             Encoding.ASCII.GetBytes(package).CopyTo(file, 0);
             Encoding.ASCII.GetBytes(name).CopyTo(file, 3);
             Encoding.ASCII.GetBytes(companyId).CopyTo(file, 240);
