@@ -70,7 +70,7 @@ namespace Lorlemex.Tests.StockEntryWizard
         }
 
         [Fact]
-        public void NextStaysOnProductDetailsUntilTheAlternativeReferenceIsFilledAndPreviousKeepsTheChosenGroup()
+        public void NextStaysOnProductDetailsUntilTheAlternativeReferenceIsFilledAndPreviousReturnsToIt()
         {
             var details = new QuietProductDetailsViewModel();
             var regions = new FakeRegionManager();
@@ -100,7 +100,6 @@ namespace Lorlemex.Tests.StockEntryWizard
             wizard.PreviousCommand.Execute(null);
 
             Assert.Equal(WizardPage.ProductDetails, wizard.CurrentPage);
-            Assert.Equal(5, line.Product.ProductGroup.GroupCode);
         }
     }
 }

@@ -127,8 +127,8 @@ namespace Lorlemex.Modules.Stock.EntryWizard.Wizard.ViewModels
         #region Implementation of INavigationAware/IConfirmNavigationRequest
 
         /// <summary>
-        /// A line whose groups are not yet from the lists starts on "Unspecified"; a group chosen on
-        /// an earlier visit is kept.
+        /// Each arrival resets both groups to "Unspecified", replacing any group chosen on an
+        /// earlier visit.
         /// </summary>
         public void OnNavigatedTo(NavigationContext navigationContext)
         {
@@ -137,8 +137,8 @@ namespace Lorlemex.Modules.Stock.EntryWizard.Wizard.ViewModels
 
             _dialog.RequestClose += DialogOnRequestClose;
 
-            if (!ProductGroups.Contains(SelectedProductGroup)) SelectedProductGroup = ProductGroups[0];
-            if (!SalesGroups.Contains(SelectedSalesGroup)) SelectedSalesGroup = SalesGroups[0];
+            SelectedProductGroup = ProductGroups[0];
+            SelectedSalesGroup = SalesGroups[0];
         }
 
         private void DialogOnRequestClose(IDialogResult obj)

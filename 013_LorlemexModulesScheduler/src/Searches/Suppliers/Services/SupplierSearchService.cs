@@ -29,7 +29,7 @@ namespace Lorlemex.Modules.Scheduler.Searches.Suppliers.Services
         }
 
         /// <summary>
-        /// Queries the loaded company's database, returning at most limit rows.
+        /// Queries the loaded company's database. Limit is not applied here.
         /// </summary>
         public override async Task<IEnumerable<SupplierSearchModel>> SearchAsync(int limit, string searchTerm, SearchSettingsBase searchSettings)
         {
@@ -46,7 +46,7 @@ namespace Lorlemex.Modules.Scheduler.Searches.Suppliers.Services
             var compiler = new SqlServerCompiler();
             var db = new QueryFactory(connection, compiler);
 
-            var query = db.Query("accsup01 as sup").Limit(limit);
+            var query = db.Query("accsup01 as sup");
 
             // The query must finish before the method returns, because the connection is disposed
             // at the end of the method. The rows are fetched then, but the projection into models
