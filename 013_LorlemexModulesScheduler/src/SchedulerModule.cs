@@ -150,6 +150,12 @@ namespace Lorlemex.Modules.Scheduler
             // RegisterInstance makes this one menu tree the instance every later resolve receives.
             _container.RegisterInstance(menuTreeModel);
 
+            // A null result falls back to defaults; the instance is registered so every resolve
+            // shares it, including the ribbon and menu views that are built as soon as they are
+            // added to their regions below.
+            var userConfig = _container.Resolve<IUserConfigService>().ReadUserConfig() ?? new UserConfig();
+            _container.RegisterInstance(userConfig);
+
             _container.Resolve<IContactSyncLauncher>().LaunchContactSync();
 
             // A favourites-only scheduler shows just the favourites view; the ribbon, dock and
@@ -177,11 +183,6 @@ namespace Lorlemex.Modules.Scheduler
             }
 
             _windowTitleProvider.Title = windowTitle;
-
-            // A null result falls back to defaults; the instance is registered so every resolve
-            // shares it.
-            var userConfig = _container.Resolve<IUserConfigService>().ReadUserConfig() ?? new UserConfig();
-            _container.RegisterInstance(userConfig);
         }
 
         private MenuTreeModel ReadMenuTreeModel()
