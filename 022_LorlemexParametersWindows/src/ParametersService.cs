@@ -15,8 +15,8 @@ namespace Lorlemex.Parameters.Windows
     public class ParametersService : IParametersService
     {
         /// <summary>
-        /// The system parameters file in the install home, as ParametersModule and LorlemexHomeService
-        /// name it.
+        /// The system parameters file in the install home, as LorlemexHomeService names it; the
+        /// ParametersModule reads it under this name too.
         /// </summary>
         public const string SystemParametersFileName = "axis.axk";
 

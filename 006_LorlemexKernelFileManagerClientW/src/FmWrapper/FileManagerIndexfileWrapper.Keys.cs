@@ -26,23 +26,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
 
         public bool AddKeyOnly(CompanyIndexFile companyIndexFile, IntPtr key, uint rrn)
         {
-            var ipb = GetIndexParameterBlock(companyIndexFile);
-            var keyBuffer = MakeKeyBuffer();
-            Marshal.Copy(key, keyBuffer, 0, ipb.ip.kln);
-            ErrorCodes result;
-            unsafe
-            {
-                fixed (byte* keyPtr = keyBuffer)
-                {
-                    ipb.ip.key = (IntPtr)keyPtr;
-                    ipb.ip.drn = rrn + 2;
-                    ipb.ip.log = (byte)(IsMode3DataProtectionEnabled(ipb.sch, _dataProtectionContext) ? 1 : 0);
-                    result = _fileManagerDll.Func(Funcs.ADK, ref ipb, GetFullFileName(companyIndexFile));
-                    ipb.ip.key = IntPtr.Zero;
-                }
-            }
-            _positions.TryRemove(companyIndexFile, out _);
-            return CheckUpdate(companyIndexFile, ipb, result);
+            return ChangeKey(companyIndexFile, key, rrn, Funcs.ADK);
         }
 
         /// <summary>
@@ -65,6 +49,14 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
 
         public bool DeleteKeyOnly(CompanyIndexFile companyIndexFile, IntPtr key, uint rrn)
         {
+            return ChangeKey(companyIndexFile, key, rrn, Funcs.DLK);
+        }
+
+        /// <summary>
+        /// Adds (ADK) or deletes (DLK) the key for the record number; either forgets the read position.
+        /// </summary>
+        private bool ChangeKey(CompanyIndexFile companyIndexFile, IntPtr key, uint rrn, Funcs func)
+        {
             var ipb = GetIndexParameterBlock(companyIndexFile);
             var keyBuffer = MakeKeyBuffer();
             Marshal.Copy(key, keyBuffer, 0, ipb.ip.kln);
@@ -76,7 +68,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
                     ipb.ip.key = (IntPtr)keyPtr;
                     ipb.ip.drn = rrn + 2;
                     ipb.ip.log = (byte)(IsMode3DataProtectionEnabled(ipb.sch, _dataProtectionContext) ? 1 : 0);
-                    result = _fileManagerDll.Func(Funcs.DLK, ref ipb, GetFullFileName(companyIndexFile));
+                    result = _fileManagerDll.Func(func, ref ipb, GetFullFileName(companyIndexFile));
                     ipb.ip.key = IntPtr.Zero;
                 }
             }

@@ -54,7 +54,7 @@ public sealed class StartupTests : IDisposable
     public StartupTests()
     {
         Directory.CreateDirectory(_home);
-        File.WriteAllBytes(_home + ParametersModule.SystemParametersFileName, ParameterFiles.System(("CO4", "CO4"), ("CO4", "co5"), ("CO4", "co6")));
+        File.WriteAllBytes(_home + ParametersService.SystemParametersFileName, ParameterFiles.System(("CO4", "CO4"), ("CO4", "co5"), ("CO4", "co6")));
         ParameterFiles.Write(_home, "CO4", ParameterFiles.Company("ACC", "CO4", "Main"));
         ParameterFiles.Write(_home, "co5", ParameterFiles.Company("PAY", "co5", "Wages"));
         ParameterFiles.Write(_home, "co6", ParameterFiles.Company("ACC", "co6", "Branch"));

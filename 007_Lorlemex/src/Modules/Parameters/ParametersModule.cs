@@ -19,11 +19,6 @@ namespace Lorlemex.Modules
     /// </summary>
     public class ParametersModule : IModule
     {
-        /// <summary>
-        /// The system parameters file in the install home.
-        /// </summary>
-        public const string SystemParametersFileName = "axis.axk";
-
         private readonly IUnityContainer _unityContainer;
         private readonly StartupParameters _startupParameters;
 
@@ -43,7 +38,7 @@ namespace Lorlemex.Modules
         {
             var lorlemexHome = containerProvider.Resolve<LorlemexHome>();
             var systemParameters = containerProvider.Resolve<IBinaryFileReaderWriter<SystemParametersModel>>()
-                .Read(lorlemexHome.Path + SystemParametersFileName);
+                .Read(lorlemexHome.Path + ParametersService.SystemParametersFileName);
             _unityContainer.RegisterInstance(systemParameters);
 
             var company = new Company(_startupParameters.CompanyId);
