@@ -202,7 +202,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows
                 // The first call positions at the caller's key; each later call advances the index
                 // position. The loop stops when the native reader returns false at the end of the
                 // index, which just ends the list rather than throwing.
-                (_filemanagerContext.IndexfileWrapper as FmWrapper.FileManagerIndexfileWrapper)?.StartNewSearch(companyIndexFile);
+                _filemanagerContext.IndexfileWrapper.StartNewSearch(companyIndexFile);
                 while (_filemanagerContext.IndexfileWrapper.ReadKeyRecordSequential(companyIndexFile, companyDataFile, keyPtr, recPtr, out recRrn))
                 {
                     // Only the first compareLength bytes are compared; the doc comment states 0
@@ -249,7 +249,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows
                 IntPtr recPtr = (IntPtr)Unsafe.AsPointer(ref rec);
                 IntPtr keyPtr = (IntPtr)Unsafe.AsPointer(ref key);
 
-                (_filemanagerContext.IndexfileWrapper as FmWrapper.FileManagerIndexfileWrapper)?.StartNewSearch(companyIndexFile);
+                _filemanagerContext.IndexfileWrapper.StartNewSearch(companyIndexFile);
                 if (!_filemanagerContext.IndexfileWrapper.ReadKeyRecordSequential(companyIndexFile, companyDataFile, keyPtr, recPtr, out recRrn))
                 {
                     return null;

@@ -19,7 +19,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
         /// Makes the next sequential read position at the caller's key even when it is the key just
         /// found, as a read "at or after this key" does; only the reads after it go on.
         /// </summary>
-        internal void StartNewSearch(CompanyIndexFile companyIndexFile)
+        public void StartNewSearch(CompanyIndexFile companyIndexFile)
         {
             _positions.TryRemove(companyIndexFile, out _);
         }

@@ -9,6 +9,10 @@ namespace Lorlemex.Kernel.FileManager.Client.FmWrapper
         bool OpenFile(CompanyIndexFile companyIndexFile);
         bool CloseFile(CompanyIndexFile companyIndexFile);
         /// <summary>
+        /// Makes the next sequential read position at the caller's key, even when it is the key just found.
+        /// </summary>
+        void StartNewSearch(CompanyIndexFile companyIndexFile);
+        /// <summary>
         /// Changes only the index, so the data record has to be written separately.
         /// </summary>
         bool AddKeyOnly(CompanyIndexFile companyIndexFile, nint key, uint rrn);
