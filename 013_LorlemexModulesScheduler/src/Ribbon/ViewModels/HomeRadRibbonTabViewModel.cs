@@ -303,6 +303,7 @@ namespace Lorlemex.Modules.Scheduler.Ribbon.ViewModels
 
         private void ExecuteProspects()
         {
+            SendAddPaneEvent(PaneIdentifier.ProspectSearch);
         }
 
         private void ExecuteCustomers()
