@@ -15,6 +15,7 @@ namespace Lorlemex.Parameters.Windows
         public static CompanyParametersModel ToModel(TXK_SCA0 data)
         {
             var flags = data.Flags;
+            var features = SetFeatures(data.Feats);
             return new CompanyParametersModel
             {
                 CompanyId = Text.ToStringUnpadded(data.Cid),
@@ -29,7 +30,7 @@ namespace Lorlemex.Parameters.Windows
                 LicenseNumber = Bcdu.ToUint(MemoryMarshal.Cast<byte, Bcdu>(data.License)),
                 CurrentSoftwareLevel = data.Clevel,
                 Version = Bcdu.ToDecimal(MemoryMarshal.Cast<byte, Bcdu>(data.Version), (byte)data.Version.Length),
-                Features = new CompanyFeatures(SetFeatures(data.Feats), false, false),
+                Features = new CompanyFeatures(features, features.Contains(CompanyFeatures.DemoSystemFeature), features.Contains(CompanyFeatures.CopySystemFeature)),
                 InitialisationFlag = (InitFlag)data.Initflg,
                 DataProtectionFlag = data.Dpflg,
                 DataProtectionDrive1 = (char)data.Dpdrvs[0],

@@ -7,6 +7,11 @@ namespace Lorlemex.Parameters
     /// </summary>
     public class CompanyFeatures
     {
+        // The code does not give the feature numbers of the demo and copy marks; the last two of the
+        // company's 256 features were chosen.
+        public const int DemoSystemFeature = 254;
+        public const int CopySystemFeature = 255;
+
         private readonly SortedSet<int> _features;
         private readonly bool _isDemoSystem;
         private readonly bool _isCopySystem;

@@ -111,5 +111,30 @@ namespace Lorlemex.Tests.ParametersWindows
                 Directory.Delete(home, true);
             }
         }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ReadCompanyParameters_ReportsACopySystemFromTheCopyFeature(bool copyFeature)
+        {
+            var home = Path.Combine(Path.GetTempPath(), "lorlemex-params-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(home);
+            try
+            {
+                var file = ParameterFiles.Company("ACC", "CO1", "Main");
+                file[175 + 31] = (byte)(copyFeature ? 1 << 7 : 0); // feature 255
+                ParameterFiles.Write(home, "CO1", file);
+                var fileSystem = new System.IO.Abstractions.FileSystem();
+                var service = new ParametersService(new LorlemexHome(home), new ParameterPathsProvider(new LorlemexHome(home)),
+                    new BinaryFileReaderWriter<SystemParametersModel>(fileSystem, new SystemParametersBinarySerializer(new SystemParametersConverter(new CompanyGroupParser()))),
+                    new BinaryFileReaderWriter<CompanyParametersModel>(fileSystem, new CompanyParametersBinarySerializer()));
+
+                Assert.Equal(copyFeature, service.ReadCompanyParameters(new Company("CO1")).Features.IsCopySystem());
+            }
+            finally
+            {
+                Directory.Delete(home, true);
+            }
+        }
     }
 }
