@@ -21,13 +21,7 @@ namespace Microsoft.VisualStudio.Services.Common
     {
         public VssBasicCredential(string userName, string password)
         {
-            UserName = userName ?? string.Empty;
-            Password = password ?? string.Empty;
         }
-
-        public string UserName { get; }
-
-        public string Password { get; }
     }
 
     public class VssCredentials
@@ -60,7 +54,7 @@ namespace Microsoft.VisualStudio.Services.WebApi
         }
     }
 
-    public class VssConnection : IDisposable
+    public class VssConnection
     {
         private readonly Dictionary<Type, object> _clients = new Dictionary<Type, object>();
 
@@ -83,12 +77,6 @@ namespace Microsoft.VisualStudio.Services.WebApi
             }
 
             return (T)client;
-        }
-
-        public void Dispose()
-        {
-            foreach (var client in _clients.Values) ((IDisposable)client).Dispose();
-            _clients.Clear();
         }
     }
 }

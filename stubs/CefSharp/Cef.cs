@@ -22,7 +22,7 @@ namespace CefSharp
     {
         private static readonly object Lock = new object();
 
-        public static bool IsInitialized { get; private set; }
+        private static bool _initialized;
 
         /// <summary>Initialises once per process, as CefSharp allows; a second call throws.</summary>
         public static bool Initialize(CefSettingsBase settings, bool performDependencyCheck, IBrowserProcessHandler browserProcessHandler)
@@ -30,9 +30,9 @@ namespace CefSharp
             if (settings == null) throw new ArgumentNullException(nameof(settings));
             lock (Lock)
             {
-                if (IsInitialized) throw new Exception("CEF can only be initialized once per process.");
+                if (_initialized) throw new Exception("CEF can only be initialized once per process.");
                 if (!string.IsNullOrEmpty(settings.CachePath)) Directory.CreateDirectory(settings.CachePath);
-                IsInitialized = true;
+                _initialized = true;
                 return true;
             }
         }

@@ -73,9 +73,6 @@ namespace Telerik.Windows.Controls
         public static readonly DependencyProperty TitleProperty =
             DependencyProperty.Register(nameof(Title), typeof(object), typeof(RadPane), new PropertyMetadata(null, OnTitleChanged));
 
-        public static readonly DependencyProperty CanUserCloseProperty =
-            DependencyProperty.Register(nameof(CanUserClose), typeof(bool), typeof(RadPane), new PropertyMetadata(true, OnTitleChanged));
-
         static RadPane()
         {
             ContentProperty.OverrideMetadata(typeof(RadPane), new FrameworkPropertyMetadata(null, null, CoerceContent));
@@ -98,12 +95,6 @@ namespace Telerik.Windows.Controls
             set => SetValue(TitleProperty, value);
         }
 
-        public bool CanUserClose
-        {
-            get => (bool)GetValue(CanUserCloseProperty);
-            set => SetValue(CanUserCloseProperty, value);
-        }
-
         public bool IsHidden { get; set; }
 
         public RadPaneGroup PaneGroup => ItemsControl.ItemsControlFromItemContainer(this) as RadPaneGroup ?? Parent as RadPaneGroup;
@@ -113,13 +104,10 @@ namespace Telerik.Windows.Controls
         private void BuildHeader()
         {
             var panel = new DockPanel();
-            if (CanUserClose)
-            {
-                var close = new Button { Content = "×", Padding = new Thickness(4, 0, 4, 0), Margin = new Thickness(6, 0, 0, 0), BorderThickness = new Thickness(0), Background = null };
-                close.Click += (s, e) => RadDocking.ClosePane(this);
-                DockPanel.SetDock(close, Dock.Right);
-                panel.Children.Add(close);
-            }
+            var close = new Button { Content = "×", Padding = new Thickness(4, 0, 4, 0), Margin = new Thickness(6, 0, 0, 0), BorderThickness = new Thickness(0), Background = null };
+            close.Click += (s, e) => RadDocking.ClosePane(this);
+            DockPanel.SetDock(close, Dock.Right);
+            panel.Children.Add(close);
 
             panel.Children.Add(new TextBlock { Text = Title?.ToString(), VerticalAlignment = VerticalAlignment.Center });
             Header = panel;
@@ -134,8 +122,6 @@ namespace Telerik.Windows.Controls
 
     public class RadPaneGroup : System.Windows.Controls.TabControl
     {
-        public IEnumerable<RadPane> EnumeratePanes() => Items.OfType<RadPane>();
-
         protected override bool IsItemItsOwnContainerOverride(object item) => item is RadPane;
 
         protected override DependencyObject GetContainerForItemOverride() => new RadPane();
@@ -193,9 +179,6 @@ namespace Telerik.Windows.Controls
         public static readonly RoutedEvent CloseEvent =
             EventManager.RegisterRoutedEvent("Close", RoutingStrategy.Bubble, typeof(EventHandler<StateChangeEventArgs>), typeof(RadDocking));
 
-        public static readonly RoutedEvent PreviewCloseEvent =
-            EventManager.RegisterRoutedEvent("PreviewClose", RoutingStrategy.Tunnel, typeof(EventHandler<StateChangeEventArgs>), typeof(RadDocking));
-
         public RadDocking()
         {
             var dock = new FrameworkElementFactory(typeof(DockPanel));
@@ -218,12 +201,6 @@ namespace Telerik.Windows.Controls
         {
             add => AddHandler(CloseEvent, value);
             remove => RemoveHandler(CloseEvent, value);
-        }
-
-        public event EventHandler<StateChangeEventArgs> PreviewClose
-        {
-            add => AddHandler(PreviewCloseEvent, value);
-            remove => RemoveHandler(PreviewCloseEvent, value);
         }
 
         public object DocumentHost
@@ -284,13 +261,6 @@ namespace Telerik.Windows.Controls
         {
             var docking = pane.ParentOfType<RadDocking>() ?? FindDockingByLogicalTree(pane);
             var panes = new[] { pane };
-            if (docking != null)
-            {
-                var preview = new StateChangeEventArgs(PreviewCloseEvent, pane, panes);
-                docking.RaiseEvent(preview);
-                if (preview.Handled) return;
-            }
-
             pane.RemoveFromParent();
             pane.IsHidden = true;
             docking?.RaiseEvent(new StateChangeEventArgs(CloseEvent, docking, panes));

@@ -29,8 +29,6 @@ namespace Telerik.Windows.DragDrop
 
         public Point RelativeStartPoint { get; set; }
 
-        public Point DragVisualOffset { get; set; }
-
         protected override void InvokeEventHandler(Delegate genericHandler, object genericTarget)
         {
             ((DragInitializeEventHandler)genericHandler)(genericTarget, this);
@@ -168,20 +166,5 @@ namespace Telerik.Windows.DragDrop
     {
         public static IDataObject GeneratePayload(object dataConverter) => new DataObject();
 
-    }
-}
-
-namespace Telerik.Windows.DragDrop.Behaviors
-{
-    /// <summary>The state of a drag: the dragged items and where they come from and go.</summary>
-    public class DragDropState
-    {
-        public System.Collections.IEnumerable DraggedItems { get; set; }
-
-        public System.Collections.IEnumerable SourceItemsSource { get; set; }
-
-        public System.Collections.IEnumerable TargetItemsSource { get; set; }
-
-        public int InsertIndex { get; set; }
     }
 }

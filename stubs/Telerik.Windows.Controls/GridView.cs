@@ -471,11 +471,6 @@ namespace Telerik.Windows.Controls
             if (_expanded.Add(item)) Flatten();
         }
 
-        public void CollapseHierarchyItem(object item)
-        {
-            if (_expanded.Remove(item)) Flatten();
-        }
-
         public bool IsExpanded(object item) => _expanded.Contains(item);
 
         public void ScrollIntoViewAsync(object dataItem, GridViewColumn column, Action<FrameworkElement> scrollFinishedCallback, Action scrollFailedCallback)
@@ -506,8 +501,8 @@ namespace Telerik.Windows.Controls
         {
             var item = ((GridViewRow)sender).Item;
             if (!GetChildren(item).Cast<object>().Any()) return;
-            if (_expanded.Contains(item)) CollapseHierarchyItem(item);
-            else ExpandHierarchyItem(item);
+            if (!_expanded.Remove(item)) _expanded.Add(item);
+            Flatten();
         }
 
         private IEnumerable GetChildren(object item)

@@ -23,8 +23,6 @@ namespace Telerik.Windows.Controls
             set => SetValue(ItemProperty, value);
         }
 
-        public bool AutoGeneratePropertyDefinitions { get; set; } = true;
-
         private void Build()
         {
             Items.Clear();

@@ -1,9 +1,12 @@
 // Stand-in for Telerik UI for WPF task board (Telerik.Windows.Controls.TaskBoard): RadTaskBoard groups
-// its items into columns by GroupMemberPath (a column header and a stack of cards each), and colours
-// each card from the category whose name its CategoryMemberPath value gives.
+// its items into columns by GroupMemberPath (a column header and a stack of cards each), regrouping
+// when an item's group member changes, and colours each card from the category whose name its
+// CategoryName value gives.
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -85,11 +88,9 @@ namespace Telerik.Windows.Controls
         public static readonly DependencyProperty GroupMemberPathProperty =
             DependencyProperty.Register(nameof(GroupMemberPath), typeof(string), typeof(RadTaskBoard), new PropertyMetadata("State", (d, e) => ((RadTaskBoard)d).Rebuild()));
 
-        public static readonly DependencyProperty CategoryMemberPathProperty =
-            DependencyProperty.Register(nameof(CategoryMemberPath), typeof(string), typeof(RadTaskBoard), new PropertyMetadata("CategoryName", (d, e) => ((RadTaskBoard)d).Rebuild()));
-
         private readonly ContentControl _header = new ContentControl();
         private readonly StackPanel _columns = new StackPanel { Orientation = Orientation.Horizontal };
+        private readonly List<INotifyPropertyChanged> _watched = new List<INotifyPropertyChanged>();
 
         public RadTaskBoard()
         {
@@ -133,12 +134,6 @@ namespace Telerik.Windows.Controls
             set => SetValue(GroupMemberPathProperty, value);
         }
 
-        public string CategoryMemberPath
-        {
-            get => (string)GetValue(CategoryMemberPathProperty);
-            set => SetValue(CategoryMemberPathProperty, value);
-        }
-
         protected override void OnItemsChanged(NotifyCollectionChangedEventArgs e)
         {
             base.OnItemsChanged(e);
@@ -148,13 +143,22 @@ namespace Telerik.Windows.Controls
         internal Brush GetCategoryBrush(object item)
         {
             if (item == null || Categories == null) return null;
-            var name = BindingExpressionHelper.CreateGetValueFunc(item.GetType(), CategoryMemberPath)(item)?.ToString();
+            var name = BindingExpressionHelper.CreateGetValueFunc(item.GetType(), "CategoryName")(item)?.ToString();
             return Categories.OfType<CategoryModel>().FirstOrDefault(c => c.CategoryName == name)?.CategoryBrush;
+        }
+
+        private void OnItemPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == GroupMemberPath) Rebuild();
         }
 
         /// <summary>One column per distinct group value, in first-seen order.</summary>
         private void Rebuild()
         {
+            _watched.ForEach(item => item.PropertyChanged -= OnItemPropertyChanged);
+            _watched.Clear();
+            _watched.AddRange(Items.OfType<INotifyPropertyChanged>());
+            _watched.ForEach(item => item.PropertyChanged += OnItemPropertyChanged);
             _columns.Children.Clear();
             var groups = Items.Cast<object>()
                 .GroupBy(item => item == null ? null : BindingExpressionHelper.CreateGetValueFunc(item.GetType(), GroupMemberPath)(item)?.ToString());

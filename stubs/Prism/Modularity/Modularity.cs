@@ -336,15 +336,9 @@ namespace Prism.Modularity
             : base(totalBytesToReceive > 0 ? (int)(bytesReceived * 100 / totalBytesToReceive) : 100, null)
         {
             ModuleInfo = moduleInfo;
-            BytesReceived = bytesReceived;
-            TotalBytesToReceive = totalBytesToReceive;
         }
 
         public IModuleInfo ModuleInfo { get; }
-
-        public long BytesReceived { get; }
-
-        public long TotalBytesToReceive { get; }
     }
 
     public interface IModuleManager

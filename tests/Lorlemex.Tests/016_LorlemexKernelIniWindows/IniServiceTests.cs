@@ -1,7 +1,7 @@
 using IniParser.Model;
-using Lorlemex.Common.IO;
 using Lorlemex.Kernel.Ini;
 using Lorlemex.Kernel.Ini.Windows;
+using Lorlemex.Kernel.Windows;
 using Lorlemex.Kernel.Windows.Providers;
 using Lorlemex.Parameters;
 using Xunit;
@@ -25,15 +25,7 @@ namespace Lorlemex.Tests.KernelIniWindows
             public string GroupIniDirectory(string group) => _dir;
         }
 
-        /// <summary>Plain file reader/writer over the part's serializer (012's TextFileReaderWriter does not build yet).</summary>
-        private sealed class IniFile : ITextFileReaderWriter<IniData>
-        {
-            private readonly PlainTextIniSerializer _serializer = new PlainTextIniSerializer();
-            public bool Exists(string filePath) => File.Exists(filePath);
-            public IniData Read(string filePath) { using var r = new StreamReader(filePath); return _serializer.DeSerialize(r); }
-            public void ReadWrite(string filePath, Action<IniData> predicate) { var d = Read(filePath); predicate(d); Create(filePath, d); }
-            public void Create(string filePath, IniData defaultData) { using var w = new StreamWriter(filePath); _serializer.Serialize(w, defaultData); }
-        }
+        private readonly TextFileReaderWriter<IniData> _iniFile = new TextFileReaderWriter<IniData>(new System.IO.Abstractions.FileSystem(), new PlainTextIniSerializer());
 
         [Theory]
         [InlineData(false, null)]
@@ -45,12 +37,12 @@ namespace Lorlemex.Tests.KernelIniWindows
             File.WriteAllText(locations.AxisIniLocation, "[other]\nx=1\n");
             File.WriteAllText(locations.AxisIniLocationGroup("A01"), "[other]\nx=1\n");
             var key = new IniSectionKeyDefaultValue("kernel", "server", "DEFAULT");
-            IIniService writer = cached ? new IniServiceCached(locations, new IniFile(), null) : new IniService(locations, new IniFile(), null);
+            IIniService writer = cached ? new IniServiceCached(locations, _iniFile, null) : new IniService(locations, _iniFile, null);
 
             if (company == null) writer.SetRootIniString(key, "SRV1");
             else writer.SetCompanyIniString(new Company(company), key, "SRV1");
 
-            var reader = new IniService(locations, new IniFile(), null);
+            var reader = new IniService(locations, _iniFile, null);
             Assert.Equal("SRV1", company == null ? reader.GetRootIniString(key) : reader.GetCompanyIniString(new Company(company), key));
             Assert.Equal("1", reader.GetRootIniString(new IniSectionKeyDefaultValue("other", "x", "DEFAULT")));
         }

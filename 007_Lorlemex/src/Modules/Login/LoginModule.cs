@@ -61,6 +61,7 @@ namespace Lorlemex.Modules.Login
                 ));
 
             containerRegistry.RegisterSingleton<ILoginManager,              LoginManager>("loginManager");
+            containerRegistry.Register<ILoginBroadcaster, LoginBroadcaster>();
             containerRegistry.Register<IKernelUserIdConverterRule, KernelUserIdLorlemexIdConverterRule>();
             containerRegistry.Register<IUserKernelRegistrator, UserKernelRegistrator>();
             // Resolving ILoginManager unnamed returns this decorator. It wraps the singleton

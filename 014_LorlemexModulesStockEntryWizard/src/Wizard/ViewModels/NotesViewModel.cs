@@ -87,6 +87,8 @@ namespace Lorlemex.Modules.Stock.EntryWizard.Wizard.ViewModels
         public void OnNavigatedTo(NavigationContext navigationContext)
         {
             Line = navigationContext.Parameters.GetValue<ImportLineModel>("line");
+            RaisePropertyChanged(nameof(Description));
+            RaisePropertyChanged(nameof(Specification));
             _dialog = navigationContext.Parameters.GetValue<IDialogAware>("IDialogAware");
 
             _dialog.RequestClose += DialogOnRequestClose;

@@ -1,0 +1,6 @@
+namespace Lorlemex.Startup.Windows.Login
+{
+    public class LoginBroadcaster : ILoginBroadcaster
+    {
+    }
+}
