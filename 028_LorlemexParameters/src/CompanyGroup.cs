@@ -23,7 +23,7 @@ namespace Lorlemex.Parameters
 
         public bool ContainsCompany(string companyId)
         {
-            return _companies.Any(c => string.Equals(c.CompanyId, companyId, StringComparison.Ordinal));
+            return _companies.Any(c => string.Equals(c.CompanyId, companyId, StringComparison.OrdinalIgnoreCase));
         }
     }
 }

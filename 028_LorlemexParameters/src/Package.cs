@@ -51,6 +51,11 @@ namespace Lorlemex.Parameters
             { "FCH", PackageType.FCH },
             { "SCE", PackageType.SCE },
             { "HRA", PackageType.HRA },
+            // The codes of the packages SystemInitialisationService supports appear nowhere in the
+            // code; these were chosen: a letter for the package and the two-digit year it names.
+            { "S00", PackageType.Scheduler2000 },
+            { "S20", PackageType.Scheduler2020 },
+            { "F20", PackageType.FixedAsset2020 },
         };
 
         private readonly string _id;

@@ -84,7 +84,7 @@ public sealed class StartupTests : IDisposable
         Directory.Delete(_home, true);
     }
 
-    private void Start()
+    private void Start(Action beforeParameters = null)
     {
         Load("SystemModule", "WindowsModule", "CommonModule");
         // InfrastructureModule's dialogs are windows; its services are registered as it does.
@@ -97,6 +97,7 @@ public sealed class StartupTests : IDisposable
         _container.RegisterInstance(new ServerContext(""));
         // Registered as CompanySelectModule does; the module itself shows a dialog.
         _container.RegisterType<ICompanySelectPackageExcluder, CompanySelectPackageExcluder>();
+        beforeParameters?.Invoke();
 
         Load("ParametersModule", "CommunicationsModule", "DataProtectionModule", "AccountsModule", "ToolbarModule");
     }
@@ -137,14 +138,23 @@ public sealed class StartupTests : IDisposable
     }
 
     [Fact]
-    public void CompanySelect_ListsUpperCasedCompaniesWhosePackageIsNotExcluded()
+    public void CompanySelect_ListsUpperCasedCompaniesWhosePackageIsNotExcluded_AndTheChosenOneLoads()
     {
-        Start();
+        Start(() =>
+        {
+            var viewModel = _container.Resolve<CompanySelectViewModel>();
 
-        var viewModel = _container.Resolve<CompanySelectViewModel>();
+            Assert.Equal(new[] { "CO4", "CO6" }, viewModel.Items.Select(i => i.Id));
+            Assert.Same(viewModel.Items[0], viewModel.SelectedItem);
 
-        Assert.Equal(new[] { "CO4", "CO6" }, viewModel.Items.Select(i => i.Id));
-        Assert.Same(viewModel.Items[0], viewModel.SelectedItem);
+            // The groups block holds co6; the id handed back is taken as CompanySelectModule takes it.
+            viewModel.RequestClose += r => _container.Resolve<StartupParameters>().CompanyId = r.Parameters.GetValue<string>("company");
+            viewModel.SelectedItem = viewModel.Items[1];
+            viewModel.ConfirmCommand.Execute(null);
+        });
+
+        Assert.Equal("CO6", _container.Resolve<CompanyContext>().LoadedCompany.CompanyId);
+        Assert.Equal("Branch", _container.Resolve<CompanyParametersModel>().Name);
     }
 
     [Fact]

@@ -93,7 +93,7 @@ namespace Lorlemex.Tests.ParametersWindows
             try
             {
                 File.WriteAllBytes(home + ParametersService.SystemParametersFileName, ParameterFiles.System(("CO1", "CO1"), ("CO1", "CO2"), ("CO3", "CO3")));
-                ParameterFiles.Write(home, "CO1", ParameterFiles.Company("ACC", "CO1", "Main"));
+                ParameterFiles.Write(home, "CO1", ParameterFiles.Company("S20", "CO1", "Main"));
                 ParameterFiles.Write(home, "CO3", ParameterFiles.Company("PAY", "CO3", "Wages"));
                 var fileSystem = new System.IO.Abstractions.FileSystem();
                 var service = new ParametersService(new LorlemexHome(home), new ParameterPathsProvider(new LorlemexHome(home)),
@@ -104,6 +104,7 @@ namespace Lorlemex.Tests.ParametersWindows
 
                 Assert.Equal(new[] { "CO1", "CO3" }, all.Keys.Select(c => c.CompanyId));
                 Assert.Equal("Wages", all[new Company("CO3")].Name);
+                Assert.Equal(Package.PackageType.Scheduler2020, all[new Company("CO1")].Package.Type);
                 Assert.Null(service.ReadCompanyParameters(new Company("CO2")));
             }
             finally

@@ -18,7 +18,7 @@ namespace Lorlemex.Tests.LorlemexParameters
         [Theory]
         [InlineData("C2", true)]
         [InlineData("C3", false)]
-        [InlineData("c2", false)]
+        [InlineData("c2", true)]
         public void Group_contains_only_its_companies(string companyId, bool expected)
         {
             var group = new CompanyGroup("G1", new[] { new Company("C1"), new Company("C2") });
