@@ -84,9 +84,14 @@ namespace Lorlemex.Startup.Windows.Communications.Transport
         {
             serviceController.Start();
             // WaitForStatus throws System.ServiceProcess.TimeoutException when Running is not
-            // reached in time, so FailedToStart is only returned if the wait ends without that
-            // exception.
-            serviceController.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(waitSeconds));
+            // reached in time; it is caught here so the caller's status read returns FailedToStart.
+            try
+            {
+                serviceController.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(waitSeconds));
+            }
+            catch (System.ServiceProcess.TimeoutException)
+            {
+            }
         }
     }
 }
