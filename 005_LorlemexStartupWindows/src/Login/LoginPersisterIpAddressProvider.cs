@@ -40,7 +40,7 @@ namespace Lorlemex.Startup.Windows.Login
 
             if (IPAddress.TryParse(serverName, out var ip))
             {
-                return Dns.GetHostEntry(ip).AddressList;
+                return new[] { ip };
             }
             else
             {
