@@ -64,7 +64,12 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows
             {
                 return false;
             }
-            return _filemanagerContext.DatafileWrapper.ReadControlRecord(companyDataFile, out eof);
+            if (!_filemanagerContext.DatafileWrapper.ReadControlRecord(companyDataFile, out eof))
+            {
+                _filemanagerContext.DatafileWrapper.UnlockControlRecord(companyDataFile);
+                return false;
+            }
+            return true;
         }
 
         public bool UnlockControlRecord(CompanyDataFile companyDataFile)
@@ -207,7 +212,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows
                 {
                     // Only the first compareLength bytes are compared; the doc comment states 0
                     // compares the whole key.
-                    if (Memory.MemCompare((IntPtr)Unsafe.AsPointer(ref key), (IntPtr)Unsafe.AsPointer(ref tKey), compareLength) != 0)
+                    if (Memory.MemCompare((IntPtr)Unsafe.AsPointer(ref key), (IntPtr)Unsafe.AsPointer(ref tKey), compareLength == 0 ? Unsafe.SizeOf<K>() : compareLength) != 0)
                     {
                         break;
                     }
@@ -257,7 +262,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows
 
                 // The read positions on the next key at or after the requested one, so a mismatch
                 // in the compared bytes means no record with this key exists.
-                if (Memory.MemCompare((IntPtr)Unsafe.AsPointer(ref key), (IntPtr)Unsafe.AsPointer(ref tKey), compareLength) != 0)
+                if (Memory.MemCompare((IntPtr)Unsafe.AsPointer(ref key), (IntPtr)Unsafe.AsPointer(ref tKey), compareLength == 0 ? Unsafe.SizeOf<K>() : compareLength) != 0)
                 {
                     return null;
                 }

@@ -140,6 +140,18 @@ public class RecordManagerTests : IDisposable
     }
 
     [Fact]
+    public void A_compare_length_of_0_matches_the_whole_key()
+    {
+        using var stack = new FileManagerStack(_home);
+        using var records = stack.Container.Resolve<IRecordManager>();
+        Add(records, "K-ALPHA", "first");
+        Add(records, "K-BRAVO", "second");
+
+        Assert.Equal(new[] { "first" }, records.ReadKeyRecordSequential<Rec, Key>(FileManagerStack.DataFile, FileManagerStack.IndexFile, Key.Of("K-ALPHA"), 0).Select(r => r.Record.Text));
+        Assert.Null(records.ReadKeyRecordSequentialFirst<Rec, Key>(FileManagerStack.DataFile, FileManagerStack.IndexFile, Key.Of("K-B"), 0));
+    }
+
+    [Fact]
     public void Disposing_a_record_manager_twice_leaves_files_another_one_uses_open()
     {
         using var stack = new FileManagerStack(_home);
