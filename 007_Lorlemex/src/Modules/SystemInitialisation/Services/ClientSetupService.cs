@@ -113,7 +113,7 @@ namespace Lorlemex.Modules.SystemInitialisation.Services
 
             // GetValueKind is only called after the null check on the key; anything other than a
             // binary value is treated as no recorded run.
-            if (axisKey == null || axisKey.GetValueKind("Client") != RegistryValueKind.Binary)
+            if (axisKey == null || axisKey.GetValue("Client") == null || axisKey.GetValueKind("Client") != RegistryValueKind.Binary)
             {
                 return null;
             }
