@@ -179,8 +179,8 @@ namespace Lorlemex.Modules.CallSearch.ViewModels
                 foreach (var item in items)
                 {
 
-                    // Calls that cannot be read, or whose status is not on the board, are skipped,
-                    // which also keeps MakeCategoryName from throwing.
+                    // Calls that cannot be read are skipped; a call whose status is not on the board
+                    // has its card removed, which also keeps MakeCategoryName from throwing.
                     var call = _callService.Read(item);
                     if(call == null)
                     {
@@ -189,6 +189,20 @@ namespace Lorlemex.Modules.CallSearch.ViewModels
             
                     if (!displayableStatuses.Contains(call.Status))
                     {
+                        _uiDispatcher?.BeginInvoke(new Action(() =>
+                        {
+                            try
+                            {
+                                if(_calls.ContainsKey(call.Reference))
+                                {
+                                    _calls.Remove(call.Reference);
+                                }
+                            }
+                            catch(Exception ex)
+                            {
+                                _logger.Error(ex, "Failed to remove call from call board");
+                            }
+                        }));
                         continue;
                     }
                     // Each add or update is posted separately; a failure on one call is logged and
