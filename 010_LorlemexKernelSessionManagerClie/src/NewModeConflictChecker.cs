@@ -91,8 +91,8 @@ namespace Lorlemex.Kernel.SessionManager.Client.Windows
                 }
             }
 
-            // With no other live sessions the switch may go ahead at once.
-            if (!otherEntries.Any())
+            // With no other live sessions, or when entering multi-user mode, the switch may go ahead at once.
+            if (userMode == UserMode.Multi || !otherEntries.Any())
             {
                 return true;
             }

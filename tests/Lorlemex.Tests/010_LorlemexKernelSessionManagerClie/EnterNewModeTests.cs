@@ -69,4 +69,22 @@ public class EnterNewModeTests : IDisposable
 
         Assert.True(second.Connection.PerformSessionQueueLockedFunc(s => s.GetSecurity(secondUser).IsWaitingForSingleUserMode()));
     }
+
+    [Fact]
+    public void A_single_user_session_returns_to_multi_user_mode_while_another_ordinary_session_is_alive()
+    {
+        using var first = new SessionClient(_standIn, _files);
+        using var second = new SessionClient(_standIn, _files);
+        var firstUser = first.Establisher.EstablishSession("ABC");
+        var secondUser = second.Establisher.EstablishSession("ABC");
+        var secondModes = MakeService(second, secondUser);
+        void SetFirstStatus(char status) => first.Connection.PerformSessionQueueLockedAction(s => s.SetSecurity(firstUser, SecurityStatus.MakeFromChar(status)));
+
+        SetFirstStatus('A');
+        secondModes.EnterSingleUserMode();
+        SetFirstStatus('R');
+        secondModes.EnterMultiUserMode();
+
+        Assert.False(second.Connection.PerformSessionQueueLockedFunc(s => s.GetSingleUserMode(secondUser)));
+    }
 }
