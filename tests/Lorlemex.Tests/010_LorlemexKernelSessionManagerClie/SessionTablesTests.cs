@@ -1,3 +1,5 @@
+using Lorlemex.Kernel.Communications.QueueManager;
+using Lorlemex.Kernel.SessionManager.Client.Windows.Queues.AxisUsers;
 using Lorlemex.Tests.StartupWindows;
 using Xunit;
 
@@ -23,5 +25,24 @@ public class SessionTablesTests : IDisposable
 
         Assert.NotEqual(firstUser, secondUser);
         Assert.False(second.Establisher.IsFirstUserUp);
+    }
+
+    private sealed class QueueLosingItsFirstRead : IQueue
+    {
+        private int _reads;
+        public ushort MessageLength => 24;
+        public void Connect(out bool openedExisting) => openedExisting = true;
+        public byte[] ReadMessage() => _reads++ == 0 ? throw new IOException("connection lost") : new byte[MessageLength];
+        public void WriteMessage(byte[] buffer) { }
+    }
+
+    [Fact]
+    public void A_failed_table_read_leaves_the_table_free_for_the_next_locked_call()
+    {
+        var queue = new UserQueue(new QueueLosingItsFirstRead(), 2, null);
+
+        Assert.Throws<IOException>(() => queue.PerformQueueLockedAction(_ => { }));
+
+        Assert.Equal(2, queue.PerformQueueLockedFunc(s => s.Count));
     }
 }

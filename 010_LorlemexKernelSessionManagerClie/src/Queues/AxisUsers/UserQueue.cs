@@ -102,21 +102,29 @@ namespace Lorlemex.Kernel.SessionManager.Client.Windows.Queues.AxisUsers
 
             Monitor.Enter(_criticalSection);
 
-            var data = Queue.ReadMessage();
-            List<Session> sessions = new List<Session>();
-            using (var stream = new MemoryStream(data))
-            using (var reader = new BinaryReader(stream))
+            try
             {
-                // The header bytes are skipped rather than validated.
-                reader.ReadBytes(HeaderSize);
-
-                for (int i = 0; i < _sessionLimit; i++)
+                var data = Queue.ReadMessage();
+                List<Session> sessions = new List<Session>();
+                using (var stream = new MemoryStream(data))
+                using (var reader = new BinaryReader(stream))
                 {
-                    var session = new Session();
-                    session.Deserialize(reader);
-                    sessions.Add(session);
+                    // The header bytes are skipped rather than validated.
+                    reader.ReadBytes(HeaderSize);
+
+                    for (int i = 0; i < _sessionLimit; i++)
+                    {
+                        var session = new Session();
+                        session.Deserialize(reader);
+                        sessions.Add(session);
+                    }
+                    return new Sessions(sessions);
                 }
-                return new Sessions(sessions);
+            }
+            catch
+            {
+                Monitor.Exit(_criticalSection);
+                throw;
             }
         }
 
