@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Lorlemex.Kernel.Datatypes;
@@ -56,12 +57,12 @@ namespace Lorlemex.Kernel.FileManager.Client.FileTable
         unsafe fixed byte _spr[3];
 
         /// <summary>
-        /// These spans point into the struct itself, so they are only valid while this instance
-        /// stays in place.
+        /// These spans point into the struct itself through managed references, so they follow
+        /// the entry when the garbage collector moves its array.
         /// </summary>
-        unsafe Span<byte> Dsc => new(Unsafe.AsPointer(ref _dsc[0]), 35);
-        unsafe Span<byte> Fnm => new(Unsafe.AsPointer(ref _fnm[0]), 8);
-        unsafe Span<byte> Ftp => new(Unsafe.AsPointer(ref _ftp[0]), 3);
+        [UnscopedRef] unsafe Span<byte> Dsc => MemoryMarshal.CreateSpan(ref _dsc[0], 35);
+        [UnscopedRef] unsafe Span<byte> Fnm => MemoryMarshal.CreateSpan(ref _fnm[0], 8);
+        [UnscopedRef] unsafe Span<byte> Ftp => MemoryMarshal.CreateSpan(ref _ftp[0], 3);
 
         /// <summary>
         /// An entry counts as in use only when the first file name byte is non-zero, so a blank
@@ -147,8 +148,8 @@ namespace Lorlemex.Kernel.FileManager.Client.FileTable
         {
             // Compares all 64 raw bytes, so spare bytes and the unused half of the data and index
             // overlay affect equality.
-            return 0 == Memory.MemCompare((nint)Unsafe.AsPointer(ref this), (nint)Unsafe.AsPointer(ref other),
-                Marshal.SizeOf<RawFileTableEntry>());
+            return MemoryMarshal.AsBytes(MemoryMarshal.CreateReadOnlySpan(ref this, 1)).SequenceEqual(
+                MemoryMarshal.AsBytes(MemoryMarshal.CreateReadOnlySpan(ref other, 1)));
         }
     }
 }
