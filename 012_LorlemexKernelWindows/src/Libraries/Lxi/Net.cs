@@ -247,11 +247,12 @@ namespace Lorlemex.Kernel.Windows.Libraries.Lxi
         /// <param name="share">The string to hold the share portion of the volume.</param>
         private static void extract_unc(string location, out string server, out string share)
         {
-            // Splits at the last backslash: "\\srv\share" gives server "srv" and share "share". In
-            // a deeper path, the last segment becomes the share.
-            var idx = location.LastIndexOf('\\');
+            // Splits at the first backslash after the "\\" prefix: "\\srv\share" gives server "srv"
+            // and share "share". In a deeper path, the first segment after the server is the share.
+            var idx = location.IndexOf('\\', 2);
             server = location.Substring(2, (idx != -1 ? idx : location.Length) - 2);
-            share = location.Substring(idx + 1);
+            var end = idx != -1 ? location.IndexOf('\\', idx + 1) : -1;
+            share = idx != -1 ? location.Substring(idx + 1, (end != -1 ? end : location.Length) - idx - 1) : "";
         }
     }
 }
