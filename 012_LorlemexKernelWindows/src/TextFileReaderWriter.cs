@@ -48,7 +48,7 @@ namespace Lorlemex.Kernel.Windows
                 TData data;
                 // leaveOpen is true so the stream survives the reader for the rewrite;
                 // detectEncoding is false and the buffer is 1024 characters.
-                using (var reader = new StreamReader(stream, System.Text.Encoding.Default, false, 1024, true))
+                using (var reader = new StreamReader(stream, System.Text.Encoding.UTF8, false, 1024, true))
                 {
                     data = _serializer.DeSerialize(reader);
                 }
@@ -59,7 +59,7 @@ namespace Lorlemex.Kernel.Windows
                 // Truncating removes leftover text when the rewritten content is shorter.
                 stream.SetLength(0);
 
-                // This StreamWriter uses its own default encoding, not the Encoding.Default used
+                // This StreamWriter uses its own default encoding, UTF-8, the same encoding used
                 // for reading.
                 using (var writer = new StreamWriter(stream))
                 {
