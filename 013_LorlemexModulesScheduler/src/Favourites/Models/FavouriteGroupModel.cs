@@ -18,7 +18,19 @@ public class FavouriteGroupModel : BindableBase
     private bool _editMode;
     private ObservableCollection<FavouriteItemModel> _items;
 
-    public FavouriteItemModel SelectedItem { get; set; }
+    private FavouriteItemModel _selectedItem;
+
+    public FavouriteItemModel SelectedItem
+    {
+        get => _selectedItem;
+        set
+        {
+            if (SetProperty(ref _selectedItem, value))
+            {
+                (OpenFavouriteCommand as DelegateCommand)?.RaiseCanExecuteChanged();
+            }
+        }
+    }
         
     public string Header
     {
@@ -64,7 +76,7 @@ public class FavouriteGroupModel : BindableBase
     private bool CanOpenFavourite() => SelectedItem != null;
 
     /// <summary>
-    /// CanOpenFavourite is not re-queried when SelectedItem changes, so this null check still
+    /// CanOpenFavourite is re-queried when SelectedItem changes; this null check still
     /// guards a direct Execute call.
     /// </summary>
     private void OpenFavourite()
