@@ -188,7 +188,7 @@ namespace Lorlemex.Modules.Scheduler.Favourites.Services
             var data = readerWriter.ReadFile(group.Directory + @"\settings.ini");
 
             // remove the existing entries and add the new ones
-            foreach (var key in data["Index"])
+            foreach (var key in new List<KeyData>(data["Index"]))
             {
                 data["Index"].RemoveKey(key.KeyName);
             }
