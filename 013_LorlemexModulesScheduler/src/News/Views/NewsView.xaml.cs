@@ -35,6 +35,11 @@ namespace Lorlemex.Modules.Scheduler.News.Views
         {
             // Runs on the UI thread, so touching the grid here is allowed.
             RadGridView1.IsBusy = false;
+            if (e.Error != null)
+            {
+                System.Windows.MessageBox.Show(e.Error.Message);
+                return;
+            }
             DataContext = _viewModel;
         }
     }
