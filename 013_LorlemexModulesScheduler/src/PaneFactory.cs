@@ -90,8 +90,10 @@ namespace Lorlemex.Modules.Scheduler
         public void MakePane(PaneTag paneTag, ref RadPane pane)
         {
             RadPane newPane = MakePane(paneTag);
+            var content = newPane.Content;
+            newPane.Content = null;
             pane.Title = newPane.Title;
-            pane.Content = newPane.Content;
+            pane.Content = content;
             pane.Tag = newPane.Tag;
 
             if (paneTag.PaneGuid != Guid.Empty)
