@@ -94,7 +94,7 @@ namespace Lorlemex.Modules.Scheduler.Ribbon.ViewModels
             
             _dialogService.ShowDialog("SchedulerPreferenceView", parameters, result =>
             {
-                if (result.Result == ButtonResult.Cancel)
+                if (result.Result == ButtonResult.Cancel || result.Parameters == null || !result.Parameters.ContainsKey("useNew"))
                 {
                     return;
                 }
