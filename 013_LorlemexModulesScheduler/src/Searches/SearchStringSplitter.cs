@@ -20,7 +20,7 @@ namespace Lorlemex.Modules.Scheduler.Searches
             foreach (var match in matches)
             {
                 var group = new List<string>();
-                if (match.StartsWith("\"") && match.EndsWith("\""))
+                if (match.Length > 1 && match.StartsWith("\"") && match.EndsWith("\""))
                 {
                     // A match of just two quotes yields an empty term.
                     group.Add(match.Substring(1, match.Length - 2));

@@ -38,6 +38,14 @@ namespace Lorlemex.Tests.ModulesScheduler
             Assert.Equal(new[] { "axis", "steel tool", "42" }, groups.Select(g => g.Single()));
         }
 
+        [Fact]
+        public void Splitter_KeepsALoneQuoteAsAWord()
+        {
+            var groups = new SearchStringSplitter().SplitString("axis \" 42");
+
+            Assert.Equal(new[] { "axis", "\"", "42" }, groups.Select(g => g.Single()));
+        }
+
         [Theory]
         [InlineData(false, false, "AXIS%|% AXIS%;42%|% 42%")]
         [InlineData(true, true, "% Axis %;% 42 %")]
