@@ -120,7 +120,8 @@ namespace Lorlemex.Tests.ModulesScheduler
 
             Assert.Contains("UPPER(sup.snm) LIKE @p", sql);
             Assert.Contains("[sup].[fb3_1] = @p", sql);
-            Assert.Equal(new object[] { "1", "0" }, bindings.Skip(bindings.Count - 2));
+            Assert.DoesNotContain("[sup].[fb3_2] = @p", sql);
+            Assert.Equal("1", bindings[^1]);
         }
 
         [Fact]

@@ -150,10 +150,9 @@ namespace Lorlemex.Modules.Scheduler.Searches.Suppliers.Services
                         query.Where("sup.fb3_1", "=", "0").Where("sup.fb3_2", "=", "1");
                         break;
                     case AccountStatus.Closed:
-                        // Closed needs the prospect flag clear, so a row with both flags set is
-                        // left out of every status filter, though MakeModel would show it as
-                        // Closed.
-                        query.Where("sup.fb3_1", "=", "1").Where("sup.fb3_2", "=", "0");
+                        // Closed ignores the prospect flag, as in MakeModel, where closed takes
+                        // precedence over prospect.
+                        query.Where("sup.fb3_1", "=", "1");
                         break;
                 }
             }
