@@ -20,6 +20,7 @@ namespace Lorlemex.Modules.Scheduler.Searches.ViewModels;
 public abstract class SearchViewModel<T, TS> : BindableBase, IGridViewPersistenceAware, IGuidAware where T : class where TS: SearchSettingsBase, new()
 {
     private PersistenceModel? _persistanceModel;
+    private Guid? _persistanceModelGuid;
     private readonly IPaneConfigurationPathLocator _paneConfigurationPathLocator;
     private readonly ISearchConfigurationPathLocator _searchConfigurationPathLocator;
     private readonly IGridViewPersistenceService _persistanceService;
@@ -79,10 +80,11 @@ public abstract class SearchViewModel<T, TS> : BindableBase, IGridViewPersistenc
 		    System.Threading.Monitor.TryEnter(_loadingLock, ref gotLock);
 		    if(!gotLock) return;
 
-		    // The model is read from disk once and cached; later loads reapply it, so a pane file
-		    // saved afterwards is not read again by this instance.
-		    if (_persistanceModel == null)
+		    // The model is read from disk once per Guid and cached; later loads for that Guid reapply
+		    // it, so a pane file saved afterwards is not read again by this instance.
+		    if (_persistanceModel == null || _persistanceModelGuid != guid)
 		    {
+				_persistanceModelGuid = guid;
 				_persistanceModel = _persistanceService.LoadFromFile(GetPersistanceFilePathForGuid(guid));
 				
 				// No pane-specific layout yet, so fall back to the layout saved for the whole
