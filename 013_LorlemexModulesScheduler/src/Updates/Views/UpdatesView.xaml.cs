@@ -34,6 +34,11 @@ namespace Lorlemex.Modules.Scheduler.Updates.Views
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             RadGridView1.IsBusy = false;
+            if (e.Error != null)
+            {
+                System.Windows.MessageBox.Show(e.Error.Message);
+                return;
+            }
             // DataContext is set here, on the UI thread, so the grid never binds to a half-filled
             // item list.
             DataContext = _viewModel;
