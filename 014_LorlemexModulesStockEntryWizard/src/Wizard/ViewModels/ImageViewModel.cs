@@ -37,7 +37,7 @@ namespace Lorlemex.Modules.Stock.EntryWizard.Wizard.ViewModels
         private void ExecuteBrowse()
         {
             // Only jpg and png files are offered.
-            var openFileDialog = new RadOpenFileDialog {Filter = "|Image Files|*.jpg;*.png"};
+            var openFileDialog = new RadOpenFileDialog {Filter = "Image Files|*.jpg;*.png"};
             var result = openFileDialog.ShowDialog();
             // The path is taken only when the dialog was confirmed and the file still exists, so a
             // cancelled dialog leaves the previous image in place.
