@@ -101,5 +101,22 @@ namespace Lorlemex.Tests.StockEntryWizard
 
             Assert.Equal(WizardPage.ProductDetails, wizard.CurrentPage);
         }
+
+        [Fact]
+        public void ProductDetailsStartsANewLineAtUnspecifiedAndKeepsTheChosenGroupOnReturn()
+        {
+            var details = new QuietProductDetailsViewModel();
+            var line = new ImportLineModel();
+            var context = new NavigationContext(null, new Uri("ProductDetailsView", UriKind.Relative),
+                new NavigationParameters { { "line", line }, { "IDialogAware", new WizardViewModel(new FakeRegionManager()) } });
+
+            details.OnNavigatedTo(context);
+            Assert.Same(details.ProductGroups[0], line.Product.ProductGroup);
+
+            details.SelectedProductGroup = details.ProductGroups[1];
+            details.OnNavigatedTo(context);
+
+            Assert.Equal("Tools", line.Product.ProductGroup.Description);
+        }
     }
 }

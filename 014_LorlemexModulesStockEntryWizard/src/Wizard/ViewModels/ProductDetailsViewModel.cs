@@ -127,8 +127,8 @@ namespace Lorlemex.Modules.Stock.EntryWizard.Wizard.ViewModels
         #region Implementation of INavigationAware/IConfirmNavigationRequest
 
         /// <summary>
-        /// Each arrival resets both groups to "Unspecified", replacing any group chosen on an
-        /// earlier visit.
+        /// Each arrival keeps a group chosen from the lists on an earlier visit and sets any other
+        /// group, such as a new line's, to "Unspecified".
         /// </summary>
         public void OnNavigatedTo(NavigationContext navigationContext)
         {
@@ -137,8 +137,8 @@ namespace Lorlemex.Modules.Stock.EntryWizard.Wizard.ViewModels
 
             _dialog.RequestClose += DialogOnRequestClose;
 
-            SelectedProductGroup = ProductGroups[0];
-            SelectedSalesGroup = SalesGroups[0];
+            SelectedProductGroup = ProductGroups.Contains(SelectedProductGroup) ? SelectedProductGroup : ProductGroups[0];
+            SelectedSalesGroup = SalesGroups.Contains(SelectedSalesGroup) ? SelectedSalesGroup : SalesGroups[0];
         }
 
         private void DialogOnRequestClose(IDialogResult obj)
