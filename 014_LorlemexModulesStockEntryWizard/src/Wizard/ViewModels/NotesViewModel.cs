@@ -12,7 +12,7 @@ namespace Lorlemex.Modules.Stock.EntryWizard.Wizard.ViewModels
 {
     /// <summary>
     /// Edits the description and specification lines per language, and blocks both leaving the page
-    /// and closing the dialog until an English description is given.
+    /// and finishing the wizard until an English description is given.
     /// </summary>
     public class NotesViewModel : BindableBase, IConfirmNavigationRequest, INavigationAware, IConfirmCloseRequest
     {
@@ -149,8 +149,8 @@ namespace Lorlemex.Modules.Stock.EntryWizard.Wizard.ViewModels
         #region Implementation of IConfirmCloseRequest
 
         /// <summary>
-        /// The same rule applies on close, so the dialog cannot close without an English
-        /// description.
+        /// The same rule applies on Finish, so the wizard cannot finish without an English
+        /// description; Cancel closes without asking.
         /// </summary>
         public void ConfirmCloseRequest(IDialogResult dialogResult, Action<bool> continuationCallback)
         {

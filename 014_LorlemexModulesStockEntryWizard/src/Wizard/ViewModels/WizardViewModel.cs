@@ -151,7 +151,7 @@ public class WizardViewModel : BindableBase, IDialogAware
 
 	#region Cancel Navigation Actions
 
-	private void ExecuteCancel() => PerformClose(ButtonResult.Cancel);
+	private void ExecuteCancel() => RaiseRequestClose(new DialogResult(ButtonResult.Cancel));
 
 	private bool CanExecuteCancel() => CanCloseDialog();
 
