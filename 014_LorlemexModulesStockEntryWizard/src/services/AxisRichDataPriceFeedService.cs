@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using System.IO;
 using Lorlemex.Kernel.Windows.Providers;
@@ -59,7 +60,7 @@ namespace Lorlemex.Modules.Stock.EntryWizard.services
                         w.WriteElementString("ProductGroup", line.Product.ProductGroup.GroupCode.ToString());
                         w.WriteElementString("Resaleable", line.Product.Resaleable.ToString());
                         w.WriteElementString("Discontinued", line.Product.Discontinued.ToString());
-                        w.WriteElementString("UnitWeight", line.Product.UnitWeight.ToString("F"));
+                        w.WriteElementString("UnitWeight", line.Product.UnitWeight.ToString("F", CultureInfo.InvariantCulture));
                         w.WriteElementString("AxisBarCode", line.Product.AxisBarCode);
                         w.WriteElementString("StockLineAltRef", line.Product.StockLineAltReference);
 
@@ -114,12 +115,12 @@ namespace Lorlemex.Modules.Stock.EntryWizard.services
 
                         w.WriteStartElement("Pricing");
 
-                        // "F" uses the current culture, so the decimal separator follows the
-                        // machine settings.
-                        w.WriteElementString("RetailPrice", line.Product.RetailPrice.ToString("F"));
-                        w.WriteElementString("TradePrice", line.Product.TradePrice.ToString("F"));
-                        w.WriteElementString("CurrentCost", line.Product.CurrentCost.ToString("F"));
-                        w.WriteElementString("StandardCost", line.Product.StandardCost.ToString("F"));
+                        // "F" uses the invariant culture, so the decimal separator is always
+                        // a point whatever the machine settings.
+                        w.WriteElementString("RetailPrice", line.Product.RetailPrice.ToString("F", CultureInfo.InvariantCulture));
+                        w.WriteElementString("TradePrice", line.Product.TradePrice.ToString("F", CultureInfo.InvariantCulture));
+                        w.WriteElementString("CurrentCost", line.Product.CurrentCost.ToString("F", CultureInfo.InvariantCulture));
+                        w.WriteElementString("StandardCost", line.Product.StandardCost.ToString("F", CultureInfo.InvariantCulture));
 
                         w.WriteEndElement(); // Pricing
                         w.WriteEndElement(); // Product

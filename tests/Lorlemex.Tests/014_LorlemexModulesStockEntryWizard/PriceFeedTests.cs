@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Lorlemex.Kernel.Windows.Providers;
@@ -57,12 +58,35 @@ namespace Lorlemex.Tests.StockEntryWizard
                 a.Elements(ns + "Description").Select(d => $"{d.Attribute("line").Value} {d.Attribute("language").Value} {d.Value}"));
             Assert.Equal(new[] { "1 fr Rouge", "2 fr Grand" },
                 a.Elements(ns + "Specification").Select(d => $"{d.Attribute("line").Value} {d.Attribute("language").Value} {d.Value}"));
-            Assert.Equal(12.5m.ToString("F"), products[0].Element(ns + "Pricing").Element(ns + "RetailPrice").Value);
+            Assert.Equal("12.50", products[0].Element(ns + "Pricing").Element(ns + "RetailPrice").Value);
 
             var b = products[1].Element(ns + "ProductDetail");
             Assert.Equal(("M-B2", "8", "4"), (b.Element(ns + "ManufacturerReference").Value, b.Element(ns + "SalesGroup").Value, b.Element(ns + "ProductGroup").Value));
             Assert.Empty(b.Elements(ns + "Description"));
-            Assert.Equal(99m.ToString("F"), products[1].Element(ns + "Pricing").Element(ns + "RetailPrice").Value);
+            Assert.Equal("99.00", products[1].Element(ns + "Pricing").Element(ns + "RetailPrice").Value);
+        }
+
+        [Fact]
+        public void WritesPricesAndWeightWithAPointWhereTheCultureUsesAComma()
+        {
+            var line = Line("A1", 3, 7, 12.5m, new[] { "Red widget", null }, new string[6]);
+            line.Product.UnitWeight = 1.25m;
+            var comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            comma.NumberFormat.NumberDecimalSeparator = ",";
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = comma;
+            try
+            {
+                new AxisRichDataPriceFeedService(new FakeFilestore { Filestore = _filestore }).CreatePriceFeedFile(1, 8001, new[] { line });
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+
+            XNamespace ns = "http://resources.vendor.example/xml/";
+            var product = XDocument.Load(Directory.GetFiles(_filestore, "*.xml", SearchOption.AllDirectories).Single()).Root.Element(ns + "Products").Element(ns + "Product");
+            Assert.Equal(("1.25", "12.50"), (product.Element(ns + "ProductDetail").Element(ns + "UnitWeight").Value, product.Element(ns + "Pricing").Element(ns + "RetailPrice").Value));
         }
     }
 }
