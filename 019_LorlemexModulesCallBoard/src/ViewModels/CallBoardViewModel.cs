@@ -160,8 +160,8 @@ namespace Lorlemex.Modules.CallBoard.ViewModels
 
                 foreach (var existingCall in callReferences)
                 {
-                    // Read one by one; calls with other statuses are skipped, so a card whose call
-                    // left these three statuses is not removed here.
+                    // Read one by one; a card whose call left these three statuses is removed
+                    // here.
                     var call = _callService.Read(existingCall);
                     if (call != null && callBoardStatuses.Contains(call.Status))
                     {
@@ -183,6 +183,20 @@ namespace Lorlemex.Modules.CallBoard.ViewModels
                             }
                         }));
 
+                    }
+                    else if (call != null)
+                    {
+                        _uiDispatcher?.BeginInvoke(new Action(() =>
+                        {
+                            try
+                            {
+                                Calls.Remove(existingCall);
+                            }
+                            catch (Exception e)
+                            {
+                                _logger.Error(e, "Failed to remove call from call board");
+                            }
+                        }));
                     }
                 }
             }
