@@ -26,7 +26,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(45)] private byte _change_source;
         [FieldOffset(46)] private byte _data_source;
         [FieldOffset(47)] private ushort _changenum;
-        [FieldOffset(57)] public TXAC_ASC0_UDATA udata;
+        [FieldOffset(49)] public TXAC_ASC0_UDATA udata;
         [FieldOffset(149)] private fixed byte _sp2[107];
 
         public byte ObjectType { get { return _objectType; } set => _objectType = value; }
