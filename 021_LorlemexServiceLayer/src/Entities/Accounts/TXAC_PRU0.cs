@@ -41,7 +41,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         [FieldOffset(39)] private fixed byte _sp1[151];
         [FieldOffset(190)] private byte _fb1;
         [FieldOffset(191)] private byte _fb2;
-        [FieldOffset(198)] private fixed byte _sp2[58];
+        [FieldOffset(192)] private fixed byte _sp2[58];
         /// <summary>
         /// A 6-byte union at offset 250, the last bytes of the 256-byte record.
         /// </summary>
