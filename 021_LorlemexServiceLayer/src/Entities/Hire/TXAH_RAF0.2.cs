@@ -357,7 +357,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
             // Fb1_0 passes position 1 to Bit and Fb1_1 passes position 2. The property suffix is
             // therefore one lower than the position handed to Bit.
             get => Bit.IsSet (_fb1, 1);
-            set => Bit.Set (_fb1, 1, value);
+            set => _fb1 = Bit.Set (_fb1, 1, value);
         }
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         public bool Fb1_1
         {
             get => Bit.IsSet (_fb1, 2);
-            set => Bit.Set (_fb1, 2, value);
+            set => _fb1 = Bit.Set (_fb1, 2, value);
         }
 
 
