@@ -42,8 +42,8 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
         [Offset(81), Length(5)] public byte[] R10;
         [Offset(86)] public byte[] H10;
         /// <summary>
-        /// Sp2 follows the last pair, at 86 + 1 = 91.
+        /// Sp2 follows the last pair, at 86 + 1 = 87.
         /// </summary>
-        [Offset(91)] public Text Sp2;
+        [Offset(87)] public Text Sp2;
     }
 }
