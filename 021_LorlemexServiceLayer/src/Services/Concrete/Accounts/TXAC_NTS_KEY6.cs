@@ -9,10 +9,9 @@ using Lorlemex.ServiceLayer.Services.Interfaces.Accounts;
 namespace Lorlemex.ServiceLayer.Services.Concrete.Accounts
 {
     /// <summary>
-    /// Index key 6 for notes: type (3), reference (10), reserved (9), counter (2), 24 bytes, though
-    /// the struct is declared as 23.
+    /// Index key 6 for notes: type (3), reference (10), reserved (9), counter (2), 24 bytes.
     /// </summary>
-    [StructLayout(LayoutKind.Explicit, Size = 23)]
+    [StructLayout(LayoutKind.Explicit, Size = 24)]
     internal unsafe struct TXAC_NTS_KEY6
     {
         public const int TypeOffset = 0;
@@ -39,7 +38,7 @@ namespace Lorlemex.ServiceLayer.Services.Concrete.Accounts
         public Span<byte> Reserved { get => MemoryMarshal.CreateSpan(ref _res[0], ResLength); }
         public Span<byte> Counter { get => MemoryMarshal.CreateSpan(ref _count[0], CountLength); }
         /// <summary>
-        /// Length is CountOffset + CountLength, 24, one more than the declared struct size.
+        /// Length is CountOffset + CountLength, 24, the declared struct size.
         /// </summary>
         public Span<byte> This { get => MemoryMarshal.CreateSpan(ref _type[0], CountOffset + CountLength); }
 
