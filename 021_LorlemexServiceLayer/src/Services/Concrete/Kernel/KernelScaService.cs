@@ -66,31 +66,36 @@ namespace Lorlemex.ServiceLayer.Services.Concrete.Kernel
         {
             // The model is pinned so the SCA record cannot move while raw pointers into it are
             // used.
-            fixed (TXK_SCA0* ptr = &model.UnderlyingRecord)
+            try
             {
-                for (uint i = 1; i < 5; ++i)
+                fixed (TXK_SCA0* ptr = &model.UnderlyingRecord)
                 {
-                    var record = _dlfService.ReadDlfx(company, i);
-                    // A record that cannot be read is skipped, so its part of the SCA is not
-                    // written back.
-                    if (record != null)
+                    for (uint i = 1; i < 5; ++i)
                     {
-                        foreach (var entry in _offsetTable[i])
+                        var record = _dlfService.ReadDlfx(company, i);
+                        // A record that cannot be read is skipped, so its part of the SCA is not
+                        // written back.
+                        if (record != null)
                         {
-                            // The copy runs from the SCA into the label record, the reverse of
-                            // ToScaModel.
-                            Memory.MemCopy(((byte*)Unsafe.AsPointer(ref record.UnderlyingRecord)) + entry.RecordOffset,
-                                                ((byte*)ptr) + entry.ScaOffset, entry.Length);
+                            foreach (var entry in _offsetTable[i])
+                            {
+                                // The copy runs from the SCA into the label record, the reverse of
+                                // ToScaModel.
+                                Memory.MemCopy(((byte*)Unsafe.AsPointer(ref record.UnderlyingRecord)) + entry.RecordOffset,
+                                                    ((byte*)ptr) + entry.ScaOffset, entry.Length);
+                            }
+                            _dlfService.Write(company, record);
                         }
-                        _dlfService.Write(company, record);
-                    }
 
+                    }
                 }
             }
-
-            // The file is unlocked even if nothing was written. Callers are expected to hold the
-            // lock from ReadLock.
-            _dlfService.UnlockFile(company);
+            finally
+            {
+                // The file is unlocked even if nothing was written. Callers are expected to hold the
+                // lock from ReadLock.
+                _dlfService.UnlockFile(company);
+            }
         }
         public void Dispose()
         {
