@@ -82,6 +82,7 @@ namespace Lorlemex.ServiceLayer.Services.Concrete.Kernel
             }
             if (false == _recordManager.WriteUnlockRecord<TXK_USER0>(_companyDatafile, sessionNumber, ref record))
             {
+                _recordManager.Unlock(_companyDatafile, sessionNumber);
                 throw new Exception(string.Format("Failed to write & unlock user session record {0}", sessionNumber));
             }
         }
@@ -122,9 +123,12 @@ namespace Lorlemex.ServiceLayer.Services.Concrete.Kernel
                 throw new Exception(string.Format("Failed to read session record {0}", sessionNumber));
             }
             sessionRecord.Cid = companyId;
-            // The WriteUnlock result is ignored, so a failed write is silent here, unlike a failed
-            // read.
-            WriteUnlock(sessionNumber, sessionRecord);
+            // A failed write releases the lock and throws, like a failed read.
+            if (false == WriteUnlock(sessionNumber, sessionRecord))
+            {
+                _recordManager.Unlock(_companyDatafile, sessionNumber);
+                throw new Exception(string.Format("Failed to write & unlock session record {0}", sessionNumber));
+            }
         }
 
         /// <summary>
