@@ -60,9 +60,9 @@ namespace Lorlemex.Kernel.Shortcuts
                     throw new Exception($"Pda {typeof(TPda)} greater than {pdaBytes.Length} bytes!");
 
                 IntPtr pointer = Marshal.AllocHGlobal(sizeOfPda);
-                // fDeleteOld is true, so Marshal destroys anything already at the pointer before
-                // writing the structure.
-                Marshal.StructureToPtr(pda.Value, pointer, true);
+                // fDeleteOld is false, because the freshly allocated memory holds no earlier
+                // structure to destroy.
+                Marshal.StructureToPtr(pda.Value, pointer, false);
                 Marshal.Copy(pointer, pdaBytes, 0, sizeOfPda);
                 // The memory is freed only on the success path. An exception in StructureToPtr or
                 // Copy skips this step.
