@@ -13,9 +13,10 @@ public static class WText
     /// </summary>
     public static unsafe string ToString(Span<byte> text)
     {
-        var p = (byte*)Unsafe.AsPointer(ref text[0]);
-
-        return Encoding.Unicode.GetString(p,text.Length);
+        fixed(byte* p = &text[0])
+        {
+            return Encoding.Unicode.GetString(p,text.Length);
+        }
     }
 
     public static string ToStringUnpadded(Span<byte> text)
