@@ -3,17 +3,17 @@ using System;
 namespace Licensing.ApiClient.Models
 {
     /// <summary>
-    /// All properties are get-only and there is no constructor, so deserialization leaves every
-    /// field at its default value.
+    /// All properties have public setters, so deserialization can populate every
+    /// field.
     /// </summary>
     public class Dataset
     {
-        public Guid Id { get; }
-        public int KernelId { get; }
-        public Package Package { get; }
-        public DateTime Created { get; }
-        public DateTime LastResponse { get; }
-        public bool IsMaster { get; }
+        public Guid Id { get; set; }
+        public int KernelId { get; set; }
+        public Package Package { get; set; }
+        public DateTime Created { get; set; }
+        public DateTime LastResponse { get; set; }
+        public bool IsMaster { get; set; }
 
     }
 }

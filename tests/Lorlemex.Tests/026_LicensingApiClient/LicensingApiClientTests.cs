@@ -88,5 +88,19 @@ namespace Lorlemex.Tests.LicensingApiClientTests
 
             await Assert.ThrowsAsync(exceptionType, () => client.CreateKernelAsync(new AuthorizationCredentials("key", Secret), Guid.NewGuid(), "K123"));
         }
+
+        [Fact]
+        public async Task GetDataset_ReturnsTheServersValues()
+        {
+            var datasetId = Guid.NewGuid();
+            var handler = new ServerHandler((request, body) => Reply(HttpStatusCode.OK, new { id = datasetId, kernelId = 7, package = 2, isMaster = true }));
+            var client = new LicensingApiClient(new Factory(handler), new Uri("https://service.example/"));
+
+            var dataset = await client.GetDatasetAsync(new AuthorizationCredentials("key", Secret), datasetId);
+
+            Assert.Equal(datasetId, dataset.Id);
+            Assert.Equal(7, dataset.KernelId);
+            Assert.True(dataset.IsMaster);
+        }
     }
 }
