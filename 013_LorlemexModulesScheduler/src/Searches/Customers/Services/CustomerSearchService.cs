@@ -189,15 +189,16 @@ namespace Lorlemex.Modules.Scheduler.Searches.Customers.Services
             // Filters to apply
             if (searchSettings is CustomerSearchSettings settings)
             {
-                // Each status fixes both flags, so a Live search leaves out prospects and a Closed
-                // search leaves out closed prospects. Any other status value adds no filter.
+                // Live and Prospect fix both flags, so a Live search leaves out prospects; Closed
+                // ignores the prospect flag, as in MakeModel, where closed takes precedence over
+                // prospect. Any other status value adds no filter.
                 switch (settings.AccountStatus)
                 {
                     case AccountStatus.Live:
                         query = query.Where("cus.flg_5", "=", 0).Where("cus.fb4_1", "=", 0);
                         break;
                     case AccountStatus.Closed:
-                        query = query.Where("cus.flg_5", "=", 1).Where("cus.fb4_1", "=", 0);
+                        query = query.Where("cus.flg_5", "=", 1);
                         break;
                     case AccountStatus.Prospect:
                         query = query.Where("cus.flg_5", "=", 0).Where("cus.fb4_1", "=", 1);
