@@ -12,77 +12,77 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// offset: _res1 spans bytes 0 to 32, which is 33 bytes. If a nested type grows past its
 		/// gap, it silently overlaps the next field instead of failing.
 		/// </summary>
-		[FieldOffset(0)] private dgr _res1;
-		[FieldOffset(33)] private dec _adr;
-		[FieldOffset(93)] private dhg _tel;
-		[FieldOffset(123)] private dhj _vat;
+		[FieldOffset(0)] private Res1Buffer _res1;
+		[FieldOffset(33)] private AdrBuffer _adr;
+		[FieldOffset(93)] private TelBuffer _tel;
+		[FieldOffset(123)] private VatBuffer _vat;
 		[FieldOffset(153)] private byte _adv;
 		[FieldOffset(154)] private byte _cns;
-		[FieldOffset(155)] private dek _cnn;
+		[FieldOffset(155)] private CnnBuffer _cnn;
 		[FieldOffset(158)] private byte _xldf;
 		[FieldOffset(159)] private byte _xldi;
-		[FieldOffset(160)] private del _crc;
+		[FieldOffset(160)] private CrcBuffer _crc;
 		/// <summary>
 		/// Multi-byte integers such as this ushort sit at unaligned offsets and are read in host
 		/// byte order. The stored bytes are only interpreted as intended when the file's byte order
 		/// matches the running machine's.
 		/// </summary>
 		[FieldOffset(162)] private ushort _nac;
-		[FieldOffset(164)] private dfu _lpo;
-		[FieldOffset(167)] private dfx _lso;
-		[FieldOffset(170)] private dfw _lsi;
+		[FieldOffset(164)] private LpoBuffer _lpo;
+		[FieldOffset(167)] private LsoBuffer _lso;
+		[FieldOffset(170)] private LsiBuffer _lsi;
 		[FieldOffset(173)] private byte _df1;
 		[FieldOffset(174)] private byte _xslf;
-		[FieldOffset(175)] private dgs _res2;
-		[FieldOffset(207)] private dfl _lcn;
+		[FieldOffset(175)] private Res2Buffer _res2;
+		[FieldOffset(207)] private LcnBuffer _lcn;
 		/// <summary>
 		/// _res3 spans the 10 bytes from 210 up to the next field at 220.
 		/// </summary>
-		[FieldOffset(210)] private dgt _res3;
+		[FieldOffset(210)] private Res3Buffer _res3;
 
 		[FieldOffset(220)] private byte _sln;
 		[FieldOffset(221)] private byte _pln;
 		/// <summary>
 		/// This reserved area is 2 bytes, from 222 to 224.
 		/// </summary>
-		[FieldOffset(222)] private dgu _res3a;
+		[FieldOffset(222)] private Res3aBuffer _res3a;
 		[FieldOffset(224)] private byte _cil;
 		[FieldOffset(225)] private byte _aadc;
 		/// <summary>
 		/// This reserved block is the largest gap in the first part of the record: 169 bytes, from
 		/// 226 to 395. Placing a new field inside it needs an offset and width that stay below 395.
 		/// </summary>
-		[FieldOffset(226)] private dgv _res4;
-		[FieldOffset(395)] private def _cba;
+		[FieldOffset(226)] private Res4Buffer _res4;
+		[FieldOffset(395)] private CbaBuffer _cba;
 		/// <summary>
 		/// This is 4 bytes, from 419 to 423. The single-byte flags that follow start right after
 		/// it.
 		/// </summary>
-		[FieldOffset(419)] private dgw _res5;
+		[FieldOffset(419)] private Res5Buffer _res5;
 		[FieldOffset(423)] private byte _xgaf;
 		[FieldOffset(424)] private byte _xbfn;
 		[FieldOffset(425)] private byte _xblf;
 		[FieldOffset(426)] private byte _xifn;
 		[FieldOffset(427)] private byte _xbfnro;
 		[FieldOffset(428)] private byte _xblfro;
-		[FieldOffset(429)] private dgg _ndasl;
-		[FieldOffset(431)] private dgf _ndapl;
+		[FieldOffset(429)] private NdaslBuffer _ndasl;
+		[FieldOffset(431)] private NdaplBuffer _ndapl;
 		[FieldOffset(433)] private byte _sct;
 		[FieldOffset(434)] private byte _mcp;
-		[FieldOffset(435)] private dgk _oir;
+		[FieldOffset(435)] private OirBuffer _oir;
 		[FieldOffset(437)] private byte _sgi;
 		[FieldOffset(438)] private byte _rfc;
-		[FieldOffset(439)] private dge _nda;
-		[FieldOffset(441)] private dei _cbn;
-		[FieldOffset(469)] private deh _cbb;
-		[FieldOffset(489)] private dej _cbs;
+		[FieldOffset(439)] private NdaBuffer _nda;
+		[FieldOffset(441)] private CbnBuffer _cbn;
+		[FieldOffset(469)] private CbbBuffer _cbb;
+		[FieldOffset(489)] private CbsBuffer _cbs;
 		[FieldOffset(497)] private byte _nls;
 		[FieldOffset(498)] private byte _gcfit;
 		[FieldOffset(499)] private byte _gcfdt;
 		[FieldOffset(500)] private byte _gcfos;
 		[FieldOffset(501)] private byte _gcfd;
 		[FieldOffset(502)] private byte _tor;
-		[FieldOffset(503)] private dfy _lsr;
+		[FieldOffset(503)] private LsrBuffer _lsr;
 		[FieldOffset(506)] private byte _apd;
 		[FieldOffset(507)] private byte _ral;
 		[FieldOffset(508)] private byte _aps;
@@ -105,28 +105,28 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(524)] private byte _flg5;
 		[FieldOffset(525)] private ushort _gtt;
 		[FieldOffset(527)] private byte _gcfon;
-		[FieldOffset(528)] private dfp _lgbnm;
-		[FieldOffset(531)] private dfv _lsbnr;
+		[FieldOffset(528)] private LgbnmBuffer _lgbnm;
+		[FieldOffset(531)] private LsbnrBuffer _lsbnr;
 		[FieldOffset(534)] private byte _cnst;
 		[FieldOffset(535)] private byte _rqst;
 		[FieldOffset(536)] private byte _post;
 		[FieldOffset(537)] private byte _grnst;
 		[FieldOffset(538)] private byte _grtns;
-		[FieldOffset(539)] private dfq _lgrcn;
-		[FieldOffset(542)] private dfr _lgrtn;
+		[FieldOffset(539)] private LgrcnBuffer _lgrcn;
+		[FieldOffset(542)] private LgrtnBuffer _lgrtn;
 		[FieldOffset(545)] private byte _xwanif;
 		[FieldOffset(546)] private byte _xpofn;
 		[FieldOffset(547)] private byte _xpoifn;
 		[FieldOffset(548)] private byte _xpolfn;
 		[FieldOffset(549)] private byte _xsplfn;
 		[FieldOffset(550)] private byte _xsplif;
-		[FieldOffset(551)] private dhc _sdid;
-		[FieldOffset(566)] private dfk _lcc;
+		[FieldOffset(551)] private SdidBuffer _sdid;
+		[FieldOffset(566)] private LccBuffer _lcc;
 		[FieldOffset(569)] private byte _nolpi;
 		/// <summary>
 		/// This reserved block is 35 bytes, from 570 to 605.
 		/// </summary>
-		[FieldOffset(570)] private dgx _res6;
+		[FieldOffset(570)] private Res6Buffer _res6;
 		[FieldOffset(605)] private byte _ngfno;
 		/// <summary>
 		/// Two ushorts follow a single byte here, so _ngono starts at the odd offset 606 + 0 and
@@ -136,41 +136,41 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(608)] private ushort _jhfno;
 		[FieldOffset(610)] private byte _asiz;
 		[FieldOffset(611)] private byte _opsac;
-		[FieldOffset(612)] private dfi _kitlt;
+		[FieldOffset(612)] private KitltBuffer _kitlt;
 		[FieldOffset(614)] private byte _flg12;
-		[FieldOffset(615)] private dhk _xjci;
-		[FieldOffset(618)] private dfz _lwon;
+		[FieldOffset(615)] private XjciBuffer _xjci;
+		[FieldOffset(618)] private LwonBuffer _lwon;
 		[FieldOffset(621)] private byte _flag8;
 		/// <summary>
 		/// This uint at 622 takes 4 bytes, up to 626. Values above the ushort range fit here,
 		/// unlike the 2-byte counters elsewhere.
 		/// </summary>
 		[FieldOffset(622)] private uint _jobno;
-		[FieldOffset(626)] private dfm _lcr;
+		[FieldOffset(626)] private LcrBuffer _lcr;
 		[FieldOffset(628)] private byte _asf;
-		[FieldOffset(629)] private dft _lpino;
+		[FieldOffset(629)] private LpinoBuffer _lpino;
 		[FieldOffset(632)] private byte _flg6;
 		[FieldOffset(633)] private byte _df3;
-		[FieldOffset(634)] private dga _miv;
+		[FieldOffset(634)] private MivBuffer _miv;
 		[FieldOffset(639)] private byte _dspl;
 		[FieldOffset(640)] private byte _aacr;
 		[FieldOffset(641)] private byte _aacns;
 		[FieldOffset(642)] private byte _cspl;
 		[FieldOffset(643)] private byte _aacs;
 		[FieldOffset(644)] private byte _aacnr;
-		[FieldOffset(645)] private dfa _dtx;
+		[FieldOffset(645)] private DtxBuffer _dtx;
 		[FieldOffset(655)] private byte _dsl;
 		[FieldOffset(656)] private byte _flg2;
-		[FieldOffset(657)] private dgb _mmp;
+		[FieldOffset(657)] private MmpBuffer _mmp;
 		[FieldOffset(660)] private byte _flg4;
-		[FieldOffset(661)] private dfs _lir;
+		[FieldOffset(661)] private LirBuffer _lir;
 		[FieldOffset(663)] private byte _flg7;
 		[FieldOffset(664)] private byte _sdp;
 		/// <summary>
 		/// This Date2 occupies 3 bytes, from 665 to 668, the same width as _stadat at 1645.
 		/// </summary>
 		[FieldOffset(665)] private Kernel.Datatypes.Date2 _doopc;
-		[FieldOffset(668)] private deg _cbano;
+		[FieldOffset(668)] private CbanoBuffer _cbano;
 		[FieldOffset(679)] private byte _flag9;
 		[FieldOffset(680)] private byte _flg10;
 		[FieldOffset(681)] private byte _flg11;
@@ -179,8 +179,8 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// offset is explicit. Reusing it only requires a 1-byte type.
 		/// </summary>
 		[FieldOffset(682)] private byte _spare;
-		[FieldOffset(683)] private dhd _slafs;
-		[FieldOffset(686)] private dhe _soafs;
+		[FieldOffset(683)] private SlafsBuffer _slafs;
+		[FieldOffset(686)] private SoafsBuffer _soafs;
 		[FieldOffset(689)] private uint _pfdne;
 		[FieldOffset(693)] private byte _mntsl;
 		[FieldOffset(694)] private byte _mntpl;
@@ -192,7 +192,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// <summary>
 		/// This reserved block is 100 bytes, from 700 to 800.
 		/// </summary>
-		[FieldOffset(700)] private dgy _res8;
+		[FieldOffset(700)] private Res8Buffer _res8;
 		[FieldOffset(800)] private byte _chqfm;
 		[FieldOffset(801)] private byte _flg13;
 		[FieldOffset(802)] private byte _nocom;
@@ -204,10 +204,10 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(808)] private byte _crlim;
 		[FieldOffset(809)] private byte _flg15;
 		[FieldOffset(810)] private byte _flg16;
-		[FieldOffset(811)] private dgj _oilqb;
-		[FieldOffset(815)] private dgi _oilpg;
+		[FieldOffset(811)] private OilqbBuffer _oilqb;
+		[FieldOffset(815)] private OilpgBuffer _oilpg;
 		[FieldOffset(817)] private byte _oilsg;
-		[FieldOffset(818)] private dhi _uomfr;
+		[FieldOffset(818)] private UomfrBuffer _uomfr;
 		[FieldOffset(822)] private byte _flg17;
 		[FieldOffset(823)] private byte _emcat;
 		[FieldOffset(824)] private byte _flg18;
@@ -218,7 +218,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(829)] private byte _tcsel;
 		[FieldOffset(830)] private byte _tfsel;
 		[FieldOffset(831)] private byte _flg20;
-		[FieldOffset(832)] private dfn _ldn;
+		[FieldOffset(832)] private LdnBuffer _ldn;
 		[FieldOffset(835)] private byte _calti;
 		[FieldOffset(836)] private byte _flg21;
 		[FieldOffset(837)] private byte _pct;
@@ -228,25 +228,25 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(841)] private ushort _ppis1;
 		[FieldOffset(843)] private ushort _ppis2;
 		[FieldOffset(845)] private ushort _ppis3;
-		[FieldOffset(847)] private dgl _ponp;
-		[FieldOffset(850)] private dgn _pons;
+		[FieldOffset(847)] private PonpBuffer _ponp;
+		[FieldOffset(850)] private PonsBuffer _pons;
 		[FieldOffset(853)] private byte _flg23;
 		[FieldOffset(854)] private byte _defit;
 		/// <summary>
 		/// Five 20-byte fields sit back to back at 855, 875, 895, 915 and 935. _csp6 to _csp10 at
 		/// 1295 to 1375 follow the same 20-byte stride.
 		/// </summary>
-		[FieldOffset(855)] private dem _csca;
-		[FieldOffset(875)] private deo _cscqa;
-		[FieldOffset(895)] private den _cscca;
-		[FieldOffset(915)] private der _csdca;
-		[FieldOffset(935)] private dgh _ocsa;
+		[FieldOffset(855)] private CscaBuffer _csca;
+		[FieldOffset(875)] private CscqaBuffer _cscqa;
+		[FieldOffset(895)] private CsccaBuffer _cscca;
+		[FieldOffset(915)] private CsdcaBuffer _csdca;
+		[FieldOffset(935)] private OcsaBuffer _ocsa;
 		[FieldOffset(955)] private byte _picsm;
 		[FieldOffset(956)] private byte _pifsm;
 		[FieldOffset(957)] private byte _pccsm;
 		[FieldOffset(958)] private byte _pcfsm;
-		[FieldOffset(959)] private det _csloc;
-		[FieldOffset(969)] private deq _cscus;
+		[FieldOffset(959)] private CslocBuffer _csloc;
+		[FieldOffset(969)] private CscusBuffer _cscus;
 		[FieldOffset(989)] private byte _flg24;
 		[FieldOffset(990)] private byte _tpcg;
 		[FieldOffset(991)] private byte _dmode;
@@ -270,34 +270,34 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(1016)] private byte _drloc;
 		[FieldOffset(1017)] private byte _defsg;
 		[FieldOffset(1018)] private byte _flg28;
-		[FieldOffset(1019)] private dee _avedn;
+		[FieldOffset(1019)] private AvednBuffer _avedn;
 		[FieldOffset(1022)] private byte _flg29;
 		[FieldOffset(1023)] private ushort _talar;
 		[FieldOffset(1025)] private byte _flg30;
-		[FieldOffset(1026)] private dfc _ean;
+		[FieldOffset(1026)] private EanBuffer _ean;
 		[FieldOffset(1039)] private byte _flg31;
-		[FieldOffset(1040)] private dfj _lcall;
+		[FieldOffset(1040)] private LcallBuffer _lcall;
 		[FieldOffset(1043)] private uint _ebcsc;
 		[FieldOffset(1047)] private uint _stkid;
-		[FieldOffset(1051)] private dgm _pons2;
-		[FieldOffset(1058)] private dff _edref;
+		[FieldOffset(1051)] private Pons2Buffer _pons2;
+		[FieldOffset(1058)] private EdrefBuffer _edref;
 		[FieldOffset(1068)] private byte _ebcgc;
 		[FieldOffset(1069)] private byte _ebosc;
 		[FieldOffset(1070)] private byte _iecsm;
 		[FieldOffset(1071)] private byte _oecsm;
-		[FieldOffset(1072)] private dfe _edipr;
+		[FieldOffset(1072)] private EdiprBuffer _edipr;
 		[FieldOffset(1082)] private byte _edidb;
 		[FieldOffset(1083)] private byte _flg32;
 		[FieldOffset(1084)] private byte _ceatd;
 		[FieldOffset(1085)] private byte _diao;
 		[FieldOffset(1086)] private byte _ittyd;
 		[FieldOffset(1087)] private byte _stksd;
-		[FieldOffset(1088)] private dgc _mvar;
+		[FieldOffset(1088)] private MvarBuffer _mvar;
 		[FieldOffset(1090)] private byte _flg33;
 		/// <summary>
 		/// _namaa spans 180 bytes, from 1091 to 1271. It is the widest single field in the record.
 		/// </summary>
-		[FieldOffset(1091)] private dgd _namaa;
+		[FieldOffset(1091)] private NamaaBuffer _namaa;
 		[FieldOffset(1271)] private byte _flg34;
 		[FieldOffset(1272)] private byte _opgrs;
 		[FieldOffset(1273)] private byte _opgrl;
@@ -314,16 +314,16 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(1289)] private byte _osint;
 		[FieldOffset(1290)] private byte _flg36;
 		[FieldOffset(1291)] private uint _ebrat;
-		[FieldOffset(1295)] private dev _csp6;
-		[FieldOffset(1315)] private dew _csp7;
-		[FieldOffset(1335)] private dex _csp8;
-		[FieldOffset(1355)] private dey _csp9;
-		[FieldOffset(1375)] private deu _csp10;
+		[FieldOffset(1295)] private Csp6Buffer _csp6;
+		[FieldOffset(1315)] private Csp7Buffer _csp7;
+		[FieldOffset(1335)] private Csp8Buffer _csp8;
+		[FieldOffset(1355)] private Csp9Buffer _csp9;
+		[FieldOffset(1375)] private Csp10Buffer _csp10;
 		/// <summary>
 		/// _csdt spans 150 bytes, from 1395 to 1545.
 		/// </summary>
-		[FieldOffset(1395)] private des _csdt;
-		[FieldOffset(1545)] private dep _cscrd;
+		[FieldOffset(1395)] private CsdtBuffer _csdt;
+		[FieldOffset(1545)] private CscrdBuffer _cscrd;
 		[FieldOffset(1555)] private byte _flg37;
 		[FieldOffset(1556)] private byte _flg38;
 		[FieldOffset(1557)] private ushort _poddd;
@@ -346,7 +346,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(1577)] private byte _flg42;
 		[FieldOffset(1578)] private byte _flg43;
 		[FieldOffset(1579)] private byte _abc_typ;
-		[FieldOffset(1580)] private dfb _ean13pfx;
+		[FieldOffset(1580)] private Ean13pfxBuffer _ean13pfx;
 		/// <summary>
 		/// This uint sits right after the 10-byte _ean13pfx (1580 to 1590) and is 4 bytes wide.
 		/// </summary>
@@ -370,7 +370,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(1606)] private uint _ebcscnv;
 		[FieldOffset(1610)] private byte _flg44;
 		[FieldOffset(1611)] private byte _opsac0;
-		[FieldOffset(1612)] private dfh _kfdis;
+		[FieldOffset(1612)] private KfdisBuffer _kfdis;
 		[FieldOffset(1614)] private byte _flg45;
 		[FieldOffset(1615)] private uint _labr;
 		[FieldOffset(1619)] private byte _flg46;
@@ -388,7 +388,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(1631)] private byte _flg47;
 		[FieldOffset(1632)] private byte _defatype;
 		[FieldOffset(1633)] private ushort _wccna;
-		[FieldOffset(1635)] private dfo _ldnno;
+		[FieldOffset(1635)] private LdnnoBuffer _ldnno;
 		[FieldOffset(1638)] private byte _pmeth;
 		[FieldOffset(1639)] private ushort _min_life;
 		[FieldOffset(1641)] private byte _pkexit;
@@ -405,7 +405,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(1655)] private byte _sopoloc1;
 		[FieldOffset(1656)] private byte _sopoloc2;
 		[FieldOffset(1657)] private byte _sopoloc3;
-		[FieldOffset(1658)] private dhf _sopolval;
+		[FieldOffset(1658)] private SopolvalBuffer _sopolval;
 		[FieldOffset(1663)] private byte _fsgrlf;
 		[FieldOffset(1664)] private byte _flg51;
 		[FieldOffset(1665)] private byte _hgrblf;
@@ -413,7 +413,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(1668)] private ushort _ppna;
 		[FieldOffset(1670)] private byte _flg52;
 		[FieldOffset(1671)] private byte _bowos;
-		[FieldOffset(1672)] private ded _alcacert;
+		[FieldOffset(1672)] private AlcacertBuffer _alcacert;
 		[FieldOffset(1677)] private ushort _cqna;
 		[FieldOffset(1679)] private byte _stkline;
 		[FieldOffset(1680)] private uint _lb36so;
@@ -426,22 +426,22 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// the next group begins.
 		/// </summary>
 		[FieldOffset(1688)] private ushort _rswdth;
-		[FieldOffset(1690)] private dha _rsbgc;
+		[FieldOffset(1690)] private RsbgcBuffer _rsbgc;
 		[FieldOffset(1696)] private ushort _rsthgt;
 		[FieldOffset(1698)] private ushort _rstwdth;
-		[FieldOffset(1700)] private dhb _rstbgc;
+		[FieldOffset(1700)] private RstbgcBuffer _rstbgc;
 		[FieldOffset(1706)] private ushort _rehgt;
 		[FieldOffset(1708)] private ushort _rewdth;
-		[FieldOffset(1710)] private dgo _rebgc;
+		[FieldOffset(1710)] private RebgcBuffer _rebgc;
 		[FieldOffset(1716)] private ushort _rethgt;
 		[FieldOffset(1718)] private ushort _retwdth;
-		[FieldOffset(1720)] private dgz _retbgc;
+		[FieldOffset(1720)] private RetbgcBuffer _retbgc;
 		[FieldOffset(1726)] private ushort _reghgt;
 		[FieldOffset(1728)] private ushort _regwdth;
-		[FieldOffset(1730)] private dgp _regbgc;
+		[FieldOffset(1730)] private RegbgcBuffer _regbgc;
 		[FieldOffset(1736)] private ushort _regthgt;
 		[FieldOffset(1738)] private ushort _regtwdth;
-		[FieldOffset(1740)] private dgq _regtbgc;
+		[FieldOffset(1740)] private RegtbgcBuffer _regtbgc;
 		/// <summary>
 		/// Six ushorts run from 1746 to 1758, each 2 bytes, and are stored in height and width
 		/// pairs.
@@ -454,7 +454,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(1756)] private ushort _regpwdth;
 		[FieldOffset(1758)] private byte _sdrlen;
 		[FieldOffset(1759)] private byte _flg55;
-		[FieldOffset(1760)] private dhh _uom;
+		[FieldOffset(1760)] private UomBuffer _uom;
 		[FieldOffset(1764)] private ushort _amna;
 		[FieldOffset(1766)] private byte _flg56;
 		[FieldOffset(1767)] private byte _delchgrelopt;
@@ -465,7 +465,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(1772)] private byte _rscstat;
 		[FieldOffset(1773)] private ushort _ppis4;
 		[FieldOffset(1775)] private byte _flg59;
-		[FieldOffset(1776)] private dfd _eccc;
+		[FieldOffset(1776)] private EcccBuffer _eccc;
 		[FieldOffset(1778)] private byte _rswc;
 		[FieldOffset(1779)] private byte _flg60;
 		[FieldOffset(1780)] private ushort _parse;
@@ -489,7 +489,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		[FieldOffset(1800)] private ushort _dfm_npxcus;
 		[FieldOffset(1802)] private byte _dpst;
 		[FieldOffset(1803)] private byte _flg64;
-		[FieldOffset(1804)] private dfg _home_iata;
+		[FieldOffset(1804)] private HomeIataBuffer _home_iata;
 		[FieldOffset(1806)] private byte _flg65;
 		[FieldOffset(1807)] private byte _stk_repliref;
 		[FieldOffset(1808)] private byte _flg66;
@@ -503,7 +503,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		/// </summary>
 		[FieldOffset(1816)] private uint _last_prtbn;
 		[FieldOffset(1820)] private byte _defcusretloc;
-		[FieldOffset(1821)] private dez _defsettlepercent;
+		[FieldOffset(1821)] private DefsettlepercentBuffer _defsettlepercent;
 		/// <summary>
 		/// This is the last byte of the record, at offset 1823 with size 1824. Any field added past
 		/// it needs a larger Size, or it falls outside the declared layout.
