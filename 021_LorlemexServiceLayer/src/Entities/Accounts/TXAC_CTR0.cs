@@ -164,7 +164,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
             {
                 // The value is already a byte, so the cast does not truncate anything. The stored
                 // byte is exactly what the caller passed.
-                _typ = (byte)(value);
+                _typ = value;
             }
         }
 
@@ -181,7 +181,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _osc = (byte)(value);
+                _osc = value;
             }
         }
 
@@ -224,7 +224,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _cac = (ushort)(value);
+                _cac = value;
             }
         }
 
@@ -275,7 +275,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _sp2 = (byte)(value);
+                _sp2 = value;
             }
         }
 
@@ -306,7 +306,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _sp3 = (byte)(value);
+                _sp3 = value;
             }
         }
 
@@ -329,7 +329,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _dpd = (byte)(value);
+                _dpd = value;
             }
         }
 
@@ -345,7 +345,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _due = (byte)(value);
+                _due = value;
             }
         }
 
@@ -485,7 +485,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _cusac = (uint)(value);
+                _cusac = value;
             }
         }
 
@@ -503,7 +503,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _brac = (uint)(value);
+                _brac = value;
             }
         }
 
@@ -520,7 +520,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _tuid = (uint)(value);
+                _tuid = value;
             }
         }
 
@@ -558,7 +558,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _org_doc_uid = (uint)(value);
+                _org_doc_uid = value;
             }
         }
 
@@ -576,7 +576,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _pad_tuid = (uint)(value);
+                _pad_tuid = value;
             }
         }
 
@@ -626,7 +626,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _ban = (ushort)(value);
+                _ban = value;
             }
         }
 
@@ -644,7 +644,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _sdt = (byte)(value);
+                _sdt = value;
             }
         }
 
@@ -667,7 +667,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 
             set
             {
-                _ptrnt = (uint)(value);
+                _ptrnt = value;
             }
         }
     }

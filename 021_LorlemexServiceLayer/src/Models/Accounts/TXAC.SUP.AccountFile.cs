@@ -46,47 +46,47 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         /// </summary>
         public string Snm { get { return Text.ToStringUnpadded(_rec.Snm); } set { Text.ToTextLeftJustified(value, _rec.Snm); } }
 
-        public byte Noc { get { return (byte)_rec.Noc; } set { _rec.Noc = (byte)value; } }
+        public byte Noc { get { return _rec.Noc; } set { _rec.Noc = value; } }
 
-        public byte Pdd { get { return (byte)_rec.Pdd; } set { _rec.Pdd = (byte)value; } }
+        public byte Pdd { get { return _rec.Pdd; } set { _rec.Pdd = value; } }
 
-        public byte Pdm { get { return (byte)_rec.Pdm; } set { _rec.Pdm = (byte)value; } }
+        public byte Pdm { get { return _rec.Pdm; } set { _rec.Pdm = value; } }
 
         /// <summary>
         /// The flags are separate bool properties. Each one is read and written on its own, so
         /// setting one leaves the other flags untouched.
         /// </summary>
-        public bool Flg_0 { get { return (bool)_rec.Flg_0; } set { _rec.Flg_0 = (bool)value; } }
+        public bool Flg_0 { get { return _rec.Flg_0; } set { _rec.Flg_0 = value; } }
 
-        public bool Flg_1 { get { return (bool)_rec.Flg_1; } set { _rec.Flg_1 = (bool)value; } }
+        public bool Flg_1 { get { return _rec.Flg_1; } set { _rec.Flg_1 = value; } }
 
-        public bool Flg_2 { get { return (bool)_rec.Flg_2; } set { _rec.Flg_2 = (bool)value; } }
+        public bool Flg_2 { get { return _rec.Flg_2; } set { _rec.Flg_2 = value; } }
 
-        public bool Flg_3 { get { return (bool)_rec.Flg_3; } set { _rec.Flg_3 = (bool)value; } }
+        public bool Flg_3 { get { return _rec.Flg_3; } set { _rec.Flg_3 = value; } }
 
-        public bool Flg_4 { get { return (bool)_rec.Flg_4; } set { _rec.Flg_4 = (bool)value; } }
+        public bool Flg_4 { get { return _rec.Flg_4; } set { _rec.Flg_4 = value; } }
 
-        public bool Flg_5 { get { return (bool)_rec.Flg_5; } set { _rec.Flg_5 = (bool)value; } }
+        public bool Flg_5 { get { return _rec.Flg_5; } set { _rec.Flg_5 = value; } }
 
-        public bool Flg_6 { get { return (bool)_rec.Flg_6; } set { _rec.Flg_6 = (bool)value; } }
+        public bool Flg_6 { get { return _rec.Flg_6; } set { _rec.Flg_6 = value; } }
 
-        public bool Flg_7 { get { return (bool)_rec.Flg_7; } set { _rec.Flg_7 = (bool)value; } }
+        public bool Flg_7 { get { return _rec.Flg_7; } set { _rec.Flg_7 = value; } }
 
-        public byte Grp { get { return (byte)_rec.Grp; } set { _rec.Grp = (byte)value; } }
+        public byte Grp { get { return _rec.Grp; } set { _rec.Grp = value; } }
 
         public string Prf { get { return Text.ToStringUnpadded(_rec.Prf); } set { Text.ToTextLeftJustified(value, _rec.Prf); } }
 
-        public byte Pmt { get { return (byte)_rec.Pmt; } set { _rec.Pmt = (byte)value; } }
+        public byte Pmt { get { return _rec.Pmt; } set { _rec.Pmt = value; } }
 
-        public uint Sq1 { get { return (uint)_rec.Sq1; } set { _rec.Sq1 = (uint)value; } }
+        public uint Sq1 { get { return _rec.Sq1; } set { _rec.Sq1 = value; } }
 
-        public uint Sq2 { get { return (uint)_rec.Sq2; } set { _rec.Sq2 = (uint)value; } }
+        public uint Sq2 { get { return _rec.Sq2; } set { _rec.Sq2 = value; } }
 
-        public uint Sq3 { get { return (uint)_rec.Sq3; } set { _rec.Sq3 = (uint)value; } }
+        public uint Sq3 { get { return _rec.Sq3; } set { _rec.Sq3 = value; } }
 
-        public uint Sq4 { get { return (uint)_rec.Sq4; } set { _rec.Sq4 = (uint)value; } }
+        public uint Sq4 { get { return _rec.Sq4; } set { _rec.Sq4 = value; } }
 
-        public ushort Dcon { get { return (ushort)_rec.Dcon; } set { _rec.Dcon = (ushort)value; } }
+        public ushort Dcon { get { return _rec.Dcon; } set { _rec.Dcon = value; } }
 
         /// <summary>
         /// Fields exposed as Span&lt;byte&gt; have no setter. The caller writes the bytes directly
@@ -97,29 +97,29 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
 
         public System.Span<byte> Oppgc { get { return _rec.Oppgc; } }
 
-        public ushort Opnomp { get { return (ushort)_rec.Opnomp; } set { _rec.Opnomp = (ushort)value; } }
+        public ushort Opnomp { get { return _rec.Opnomp; } set { _rec.Opnomp = value; } }
 
-        public ushort Remcon { get { return (ushort)_rec.Remcon; } set { _rec.Remcon = (ushort)value; } }
+        public ushort Remcon { get { return _rec.Remcon; } set { _rec.Remcon = value; } }
 
-        public ushort Trstk { get { return (ushort)_rec.Trstk; } set { _rec.Trstk = (ushort)value; } }
+        public ushort Trstk { get { return _rec.Trstk; } set { _rec.Trstk = value; } }
 
-        public byte Carsi { get { return (byte)_rec.Carsi; } set { _rec.Carsi = (byte)value; } }
+        public byte Carsi { get { return _rec.Carsi; } set { _rec.Carsi = value; } }
 
         public string Sar { get { return Text.ToStringUnpadded(_rec.Sar); } set { Text.ToTextLeftJustified(value, _rec.Sar); } }
 
-        public byte Sff { get { return (byte)_rec.Sff; } set { _rec.Sff = (byte)value; } }
+        public byte Sff { get { return _rec.Sff; } set { _rec.Sff = value; } }
 
-        public byte Dep { get { return (byte)_rec.Dep; } set { _rec.Dep = (byte)value; } }
+        public byte Dep { get { return _rec.Dep; } set { _rec.Dep = value; } }
 
-        public byte Ccc { get { return (byte)_rec.Ccc; } set { _rec.Ccc = (byte)value; } }
+        public byte Ccc { get { return _rec.Ccc; } set { _rec.Ccc = value; } }
 
         public string Crn { get { return Text.ToStringUnpadded(_rec.Crn); } set { Text.ToTextLeftJustified(value, _rec.Crn); } }
 
         public string Vatno { get { return Text.ToStringUnpadded(_rec.Vatno); } set { Text.ToTextLeftJustified(value, _rec.Vatno); } }
 
-        public uint SchemaID { get { return (uint)_rec.SchemaID; } set { _rec.SchemaID = (uint)value; } }
+        public uint SchemaID { get { return _rec.SchemaID; } set { _rec.SchemaID = value; } }
 
-        public byte Olt { get { return (byte)_rec.Olt; } set { _rec.Olt = (byte)value; } }
+        public byte Olt { get { return _rec.Olt; } set { _rec.Olt = value; } }
 
         public System.Span<byte> Dis { get { return _rec.Dis; } }
 
@@ -137,15 +137,15 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
 
         public System.Span<byte> Crl { get { return _rec.Crl; } }
 
-        public byte Typ { get { return (byte)_rec.Typ; } set { _rec.Typ = (byte)value; } }
+        public byte Typ { get { return _rec.Typ; } set { _rec.Typ = value; } }
 
         public string Coo { get { return Text.ToStringUnpadded(_rec.Coo); } set { Text.ToTextLeftJustified(value, _rec.Coo); } }
 
-        public byte Mot { get { return (byte)_rec.Mot; } set { _rec.Mot = (byte)value; } }
+        public byte Mot { get { return _rec.Mot; } set { _rec.Mot = value; } }
 
         public string Dtc { get { return Text.ToStringUnpadded(_rec.Dtc); } set { Text.ToTextLeftJustified(value, _rec.Dtc); } }
 
-        public byte Notc { get { return (byte)_rec.Notc; } set { _rec.Notc = (byte)value; } }
+        public byte Notc { get { return _rec.Notc; } set { _rec.Notc = value; } }
 
         public string Eccc { get { return Text.ToStringUnpadded(_rec.Eccc); } set { Text.ToTextLeftJustified(value, _rec.Eccc); } }
 
@@ -155,9 +155,9 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
 
         public Date2 Dlt { get { return _rec.Dlt; } set { _rec.Dlt = value; } }
 
-        public uint Ptrft { get { return (uint)_rec.Ptrft; } set { _rec.Ptrft = (uint)value; } }
+        public uint Ptrft { get { return _rec.Ptrft; } set { _rec.Ptrft = value; } }
 
-        public byte Cdp { get { return (byte)_rec.Cdp; } set { _rec.Cdp = (byte)value; } }
+        public byte Cdp { get { return _rec.Cdp; } set { _rec.Cdp = value; } }
 
         public string Cnm { get { return Text.ToStringUnpadded(_rec.Cnm); } set { Text.ToTextLeftJustified(value, _rec.Cnm); } }
 
@@ -171,13 +171,13 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
 
         public string Bbn { get { return Text.ToStringUnpadded(_rec.Bbn); } set { Text.ToTextLeftJustified(value, _rec.Bbn); } }
 
-        public byte Act { get { return (byte)_rec.Act; } set { _rec.Act = (byte)value; } }
+        public byte Act { get { return _rec.Act; } set { _rec.Act = value; } }
 
-        public byte Pom { get { return (byte)_rec.Pom; } set { _rec.Pom = (byte)value; } }
+        public byte Pom { get { return _rec.Pom; } set { _rec.Pom = value; } }
 
-        public byte Pft { get { return (byte)_rec.Pft; } set { _rec.Pft = (byte)value; } }
+        public byte Pft { get { return _rec.Pft; } set { _rec.Pft = value; } }
 
-        public byte Conm { get { return (byte)_rec.Conm; } set { _rec.Conm = (byte)value; } }
+        public byte Conm { get { return _rec.Conm; } set { _rec.Conm = value; } }
 
         public System.Span<byte> Namaa { get { return _rec.Namaa; } }
 
@@ -187,39 +187,39 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
 
         public string Aco { get { return Text.ToStringUnpadded(_rec.Aco); } set { Text.ToTextLeftJustified(value, _rec.Aco); } }
 
-        public ushort Fac { get { return (ushort)_rec.Fac; } set { _rec.Fac = (ushort)value; } }
+        public ushort Fac { get { return _rec.Fac; } set { _rec.Fac = value; } }
 
-        public byte Pff { get { return (byte)_rec.Pff; } set { _rec.Pff = (byte)value; } }
+        public byte Pff { get { return _rec.Pff; } set { _rec.Pff = value; } }
 
-        public byte Cat { get { return (byte)_rec.Cat; } set { _rec.Cat = (byte)value; } }
+        public byte Cat { get { return _rec.Cat; } set { _rec.Cat = value; } }
 
         public System.Span<byte> Ltm { get { return _rec.Ltm; } }
 
-        public bool Fb2_0 { get { return (bool)_rec.Fb2_0; } set { _rec.Fb2_0 = (bool)value; } }
+        public bool Fb2_0 { get { return _rec.Fb2_0; } set { _rec.Fb2_0 = value; } }
 
-        public bool Fb2_1 { get { return (bool)_rec.Fb2_1; } set { _rec.Fb2_1 = (bool)value; } }
+        public bool Fb2_1 { get { return _rec.Fb2_1; } set { _rec.Fb2_1 = value; } }
 
-        public bool Fb2_2 { get { return (bool)_rec.Fb2_2; } set { _rec.Fb2_2 = (bool)value; } }
+        public bool Fb2_2 { get { return _rec.Fb2_2; } set { _rec.Fb2_2 = value; } }
 
-        public bool Fb2_3 { get { return (bool)_rec.Fb2_3; } set { _rec.Fb2_3 = (bool)value; } }
+        public bool Fb2_3 { get { return _rec.Fb2_3; } set { _rec.Fb2_3 = value; } }
 
-        public bool Fb2_4 { get { return (bool)_rec.Fb2_4; } set { _rec.Fb2_4 = (bool)value; } }
+        public bool Fb2_4 { get { return _rec.Fb2_4; } set { _rec.Fb2_4 = value; } }
 
-        public bool Fb2_5 { get { return (bool)_rec.Fb2_5; } set { _rec.Fb2_5 = (bool)value; } }
+        public bool Fb2_5 { get { return _rec.Fb2_5; } set { _rec.Fb2_5 = value; } }
 
-        public bool Fb2_6 { get { return (bool)_rec.Fb2_6; } set { _rec.Fb2_6 = (bool)value; } }
+        public bool Fb2_6 { get { return _rec.Fb2_6; } set { _rec.Fb2_6 = value; } }
 
-        public bool Fb2_7 { get { return (bool)_rec.Fb2_7; } set { _rec.Fb2_7 = (bool)value; } }
+        public bool Fb2_7 { get { return _rec.Fb2_7; } set { _rec.Fb2_7 = value; } }
 
-        public uint Ptrlt { get { return (uint)_rec.Ptrlt; } set { _rec.Ptrlt = (uint)value; } }
+        public uint Ptrlt { get { return _rec.Ptrlt; } set { _rec.Ptrlt = value; } }
 
-        public uint Sitcid { get { return (uint)_rec.Sitcid; } set { _rec.Sitcid = (uint)value; } }
+        public uint Sitcid { get { return _rec.Sitcid; } set { _rec.Sitcid = value; } }
 
-        public byte Dms { get { return (byte)_rec.Dms; } set { _rec.Dms = (byte)value; } }
+        public byte Dms { get { return _rec.Dms; } set { _rec.Dms = value; } }
 
-        public byte Conmp { get { return (byte)_rec.Conmp; } set { _rec.Conmp = (byte)value; } }
+        public byte Conmp { get { return _rec.Conmp; } set { _rec.Conmp = value; } }
 
-        public ushort Pocon { get { return (ushort)_rec.Pocon; } set { _rec.Pocon = (ushort)value; } }
+        public ushort Pocon { get { return _rec.Pocon; } set { _rec.Pocon = value; } }
 
         public System.Span<byte> Apwf { get { return _rec.Apwf; } }
 
@@ -227,39 +227,39 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
 
         public string Bic { get { return Text.ToStringUnpadded(_rec.Bic); } set { Text.ToTextLeftJustified(value, _rec.Bic); } }
 
-        public uint Carsi_cred { get { return (uint)_rec.Carsi_cred; } set { _rec.Carsi_cred = (uint)value; } }
+        public uint Carsi_cred { get { return _rec.Carsi_cred; } set { _rec.Carsi_cred = value; } }
 
         public string Ctrack { get { return Text.ToStringUnpadded(_rec.Ctrack); } set { Text.ToTextLeftJustified(value, _rec.Ctrack); } }
 
-        public bool Fb3_0 { get { return (bool)_rec.Fb3_0; } set { _rec.Fb3_0 = (bool)value; } }
+        public bool Fb3_0 { get { return _rec.Fb3_0; } set { _rec.Fb3_0 = value; } }
 
-        public bool Fb3_1 { get { return (bool)_rec.Fb3_1; } set { _rec.Fb3_1 = (bool)value; } }
+        public bool Fb3_1 { get { return _rec.Fb3_1; } set { _rec.Fb3_1 = value; } }
 
-        public bool Fb3_2 { get { return (bool)_rec.Fb3_2; } set { _rec.Fb3_2 = (bool)value; } }
+        public bool Fb3_2 { get { return _rec.Fb3_2; } set { _rec.Fb3_2 = value; } }
 
-        public bool Fb3_3 { get { return (bool)_rec.Fb3_3; } set { _rec.Fb3_3 = (bool)value; } }
+        public bool Fb3_3 { get { return _rec.Fb3_3; } set { _rec.Fb3_3 = value; } }
 
-        public bool Fb3_4 { get { return (bool)_rec.Fb3_4; } set { _rec.Fb3_4 = (bool)value; } }
+        public bool Fb3_4 { get { return _rec.Fb3_4; } set { _rec.Fb3_4 = value; } }
 
-        public bool Fb3_5 { get { return (bool)_rec.Fb3_5; } set { _rec.Fb3_5 = (bool)value; } }
+        public bool Fb3_5 { get { return _rec.Fb3_5; } set { _rec.Fb3_5 = value; } }
 
-        public bool Fb3_6 { get { return (bool)_rec.Fb3_6; } set { _rec.Fb3_6 = (bool)value; } }
+        public bool Fb3_6 { get { return _rec.Fb3_6; } set { _rec.Fb3_6 = value; } }
 
         public string Eori { get { return Text.ToStringUnpadded(_rec.Eori); } set { Text.ToTextLeftJustified(value, _rec.Eori); } }
 
-        public uint Fad { get { return (uint)_rec.Fad; } set { _rec.Fad = (uint)value; } }
+        public uint Fad { get { return _rec.Fad; } set { _rec.Fad = value; } }
 
-        public uint Ddf { get { return (uint)_rec.Ddf; } set { _rec.Ddf = (uint)value; } }
+        public uint Ddf { get { return _rec.Ddf; } set { _rec.Ddf = value; } }
 
-        public bool Fb4_0 { get { return (bool)_rec.Fb4_0; } set { _rec.Fb4_0 = (bool)value; } }
+        public bool Fb4_0 { get { return _rec.Fb4_0; } set { _rec.Fb4_0 = value; } }
 
-        public bool Fb4_1 { get { return (bool)_rec.Fb4_1; } set { _rec.Fb4_1 = (bool)value; } }
+        public bool Fb4_1 { get { return _rec.Fb4_1; } set { _rec.Fb4_1 = value; } }
 
-        public bool Fb4_2 { get { return (bool)_rec.Fb4_2; } set { _rec.Fb4_2 = (bool)value; } }
+        public bool Fb4_2 { get { return _rec.Fb4_2; } set { _rec.Fb4_2 = value; } }
 
-        public bool Fb4_3 { get { return (bool)_rec.Fb4_3; } set { _rec.Fb4_3 = (bool)value; } }
+        public bool Fb4_3 { get { return _rec.Fb4_3; } set { _rec.Fb4_3 = value; } }
 
-        public byte Sitcseq { get { return (byte)_rec.Sitcseq; } set { _rec.Sitcseq = (byte)value; } }
+        public byte Sitcseq { get { return _rec.Sitcseq; } set { _rec.Sitcseq = value; } }
 
         public string Sp1 { get { return Text.ToStringUnpadded(_rec.Sp1); } set { Text.ToTextLeftJustified(value, _rec.Sp1); } }
     }
@@ -289,13 +289,13 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
 
         public uint RandomRecordNumber { get; }
 
-        public byte Ltyp { get { return (byte)_rec.Ltyp; } set { _rec.Ltyp = (byte)value; } }
+        public byte Ltyp { get { return _rec.Ltyp; } set { _rec.Ltyp = value; } }
 
-        public byte Lno { get { return (byte)_rec.Lno; } set { _rec.Lno = (byte)value; } }
+        public byte Lno { get { return _rec.Lno; } set { _rec.Lno = value; } }
 
-        public uint Acno { get { return (uint)_rec.Acno; } set { _rec.Acno = (uint)value; } }
+        public uint Acno { get { return _rec.Acno; } set { _rec.Acno = value; } }
 
-        public uint Auid { get { return (uint)_rec.Auid; } set { _rec.Auid = (uint)value; } }
+        public uint Auid { get { return _rec.Auid; } set { _rec.Auid = value; } }
 
         /// <summary>
         /// Clock values, like dates, are copied out and copied back in as whole values. To edit
@@ -313,13 +313,13 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         /// </summary>
         public System.Span<byte> Aamt { get { return _rec.Aamt; } }
 
-        public uint Tuid { get { return (uint)_rec.Tuid; } set { _rec.Tuid = (uint)value; } }
+        public uint Tuid { get { return _rec.Tuid; } set { _rec.Tuid = value; } }
 
         public Lorlemex.Kernel.Datatypes.Clock Tclk { get { return _rec.Tclk; } set { _rec.Tclk = value; } }
 
         public Date2 Tdate { get { return _rec.Tdate; } set { _rec.Tdate = value; } }
 
-        public byte Ttyp { get { return (byte)_rec.Ttyp; } set { _rec.Ttyp = (byte)value; } }
+        public byte Ttyp { get { return _rec.Ttyp; } set { _rec.Ttyp = value; } }
 
         public string Tref { get { return Text.ToStringUnpadded(_rec.Tref); } set { Text.ToTextLeftJustified(value, _rec.Tref); } }
 
@@ -333,11 +333,11 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
 
         public System.Span<byte> Xrt { get { return _rec.Xrt; } }
 
-        public byte Dpd { get { return (byte)_rec.Dpd; } set { _rec.Dpd = (byte)value; } }
+        public byte Dpd { get { return _rec.Dpd; } set { _rec.Dpd = value; } }
 
         public System.Span<byte> Sda { get { return _rec.Sda; } }
 
-        public byte Cpd { get { return (byte)_rec.Cpd; } set { _rec.Cpd = (byte)value; } }
+        public byte Cpd { get { return _rec.Cpd; } set { _rec.Cpd = value; } }
 
         public System.Span<byte> Bsp { get { return _rec.Bsp; } }
 
@@ -366,7 +366,7 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
 
         public string Takref { get { return Text.ToStringUnpadded(_rec.Takref); } set { Text.ToTextLeftJustified(value, _rec.Takref); } }
 
-        public byte Loc { get { return (byte)_rec.Loc; } set { _rec.Loc = (byte)value; } }
+        public byte Loc { get { return _rec.Loc; } set { _rec.Loc = value; } }
 
         public string Bin { get { return Text.ToStringUnpadded(_rec.Bin); } set { Text.ToTextLeftJustified(value, _rec.Bin); } }
 
@@ -388,19 +388,19 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         /// <summary>
         /// The flags are exposed one by one, and each maps to its own field in the record.
         /// </summary>
-        public bool Fb1_0 { get { return (bool)_rec.Fb1_0; } set { _rec.Fb1_0 = (bool)value; } }
+        public bool Fb1_0 { get { return _rec.Fb1_0; } set { _rec.Fb1_0 = value; } }
 
-        public bool Fb1_1 { get { return (bool)_rec.Fb1_1; } set { _rec.Fb1_1 = (bool)value; } }
+        public bool Fb1_1 { get { return _rec.Fb1_1; } set { _rec.Fb1_1 = value; } }
 
-        public bool Fb1_2 { get { return (bool)_rec.Fb1_2; } set { _rec.Fb1_2 = (bool)value; } }
+        public bool Fb1_2 { get { return _rec.Fb1_2; } set { _rec.Fb1_2 = value; } }
 
-        public bool Fb1_3 { get { return (bool)_rec.Fb1_3; } set { _rec.Fb1_3 = (bool)value; } }
+        public bool Fb1_3 { get { return _rec.Fb1_3; } set { _rec.Fb1_3 = value; } }
 
-        public bool Fb1_4 { get { return (bool)_rec.Fb1_4; } set { _rec.Fb1_4 = (bool)value; } }
+        public bool Fb1_4 { get { return _rec.Fb1_4; } set { _rec.Fb1_4 = value; } }
 
-        public bool Fb1_5 { get { return (bool)_rec.Fb1_5; } set { _rec.Fb1_5 = (bool)value; } }
+        public bool Fb1_5 { get { return _rec.Fb1_5; } set { _rec.Fb1_5 = value; } }
 
-        public bool Fb1_7 { get { return (bool)_rec.Fb1_7; } set { _rec.Fb1_7 = (bool)value; } }
+        public bool Fb1_7 { get { return _rec.Fb1_7; } set { _rec.Fb1_7 = value; } }
 
         public string Extid { get { return Text.ToStringUnpadded(_rec.Extid); } set { Text.ToTextLeftJustified(value, _rec.Extid); } }
 
@@ -422,7 +422,7 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
 
         public Lorlemex.Kernel.Datatypes.Clock Lstclk { get { return _rec.Lstclk; } set { _rec.Lstclk = value; } }
 
-        public byte Typ { get { return (byte)_rec.Typ; } set { _rec.Typ = (byte)value; } }
+        public byte Typ { get { return _rec.Typ; } set { _rec.Typ = value; } }
 
         public System.Span<byte> Pkd { get { return _rec.Pkd; } }
 
@@ -453,27 +453,27 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
 
         public uint RandomRecordNumber { get; }
 
-        public byte Site { get { return (byte)_rec.Site; } set { _rec.Site = (byte)value; } }
+        public byte Site { get { return _rec.Site; } set { _rec.Site = value; } }
 
-        public byte Type { get { return (byte)_rec.Type; } set { _rec.Type = (byte)value; } }
+        public byte Type { get { return _rec.Type; } set { _rec.Type = value; } }
 
         /// <summary>
         /// Field is held as a ushort, but Dfield and Cfield are held as uint. A value above 65535
         /// cannot be carried from either of those into Field without being cut down.
         /// </summary>
-        public ushort Field { get { return (ushort)_rec.Field; } set { _rec.Field = (ushort)value; } }
+        public ushort Field { get { return _rec.Field; } set { _rec.Field = value; } }
 
-        public bool Fb1_0 { get { return (bool)_rec.Fb1_0; } set { _rec.Fb1_0 = (bool)value; } }
+        public bool Fb1_0 { get { return _rec.Fb1_0; } set { _rec.Fb1_0 = value; } }
 
-        public bool Fb1_1 { get { return (bool)_rec.Fb1_1; } set { _rec.Fb1_1 = (bool)value; } }
+        public bool Fb1_1 { get { return _rec.Fb1_1; } set { _rec.Fb1_1 = value; } }
 
-        public bool Fb1_2 { get { return (bool)_rec.Fb1_2; } set { _rec.Fb1_2 = (bool)value; } }
+        public bool Fb1_2 { get { return _rec.Fb1_2; } set { _rec.Fb1_2 = value; } }
 
-        public bool Fb1_3 { get { return (bool)_rec.Fb1_3; } set { _rec.Fb1_3 = (bool)value; } }
+        public bool Fb1_3 { get { return _rec.Fb1_3; } set { _rec.Fb1_3 = value; } }
 
-        public uint Dfield { get { return (uint)_rec.Dfield; } set { _rec.Dfield = (uint)value; } }
+        public uint Dfield { get { return _rec.Dfield; } set { _rec.Dfield = value; } }
 
-        public uint Cfield { get { return (uint)_rec.Cfield; } set { _rec.Cfield = (uint)value; } }
+        public uint Cfield { get { return _rec.Cfield; } set { _rec.Cfield = value; } }
 
         /// <summary>
         /// Sp1 is treated like any other text field. An all-blank value reads back in its unpadded

@@ -50,42 +50,42 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public byte Phs
         {
-            get => (byte)_rec.Phs;
+            get => _rec.Phs;
             set => _rec.Phs = value;
         }
         public byte Ths
         {
-            get => (byte)_rec.Ths;
+            get => _rec.Ths;
             set => _rec.Ths = value;
         }
         public byte Hhs
         {
-            get => (byte)_rec.Hhs;
+            get => _rec.Hhs;
             set => _rec.Hhs = value;
         }
         public byte Ohs
         {
-            get => (byte)_rec.Ohs;
+            get => _rec.Ohs;
             set => _rec.Ohs = value;
         }
         public byte Mhs
         {
-            get => (byte)_rec.Mhs;
+            get => _rec.Mhs;
             set => _rec.Mhs = value;
         }
         public byte Qhs
         {
-            get => (byte)_rec.Qhs;
+            get => _rec.Qhs;
             set => _rec.Qhs = value;
         }
         public byte Shs
         {
-            get => (byte)_rec.Shs;
+            get => _rec.Shs;
             set => _rec.Shs = value;
         }
         public byte Ahs
         {
-            get => (byte)_rec.Ahs;
+            get => _rec.Ahs;
             set => _rec.Ahs = value;
         }
         public bool Flg_0
@@ -135,7 +135,7 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         public Span<byte> Ddp => _rec.Ddp;
         public byte Thrs
         {
-            get => (byte)_rec.Thrs;
+            get => _rec.Thrs;
             set => _rec.Thrs = value;
         }
         /// <summary>
@@ -193,7 +193,7 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         public uint RandomRecordNumber { get; }
         public uint Cno
         {
-            get => (uint)_rec.Cno;
+            get => _rec.Cno;
             set => _rec.Cno = value;
         }
         public string Cat
@@ -208,42 +208,42 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         public Span<byte> Dis => _rec.Dis;
         public byte Phs
         {
-            get => (byte)_rec.Phs;
+            get => _rec.Phs;
             set => _rec.Phs = value;
         }
         public byte Ths
         {
-            get => (byte)_rec.Ths;
+            get => _rec.Ths;
             set => _rec.Ths = value;
         }
         public byte Hhs
         {
-            get => (byte)_rec.Hhs;
+            get => _rec.Hhs;
             set => _rec.Hhs = value;
         }
         public byte Ohs
         {
-            get => (byte)_rec.Ohs;
+            get => _rec.Ohs;
             set => _rec.Ohs = value;
         }
         public byte Mhs
         {
-            get => (byte)_rec.Mhs;
+            get => _rec.Mhs;
             set => _rec.Mhs = value;
         }
         public byte Qhs
         {
-            get => (byte)_rec.Qhs;
+            get => _rec.Qhs;
             set => _rec.Qhs = value;
         }
         public byte Shs
         {
-            get => (byte)_rec.Shs;
+            get => _rec.Shs;
             set => _rec.Shs = value;
         }
         public byte Ahs
         {
-            get => (byte)_rec.Ahs;
+            get => _rec.Ahs;
             set => _rec.Ahs = value;
         }
         public string Sp1
@@ -314,32 +314,32 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public byte Plcd
         {
-            get => (byte)_rec.Plcd;
+            get => _rec.Plcd;
             set => _rec.Plcd = value;
         }
         public byte Slcd
         {
-            get => (byte)_rec.Slcd;
+            get => _rec.Slcd;
             set => _rec.Slcd = value;
         }
         public byte Dpc
         {
-            get => (byte)_rec.Dpc;
+            get => _rec.Dpc;
             set => _rec.Dpc = value;
         }
         public byte Ccc
         {
-            get => (byte)_rec.Ccc;
+            get => _rec.Ccc;
             set => _rec.Ccc = value;
         }
         public byte Osc
         {
-            get => (byte)_rec.Osc;
+            get => _rec.Osc;
             set => _rec.Osc = value;
         }
         public uint Search_from
         {
-            get => (uint)_rec.Search_from;
+            get => _rec.Search_from;
             set => _rec.Search_from = value;
         }
         public bool Fb1_0
@@ -349,7 +349,7 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public byte Test_copies
         {
-            get => (byte)_rec.Test_copies;
+            get => _rec.Test_copies;
             set => _rec.Test_copies = value;
         }
         public string Sp1
@@ -376,17 +376,17 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         public uint RandomRecordNumber { get; }
         public byte Lno
         {
-            get => (byte)_rec.Lno;
+            get => _rec.Lno;
             set => _rec.Lno = value;
         }
         public uint Cno
         {
-            get => (uint)_rec.Cno;
+            get => _rec.Cno;
             set => _rec.Cno = value;
         }
         public byte Rtyp
         {
-            get => (byte)_rec.Rtyp;
+            get => _rec.Rtyp;
             set => _rec.Rtyp = value;
         }
         public string Ano
@@ -398,12 +398,12 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public uint Count
         {
-            get => (uint)_rec.Count;
+            get => _rec.Count;
             set => _rec.Count = value;
         }
         public byte Ptyp
         {
-            get => (byte)_rec.Ptyp;
+            get => _rec.Ptyp;
             set => _rec.Ptyp = value;
         }
         /// <summary>
@@ -483,12 +483,12 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         public uint RandomRecordNumber { get; }
         public byte Perno
         {
-            get => (byte)_rec.Perno;
+            get => _rec.Perno;
             set => _rec.Perno = value;
         }
         public byte Yerno
         {
-            get => (byte)_rec.Yerno;
+            get => _rec.Yerno;
             set => _rec.Yerno = value;
         }
         public bool Fb2_0
@@ -533,17 +533,17 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public byte Rtp
         {
-            get => (byte)_rec.Rtp;
+            get => _rec.Rtp;
             set => _rec.Rtp = value;
         }
         public byte Typ
         {
-            get => (byte)_rec.Typ;
+            get => _rec.Typ;
             set => _rec.Typ = value;
         }
         public ushort Nac
         {
-            get => (ushort)_rec.Nac;
+            get => _rec.Nac;
             set => _rec.Nac = value;
         }
         public string Sir
@@ -557,14 +557,14 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         public Span<byte> Exr => _rec.Exr;
         public byte Dps
         {
-            get => (byte)_rec.Dps;
+            get => _rec.Dps;
             set => _rec.Dps = value;
         }
         public Span<byte> Qos => _rec.Qos;
         public Span<byte> Dis => _rec.Dis;
         public byte Dsc
         {
-            get => (byte)_rec.Dsc;
+            get => _rec.Dsc;
             set => _rec.Dsc = value;
         }
         public string Tbr1
@@ -576,12 +576,12 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         public Span<byte> Qds => _rec.Qds;
         public byte Cln
         {
-            get => (byte)_rec.Cln;
+            get => _rec.Cln;
             set => _rec.Cln = value;
         }
         public byte Ccc
         {
-            get => (byte)_rec.Ccc;
+            get => _rec.Ccc;
             set => _rec.Ccc = value;
         }
         public bool Fb4_0
@@ -591,27 +591,27 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public byte Dep
         {
-            get => (byte)_rec.Dep;
+            get => _rec.Dep;
             set => _rec.Dep = value;
         }
         public byte Sgc
         {
-            get => (byte)_rec.Sgc;
+            get => _rec.Sgc;
             set => _rec.Sgc = value;
         }
         public byte Cgc
         {
-            get => (byte)_rec.Cgc;
+            get => _rec.Cgc;
             set => _rec.Cgc = value;
         }
         public byte Osc
         {
-            get => (byte)_rec.Osc;
+            get => _rec.Osc;
             set => _rec.Osc = value;
         }
         public byte Ngc
         {
-            get => (byte)_rec.Ngc;
+            get => _rec.Ngc;
             set => _rec.Ngc = value;
         }
         /// <summary>
@@ -629,7 +629,7 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         public Span<byte> Vat => _rec.Vat;
         public byte Vcd
         {
-            get => (byte)_rec.Vcd;
+            get => _rec.Vcd;
             set => _rec.Vcd = value;
         }
         public bool Fb1_0
@@ -674,7 +674,7 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public ushort Cac
         {
-            get => (ushort)_rec.Cac;
+            get => _rec.Cac;
             set => _rec.Cac = value;
         }
         public Span<byte> Cos => _rec.Cos;
@@ -694,7 +694,7 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         /// </summary>
         public byte Sp1
         {
-            get => (byte)_rec.Sp1;
+            get => _rec.Sp1;
             set => _rec.Sp1 = value;
         }
         public Span<byte> Per => _rec.Per;
@@ -711,7 +711,7 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public byte Rtind
         {
-            get => (byte)_rec.Rtind;
+            get => _rec.Rtind;
             set => _rec.Rtind = value;
         }
         public string Psref
@@ -746,7 +746,7 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public byte Antyp
         {
-            get => (byte)_rec.Antyp;
+            get => _rec.Antyp;
             set => _rec.Antyp = value;
         }
         public Date2 Hsdat
@@ -817,7 +817,7 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public ushort Ptr
         {
-            get => (ushort)_rec.Ptr;
+            get => _rec.Ptr;
             set => _rec.Ptr = value;
         }
         public string Sp2
@@ -851,7 +851,7 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public byte Rtyp
         {
-            get => (byte)_rec.Rtyp;
+            get => _rec.Rtyp;
             set => _rec.Rtyp = value;
         }
         public string Des
@@ -861,12 +861,12 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public byte Cmd
         {
-            get => (byte)_rec.Cmd;
+            get => _rec.Cmd;
             set => _rec.Cmd = value;
         }
         public byte Iop
         {
-            get => (byte)_rec.Iop;
+            get => _rec.Iop;
             set => _rec.Iop = value;
         }
         public bool Flg_0
@@ -891,12 +891,12 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public byte Sac
         {
-            get => (byte)_rec.Sac;
+            get => _rec.Sac;
             set => _rec.Sac = value;
         }
         public byte Vgd
         {
-            get => (byte)_rec.Vgd;
+            get => _rec.Vgd;
             set => _rec.Vgd = value;
         }
         public string Sp1
@@ -906,47 +906,47 @@ namespace Lorlemex.ServiceLayer.Models.Hire
         }
         public byte Thrs
         {
-            get => (byte)_rec.Thrs;
+            get => _rec.Thrs;
             set => _rec.Thrs = value;
         }
         public byte Phs
         {
-            get => (byte)_rec.Phs;
+            get => _rec.Phs;
             set => _rec.Phs = value;
         }
         public byte Ths
         {
-            get => (byte)_rec.Ths;
+            get => _rec.Ths;
             set => _rec.Ths = value;
         }
         public byte Hhs
         {
-            get => (byte)_rec.Hhs;
+            get => _rec.Hhs;
             set => _rec.Hhs = value;
         }
         public byte Ohs
         {
-            get => (byte)_rec.Ohs;
+            get => _rec.Ohs;
             set => _rec.Ohs = value;
         }
         public byte Mhs
         {
-            get => (byte)_rec.Mhs;
+            get => _rec.Mhs;
             set => _rec.Mhs = value;
         }
         public byte Qhs
         {
-            get => (byte)_rec.Qhs;
+            get => _rec.Qhs;
             set => _rec.Qhs = value;
         }
         public byte Shs
         {
-            get => (byte)_rec.Shs;
+            get => _rec.Shs;
             set => _rec.Shs = value;
         }
         public byte Ahs
         {
-            get => (byte)_rec.Ahs;
+            get => _rec.Ahs;
             set => _rec.Ahs = value;
         }
     }
