@@ -26,8 +26,7 @@ namespace Lorlemex.Startup.Windows.SessionManager
 
         public bool CurrentlyRunningInsideTerminalServicesConnection()
         {
-            var versionIsTerminalServer = _versionHelper.IsTerminalServer();
-            return versionIsTerminalServer;
+            return _versionHelper.IsTerminalServer();
         }
     }
 }

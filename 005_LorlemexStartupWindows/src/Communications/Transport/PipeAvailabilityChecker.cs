@@ -84,9 +84,7 @@ namespace Lorlemex.Startup.Windows.Communications.Transport
 
 		private static string MakePipeName(ServerContext serverContext, ServiceType serviceType)
         {
-            var retval = @"\pipe\axis" + MakeAdrFilename(serviceType) + ".adr";
-
-            return retval;
+            return @"\pipe\axis" + MakeAdrFilename(serviceType) + ".adr";
         }
 
 	    /// <summary>
