@@ -2,6 +2,7 @@ using ElsaTix.PInvoke.Windows.Kernel32;
 using Lorlemex.Kernel.Ini;
 using Lorlemex.Kernel.Windows;
 using Lorlemex.Kernel.Windows.Config;
+using Lorlemex.Kernel.Windows.Windows;
 using Lorlemex.Parameters;
 using Xunit;
 
@@ -95,7 +96,7 @@ namespace Lorlemex.Tests.KernelWindows
         public void SendCommand_OpensPipeOnlyWhenAvailable(uint lastError, bool waitResult, bool sent)
         {
             var kernel32 = new FakeKernel32 { LastError = lastError, WaitResult = waitResult };
-            kernel32.Handles.Enqueue((IntPtr)(-1));
+            kernel32.Handles.Enqueue(Win32Constants.InvalidHandleValue);
             using var pipe = new CommandPipe(new ServerContext(""), kernel32);
 
             Assert.Equal(sent, pipe.SendCommand(CommandPipeCommands.EnableDiskFairshare));
