@@ -146,7 +146,7 @@ public class DataProtectionContext : IDataProtectionContext
     {
         var driveNumber = GetDriveNumberForMode(mode);
         
-        // Drive number plus 64 gives an upper-case letter, so drive 'd' yields ":D"; drive 0 gives
+        // Drive number plus 64 gives an upper-case letter, so drive 4 yields ":D"; drive 0 gives
         // an empty string.
         return driveNumber == 0 ? "" : ":" + Convert.ToChar(driveNumber + 64);
     }

@@ -116,8 +116,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts {
         /// </summary>
         public bool Fb2_5 {
             get => Bit.IsSet(_fb2,32);
-            // The byte is passed by value, not by ref. Whether the stored byte changes therefore
-            // depends on what Bit.Set does with it.
+            // The byte is passed by ref, so the stored byte changes.
             set => Bit.Set(ref _fb2, 32, value);
         }
         public byte Rtp { get { return _rtp; } set { _rtp = value; } }

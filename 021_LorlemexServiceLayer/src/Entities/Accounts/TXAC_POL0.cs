@@ -91,8 +91,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         public ushort Item { get => _item; set => _item = value; }
         /// <summary>
         /// Fb2_0 through Fb2_7 map bit n of _fb2 to mask 1 &lt;&lt; n; for example, Fb2_3 uses mask
-        /// 8. Whether Bit.Set writes back into _fb2 depends on how Bit.Set takes its first
-        /// argument.
+        /// 8. Bit.Set takes _fb2 by ref and writes back into it.
         /// </summary>
         public bool Fb2_0 { get => Bit.IsSet(_fb2, 1); set => Bit.Set(ref _fb2, 1, value); }
         public bool Fb2_1 { get => Bit.IsSet(_fb2, 2); set => Bit.Set(ref _fb2, 2, value); }

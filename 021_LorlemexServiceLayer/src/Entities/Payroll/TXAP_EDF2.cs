@@ -69,8 +69,7 @@ namespace Lorlemex.ServiceLayer.Entities.Payroll
         public Span<byte> Ref => MemoryMarshal.CreateSpan(ref _ref[0], 6); //length = 6
         public byte Code { get => _code; set => _code = value; }
         /// <summary>
-        /// Bit.Set receives _flags by value in the expression shown. Any change to this property
-        /// setter must keep the write landing in the struct field.
+        /// Bit.Set receives _flags by ref, so the write lands in the struct field.
         /// </summary>
         public bool Flags_0 { get => Bit.IsSet(_flags, 1); set => Bit.Set(ref _flags, 1, value); }
         public bool Flags_1 { get => Bit.IsSet(_flags, 2); set => Bit.Set(ref _flags, 2, value); }
