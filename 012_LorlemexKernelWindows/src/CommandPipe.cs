@@ -132,21 +132,21 @@ namespace Lorlemex.Kernel.Windows
                 return false;
             }
 
-            uint num2 = 0u;
-            while (num2 != data.Length)
+            uint totalWritten = 0u;
+            while (totalWritten != data.Length)
             {
-                uint num3 = 0u;
-                var numArray = new byte[data.Length - num2];
-                Array.Copy(data, num2, numArray, 0L, numArray.Length);
-                if (!_kernel32.WriteFile(_pipeHandle, numArray, (uint)numArray.Length, ref num3, 0u))
+                uint written = 0u;
+                var unsent = new byte[data.Length - totalWritten];
+                Array.Copy(data, totalWritten, unsent, 0L, unsent.Length);
+                if (!_kernel32.WriteFile(_pipeHandle, unsent, (uint)unsent.Length, ref written, 0u))
                 {
                     break;
                 }
 
-                num2 += num3;
+                totalWritten += written;
             }
 
-            return num2 == data.Length;
+            return totalWritten == data.Length;
         }
 
         private bool OpenPipeIfNotAlreadyOpen()
