@@ -193,10 +193,7 @@ namespace Lorlemex.Modules.CallSearch.ViewModels
                         {
                             try
                             {
-                                if(_calls.ContainsKey(call.Reference))
-                                {
-                                    _calls.Remove(call.Reference);
-                                }
+                                _calls.Remove(call.Reference);
                             }
                             catch(Exception ex)
                             {
