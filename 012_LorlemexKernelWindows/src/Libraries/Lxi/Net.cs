@@ -249,10 +249,9 @@ namespace Lorlemex.Kernel.Windows.Libraries.Lxi
         {
             // Splits at the first backslash after the "\\" prefix: "\\srv\share" gives server "srv"
             // and share "share". In a deeper path, the first segment after the server is the share.
-            var idx = location.IndexOf('\\', 2);
-            server = location.Substring(2, (idx != -1 ? idx : location.Length) - 2);
-            var end = idx != -1 ? location.IndexOf('\\', idx + 1) : -1;
-            share = idx != -1 ? location.Substring(idx + 1, (end != -1 ? end : location.Length) - idx - 1) : "";
+            var segments = location.Substring(2).Split('\\');
+            server = segments[0];
+            share = segments.Length > 1 ? segments[1] : "";
         }
     }
 }
