@@ -1,5 +1,13 @@
+using ElsaTix.PInvoke.Windows.Abstractions;
 using Lorlemex.Kernel.Communications.QueueManager;
+using Lorlemex.Kernel.FileManager.Client.DataProtection;
+using Lorlemex.Kernel.FileManager.Client.FmWrapper;
+using Lorlemex.Kernel.Providers;
+using Lorlemex.Kernel.SessionManager.Client;
 using Lorlemex.Kernel.SessionManager.Client.Windows.Queues.AxisUsers;
+using Lorlemex.Kernel.SessionManager.Client.Windows.Services;
+using Lorlemex.Kernel.Windows;
+using Lorlemex.Parameters;
 using Lorlemex.Tests.StartupWindows;
 using Xunit;
 
@@ -44,5 +52,24 @@ public class SessionTablesTests : IDisposable
         Assert.Throws<IOException>(() => queue.PerformQueueLockedAction(_ => { }));
 
         Assert.Equal(2, queue.PerformQueueLockedFunc(s => s.Count));
+    }
+
+    [Fact]
+    public void A_function_that_clashes_with_a_session_in_a_lower_slot_is_refused()
+    {
+        using var first = new SessionClient(_standIn, _files);
+        using var second = new SessionClient(_standIn, _files);
+        var firstUser = first.Establisher.EstablishSession("ABC");
+        var secondUser = second.Establisher.EstablishSession("ABC");
+        var secondAttaching = new AttachingDetachingService(second.Connection, Inert<IDataProtectionService>.Make(),
+            Inert<IDataProtectionContext>.Make(), Inert<IOpenFileManager>.Make(), _files, Inert<ICompanyParametersProvider>.Make(),
+            QueueManagerStandIn.CompanyContext, new FunctionDetails("Tests", "", 0, 'R', "ABC", 0, "", 0, ""),
+            new SessionContext(secondUser), Inert<IRemoteDesktopServices>.Make(), Inert<ISystemUserLimitProvider>.Make());
+
+        // The first session runs a report ('R'), which a data recovery ('Z') may not run beside.
+        var refused = Assert.Throws<Exception>(() => secondAttaching.ReAttach('Z'));
+
+        Assert.True(firstUser < secondUser);
+        Assert.Equal("Conflicting functions running cannot launch new function", refused.Message);
     }
 }

@@ -253,17 +253,15 @@ namespace Lorlemex.Kernel.SessionManager.Client.Queues.AxisUsers
             => _entries.Any(e => e.Node == nodeId);
 
         /// <summary>
-        /// Scans only the entries after userNumber, so lower-numbered entries are never reported.
+        /// Scans every entry but userNumber's own, so the result does not depend on slot order.
         /// </summary>
         public IEnumerable<KeyValuePair<ushort, Session>> ListIncompatibleEntriesForCompanyGroup(ushort userNumber, SecurityStatus desiredSecurityStatus, CompanyGroup companyGroup)
         {
             var list = new List<KeyValuePair<ushort, Session>>();
-            // When userNumber is 65535 the cast wraps to 0, and the scan then covers the whole
-            // table.
-            for (ushort index = (ushort)(userNumber + 1); index < _entries.Count; index++)
+            for (ushort index = 0; index < _entries.Count; index++)
             {
                 var entry = _entries[index];
-                if (!entry.IsVacant())
+                if (!entry.IsVacant() && index != userNumber)
                 {
                     if (companyGroup.ContainsCompany(entry.CompanyId))
                     {
