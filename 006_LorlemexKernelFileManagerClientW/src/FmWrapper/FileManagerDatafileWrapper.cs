@@ -105,12 +105,17 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
         public bool ReadLockRecord(CompanyDataFile companyDataFile, uint rrn, IntPtr buffer)
         {
             // The read is attempted only once the lock is held. If the read then fails, the record
-            // stays locked.
+            // is unlocked again.
             if (!LockRecord(companyDataFile, rrn))
             {
                 return false;
             }
-            return ReadRecord(companyDataFile, rrn, buffer);
+            if (!ReadRecord(companyDataFile, rrn, buffer))
+            {
+                UnlockRecord(companyDataFile, rrn);
+                return false;
+            }
+            return true;
         }
 
         public bool WriteRecord(CompanyDataFile companyDataFile, uint rrn, IntPtr buffer)

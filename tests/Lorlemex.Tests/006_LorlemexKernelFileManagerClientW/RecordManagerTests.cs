@@ -102,6 +102,19 @@ public class RecordManagerTests : IDisposable
     }
 
     [Fact]
+    public void A_record_that_cannot_be_read_is_not_left_locked()
+    {
+        using var stack = new FileManagerStack(_home);
+        using var records = stack.Container.Resolve<IRecordManager>();
+
+        // Record 0 of the new file was never written, so its read fails.
+        Assert.Null(records.ReadLock<Rec>(FileManagerStack.DataFile, 0));
+
+        // The stand-in answers NO_UNLOCK for a record that holds no lock.
+        Assert.False(records.Unlock(FileManagerStack.DataFile, 0));
+    }
+
+    [Fact]
     public void A_duplicate_key_is_refused_where_the_index_forbids_duplicates()
     {
         using var stack = new FileManagerStack(_home);
