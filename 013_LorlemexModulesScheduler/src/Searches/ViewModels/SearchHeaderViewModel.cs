@@ -59,7 +59,7 @@ namespace Lorlemex.Modules.Scheduler.Searches.ViewModels
             _applicationProvider = applicationProvider;
             _searchName = searchName;
 
-            PerformSearchCommand = new DelegateCommand(StartSearchAsync, CanPerformSearch).ObservesProperty(() => SearchString);
+            PerformSearchCommand = new DelegateCommand(StartSearchAsync, CanPerformSearch).ObservesProperty(() => SearchString).ObservesProperty(() => SearchBusy);
             CancelSearchCommand = new DelegateCommand(CancelSearch, CanCancelSearch).ObservesProperty(() => SearchBusy);
             CloseLimitMessageCommand = new DelegateCommand(ExecuteCloseLimitMessage);
             SaveSettingsDefaultCommand = new DelegateCommand(ExecuteSaveSearchSettingsAsDefault);
