@@ -3,6 +3,8 @@ using Lorlemex.Kernel.Windows;
 using Lorlemex.Modules.Scheduler.Favourites.Data;
 using Lorlemex.Modules.Scheduler.Favourites.Models;
 using Lorlemex.Modules.Scheduler.Favourites.Services;
+using Lorlemex.Modules.Scheduler.Favourites.ViewModels;
+using Lorlemex.Modules.Scheduler;
 using Lorlemex.Modules.Scheduler.Feeds.Services;
 using Lorlemex.Parameters;
 using Prism.Events;
@@ -97,6 +99,28 @@ namespace Lorlemex.Tests.ModulesScheduler
             Assert.False(news[8].Read || news[8].Deleted);
             Assert.False(feed.ReadFeed("updates")[7].Read);
             Assert.Equal(2, read);
+        }
+
+        private sealed class Bar
+        {
+            public double Width { get; set; }
+        }
+
+        [Fact]
+        public void Layout_SavedShorterThanBefore_LoadsBack()
+        {
+            using var folder = new TempFolder();
+            var files = new System.IO.Abstractions.FileSystem();
+            var favourites = new FavouritesViewModel(null, Favourites(folder), null, files, null,
+                new BinaryFileReaderWriter<ShortcutModel>(files, new ShortcutBinaryDataSerializer()), null,
+                new SchedulerUserConfigPathLocator(folder.Filestore(), Contexts.User()), new EventAggregator());
+
+            favourites.SaveLayout(new Bar { Width = 1234.5678 });
+            favourites.SaveLayout(new Bar { Width = 9 });
+            var bar = new Bar();
+            favourites.LoadLayout(bar);
+
+            Assert.Equal(9, bar.Width);
         }
     }
 }

@@ -232,8 +232,7 @@ namespace Lorlemex.Modules.Scheduler.Favourites.ViewModels
         }
 
         /// <summary>
-        /// FileMode.OpenOrCreate does not truncate, so a layout shorter than the old file keeps the
-        /// old file's trailing bytes.
+        /// FileMode.Create truncates any existing layout before the new one is written.
         /// </summary>
         public void SaveLayout(object control)
         {
@@ -241,7 +240,7 @@ namespace Lorlemex.Modules.Scheduler.Favourites.ViewModels
             {
                 using (var inputStream = new PersistenceManager().Save(control))
                 {
-                    using (var outputStream = _filesystem.File.Open(_layoutFilespec, FileMode.OpenOrCreate))
+                    using (var outputStream = _filesystem.File.Open(_layoutFilespec, FileMode.Create))
                     {
                         inputStream.CopyTo(outputStream);
                     }
