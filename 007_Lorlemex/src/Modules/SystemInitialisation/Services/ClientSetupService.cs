@@ -48,8 +48,7 @@ namespace Lorlemex.Modules.SystemInitialisation.Services
             var lastSetupRunDateTime = ReadLastSetuplogWriteTime();
 
             var lastClientRunDateTime = ReadLastClientSetupRanDateTime2();
-            // Equal times count as up to date. The log time is in UTC, so the Clock value has to
-            // be in UTC as well, or the comparison is shifted.
+            // Equal times count as up to date. Both times are local wall-clock time, as the Clock is.
             if (lastClientRunDateTime.HasValue && lastClientRunDateTime >= lastSetupRunDateTime)
             {
                 return false;
@@ -101,7 +100,7 @@ namespace Lorlemex.Modules.SystemInitialisation.Services
 
         private DateTime ReadLastSetuplogWriteTime()
         {
-            return _fileSystem.File.GetLastWriteTimeUtc(_setupLogPath);
+            return _fileSystem.File.GetLastWriteTime(_setupLogPath);
         }
 
         private DateTime? ReadLastClientSetupRanDateTime2()
