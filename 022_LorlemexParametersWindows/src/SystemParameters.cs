@@ -196,8 +196,8 @@ namespace Lorlemex.Parameters.Windows
         }
 
         /// <summary>
-        /// Splits the 100-byte block into 6 lines of 30 characters, which covers 180 characters,
-        /// more than the 100 bytes the block holds.
+        /// Splits the 100-byte block into 6 lines of 30 characters: the fourth holds the last 10
+        /// bytes and the fifth and sixth, past the block's end, are empty.
         /// </summary>
         public List<byte[]> NameAndAddress => Freeform.ToBlock(Nad, 30, 6);
         public List<byte[]> Notes => Freeform.ToBlock(NotesSpan, 30, 6);

@@ -9,16 +9,16 @@ using System.Collections.Generic;
 public static class Freeform
 {
     /// <summary>
-    /// Cuts the source into at most lines blocks of width bytes. Blocks stop at the end of the
-    /// source, so the last one may be shorter and there may be fewer than asked for.
+    /// Cuts the source into lines blocks of width bytes. Blocks stop at the end of the source,
+    /// so the block it ends in may be shorter and any block past its end is empty.
     /// </summary>
     public static List<byte[]> ToBlock(Span<byte> src,int width,int lines)
     {
         var result = new List<byte[]>();
 
-        for(var i = 0;i < lines && i * width < src.Length;i++)
+        for(var i = 0;i < lines;i++)
         {
-            var start = i * width;
+            var start = Math.Min(i * width,src.Length);
             result.Add(src.Slice(start,Math.Min(width,src.Length - start)).ToArray());
         }
 

@@ -35,6 +35,8 @@ namespace Lorlemex.Tests.ParametersWindows
 
             Assert.Equal("K12345", model.KernelLicenceNumber);
             Assert.Equal("ACME LTD", model.NameAndAddress[0]);
+            Assert.Equal(6, model.NameAndAddress.Count);
+            Assert.Equal(6, model.Notes.Count);
             Assert.Equal((ushort)25, model.SessionLimit);
             Assert.Equal(520u, model.LicenseNumber);
             Assert.True(model.IsOdbcSql);

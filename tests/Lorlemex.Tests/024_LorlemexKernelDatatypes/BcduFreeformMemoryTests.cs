@@ -17,9 +17,9 @@ public class BcduFreeformMemoryTests
     }
 
     [Theory]
-    [InlineData(100, 30, 6, new[] { 30, 30, 30, 10 })]
+    [InlineData(100, 30, 6, new[] { 30, 30, 30, 10, 0, 0 })]
     [InlineData(60, 30, 1, new[] { 30 })]
-    public void Freeform_blocks_stop_at_the_end_of_the_source(int size, int width, int lines, int[] expected)
+    public void Freeform_gives_lines_blocks_empty_past_the_end_of_the_source(int size, int width, int lines, int[] expected)
     {
         var blocks = Freeform.ToBlock(new byte[size], width, lines);
 
