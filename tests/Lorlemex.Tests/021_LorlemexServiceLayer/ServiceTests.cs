@@ -228,3 +228,15 @@ public class EntityFlagTests
         Assert.False(evt.Fb1_1);
     }
 }
+
+public class DayEndModelTests
+{
+    [Fact]
+    public void Dr_narration_code_is_stored_left_justified_like_the_cr_code()
+    {
+        var day = new TXAC_DAY99Model(1, default) { Drf = "AB", Orf = "AB" };
+
+        Assert.Equal(day.UnderlyingRecord.Orf.ToArray(), day.UnderlyingRecord.Drf.ToArray());
+        Assert.Equal("AB", day.Drf);
+    }
+}

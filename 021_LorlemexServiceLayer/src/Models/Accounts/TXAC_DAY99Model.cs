@@ -314,11 +314,10 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         /// </summary>
         public string Drf
         {
-            // The getter strips padding. The setter right-justifies the value, so the text is
-            // aligned to the end of the field. Cr and pay-order narration codes are left-justified
-            // instead, so the same code is stored with a different layout in Drf.
+            // The getter strips padding. The setter left-justifies the value, like the Cr and
+            // pay-order narration codes, so the same code is stored with the same layout.
             get => Kernel.Datatypes.Text.ToStringUnpadded(_rec.Drf);
-            set => Kernel.Datatypes.Text.ToTextRightJustified(value, _rec.Drf);
+            set => Kernel.Datatypes.Text.ToTextLeftJustified(value, _rec.Drf);
         }
         /// <summary>
         /// Payment source avail text part 2/Pension ID
@@ -454,7 +453,7 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         public string Ono
         {
             get => Kernel.Datatypes.Text.ToStringUnpadded(_rec.Ono);
-            // Right-justified like Drf, so the account number is aligned to the end of the field.
+            // Right-justified, so the account number is aligned to the end of the field.
             // Lookups that compare the raw bytes must use the same alignment.
             set => Kernel.Datatypes.Text.ToTextRightJustified(value, _rec.Ono);
         }

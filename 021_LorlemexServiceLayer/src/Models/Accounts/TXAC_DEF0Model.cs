@@ -49,8 +49,8 @@ namespace Lorlemex.ServiceLayer.Models.Accounts
         public string Drf
         {
             get => Kernel.Datatypes.Text.ToStringUnpadded(_rec.Drf);
-            // Narration text here is left-justified, whereas the Dr narration code in the day-end
-            // record is right-justified.
+            // Narration text here is left-justified, as is the Dr narration code in the day-end
+            // record.
             set => Kernel.Datatypes.Text.ToTextLeftJustified(value, _rec.Drf);
         }
         public string Sp1
