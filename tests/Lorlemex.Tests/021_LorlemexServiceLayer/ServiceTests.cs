@@ -240,3 +240,18 @@ public class DayEndModelTests
         Assert.Equal("AB", day.Drf);
     }
 }
+
+public class TaskRecordTests
+{
+    [Fact]
+    public void Filling_every_pred_entry_leaves_the_field_that_follows_its_slot()
+    {
+        var tsm = new TXAC_TSM0 { Call = 7 };
+        var tsk = new TXAC_TSK0 { Atyp = 3 };
+
+        tsm.Pred.Fill(uint.MaxValue);
+        tsk.Pred.Fill(uint.MaxValue);
+
+        Assert.Equal((7u, (byte)3), (tsm.Call, tsk.Atyp));
+    }
+}

@@ -775,21 +775,21 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
         #region Pred
         #region unsafe
         [UnsafeValueType]
-        [StructLayout(LayoutKind.Sequential, Size = 80)]
+        [StructLayout(LayoutKind.Sequential, Size = 20)]
         public struct PredBuffer { public uint FixedElementField; }
         [FieldOffset(91)]
         private PredBuffer _pred;
         #endregion
         /// <summary>
-        /// The span is typed as uint, so its count is in elements, not bytes. Twenty elements of
-        /// four bytes each give the buffer's Size of 80. The first element starts at the odd offset
-        /// 91.
+        /// The span is typed as uint, so its count is in elements, not bytes. Five elements of
+        /// four bytes each give the buffer's Size of 20, up to Atyp at 111. The first element
+        /// starts at the odd offset 91.
         /// </summary>
         public System.Span<uint> Pred
         {
             get
             {
-                return MemoryMarshal.CreateSpan(ref this._pred.FixedElementField, 20);
+                return MemoryMarshal.CreateSpan(ref this._pred.FixedElementField, 5);
             }
         }
         #endregion

@@ -266,10 +266,10 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 		public Clock Schend { get { unsafe { return _schend; } } set { unsafe { _schend = value; } } }
 		public uint Wdone { get { unsafe { return _wdone; } } set { unsafe { _wdone = value; } } }
 		/// <summary>
-		/// Pred is typed as uint, so 20 elements span 80 bytes (20 × 4), matching PredBuffer's Size
-		/// of 80 and the range from offset 90 to call at 110.
+		/// Pred is typed as uint, so 5 elements span 20 bytes (5 × 4), matching PredBuffer's Size
+		/// of 20 and the range from offset 90 to call at 110.
 		/// </summary>
-		public Span<uint> Pred { get { unsafe { return System.Runtime.InteropServices.MemoryMarshal.CreateSpan(ref _pred.FixedElementField, 20); } } }
+		public Span<uint> Pred { get { unsafe { return System.Runtime.InteropServices.MemoryMarshal.CreateSpan(ref _pred.FixedElementField, 5); } } }
 		public uint Call { get { unsafe { return _call; } } set { unsafe { _call = value; } } }
 		public byte Tskloc { get { unsafe { return _tskloc; } } set { unsafe { _tskloc = value; } } }
 		public uint Parent_task { get { unsafe { return _parent_task; } } set { unsafe { _parent_task = value; } } }
@@ -377,7 +377,7 @@ namespace Lorlemex.ServiceLayer.Entities.Accounts
 			public byte FixedElementField;
 		}
 		/* TXAC_TSM0._pred */
-		[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 80)]
+		[System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 20)]
 		[System.Runtime.CompilerServices.UnsafeValueType]
 		public struct PredBuffer
 		{
