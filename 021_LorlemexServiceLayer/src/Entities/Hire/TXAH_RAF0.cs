@@ -10,7 +10,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
     /// so every offset and length must stay in step with the stored file.
     /// </summary>
     [FileSymbolicName("TXAH_RAF0")]
-    [RecordSize(94)]
+    [RecordSize(256)]
     [UnixFilePath("data/TXAH_RAF0", true)]
     public class TXAH_RAF0 : RandomAccessRecordLayout<TXAH_RAF0>
     {
