@@ -7,7 +7,7 @@ namespace Lorlemex.ServiceLayer.Entities.Hire
     /// Fixed-length layout for the TXAH_RSC0 file. After the header come ten R/H pairs.
     /// </summary>
     [FileSymbolicName("TXAH_RSC0")]
-    [RecordSize(72)]
+    [RecordSize(256)]
     [UnixFilePath("data/TXAH_RSC0", true)]
     public class TXAH_RSC0 : RandomAccessRecordLayout<TXAH_RSC0>
     {
