@@ -70,7 +70,7 @@ namespace Lorlemex.Kernel.Windows.Services
                     return "ACC";
                 case PackageType.Payroll:
                     return "PAY";
-                case PackageType.TimeAttendance:
+                case PackageType.Hire:
                     return "HIR";
                 case PackageType.JobCosting:
                     return "JOB";

@@ -1,8 +1,11 @@
 using System.IO.Abstractions;
 using System.Reflection;
+using System.Text;
 using ElsaTix.PInvoke.Windows.User32;
+using Lorlemex.Kernel;
 using Lorlemex.Kernel.Windows.Providers;
 using Lorlemex.Kernel.Windows.Services;
+using Lorlemex.Parameters;
 using Xunit;
 
 namespace Lorlemex.Tests.KernelWindows
@@ -69,6 +72,29 @@ namespace Lorlemex.Tests.KernelWindows
             var provider = new SystemMetricsProvider(new FakeUser32());
 
             Assert.Equal((1920, 1080), (provider.PrimaryMonitorWidth, provider.PrimaryMonitorHeight));
+        }
+
+        [Fact]
+        public void FeatureDescriptionsService_ReadsHireDescriptionsFromHireFile()
+        {
+            var home = Directory.CreateTempSubdirectory("axf-").FullName + Path.DirectorySeparatorChar;
+            try
+            {
+                var axf = home + @"HIR\HIR.axf";
+                Directory.CreateDirectory(Path.GetDirectoryName(axf));
+                var records = new byte[1024 * 384];
+                Encoding.ASCII.GetBytes("Hire contracts").CopyTo(records, 0);
+                File.WriteAllBytes(axf, records);
+                var service = new FeatureDescriptionsService(new FileSystem(), new LorlemexHome(home));
+
+                var descriptions = service.ReadFeatureDescriptions(Package.PackageType.Hire);
+
+                Assert.Equal("Hire contracts".PadRight(50), descriptions[0]);
+            }
+            finally
+            {
+                Directory.Delete(home, true);
+            }
         }
 
         [Theory]
