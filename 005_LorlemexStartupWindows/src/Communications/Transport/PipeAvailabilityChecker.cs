@@ -12,7 +12,8 @@ namespace Lorlemex.Startup.Windows.Communications.Transport
     }
 
     /// <summary>
-    /// Reports a service as online when its named pipe can be opened for reading.
+    /// Reports a service as online when its named pipe can be opened for reading, or is there but
+    /// refuses access or stays busy.
     /// </summary>
     public class PipeAvailabilityChecker : IAvailablityChecker
     {
@@ -21,6 +22,8 @@ namespace Lorlemex.Startup.Windows.Communications.Transport
         private const uint FileAttributeNormal = 0x80;
         private const int InvalidHandleValue = -1;
         private const ulong ErrorPipeBusy = 231;
+        private const uint ErrorAccessDenied = 5;
+        private const uint ErrorSemTimeout = 121;
         private const int UseDefaultPipeWait = 0;
 
         private readonly ServerContext _serverContext;
@@ -41,8 +44,7 @@ namespace Lorlemex.Startup.Windows.Communications.Transport
         {
             var fullPipe = MakeFullPipeName(_serverContext, _serviceType);
 
-            // Retries only while the pipe is busy and WaitNamedPipe reports it became free; any
-            // other error returns false.
+            // Retries only while the pipe is busy and WaitNamedPipe reports it became free.
             do
             {
                 var fileHandle = _kernel32.CreateFile(fullPipe, GenericRead, 0, null, OpenExisting, FileAttributeNormal, 0);
@@ -56,7 +58,10 @@ namespace Lorlemex.Startup.Windows.Communications.Transport
                 }
             } while (_kernel32.GetLastError() == ErrorPipeBusy && _kernel32.WaitNamedPipe(fullPipe, UseDefaultPipeWait)); // pipe is busy - wait for it and retry
 
-           return false;
+           // A pipe that refuses access or stays busy past the wait is there, so its service runs;
+           // any other error returns false.
+           var lastError = _kernel32.GetLastError();
+           return lastError == ErrorAccessDenied || lastError == ErrorSemTimeout;
         }
         
         /// <summary>
