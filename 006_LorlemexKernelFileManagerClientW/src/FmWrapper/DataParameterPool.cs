@@ -192,8 +192,8 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
         }
 
         /// <summary>
-        /// Sends FM_DETATCH with no file name for every entry, even ones already detached, and then
-        /// empties the pool.
+        /// Closes every entry with no file name, even ones already detached, and then empties the
+        /// pool.
         /// </summary>
         public void CloseAll()
         {
@@ -207,7 +207,7 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
                     var dpb = kvp.Value;
 
                     // Close file
-                    var errorCode = fmDll.Func(Funcs.FM_DETATCH, ref dpb, null);
+                    var errorCode = fmDll.Func(Funcs.CloseDataFile, ref dpb, null);
                     // If a close fails, the pool is not cleared, so the entries before it stay in
                     // the pool even though they were closed.
                     if (errorCode != ErrorCodes.NORMAL_SUCCESS)

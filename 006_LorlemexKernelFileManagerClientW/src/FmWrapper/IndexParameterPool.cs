@@ -165,9 +165,9 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
                 foreach (var ipbKeyValuePair in _ipbs)
                 {
                     var ipb = ipbKeyValuePair.Value;
-                    // CloseAll detaches every block, detached or not, and then clears the pool. If
-                    // a detach throws, the pool is not cleared.
-                    var rc = fileManagerDll.Func(Funcs.Detach, ref ipb, null);
+                    // CloseAll closes every block, detached or not, and then clears the pool. If
+                    // a close throws, the pool is not cleared.
+                    var rc = fileManagerDll.Func(Funcs.IdxCl, ref ipb, null);
                     if (rc != ErrorCodes.FileProcessedOk)
                     {
                         throw new System.Exception($"Failed to clsoe file {ipb.FileName()} error {rc}");

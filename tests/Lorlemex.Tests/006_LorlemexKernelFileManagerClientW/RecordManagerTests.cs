@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using Lorlemex.Kernel.FileManager.Client;
 using Lorlemex.Kernel.FileManager.Client.FileTable;
+using Lorlemex.Kernel.FileManager.Client.Interop;
 using Lorlemex.Parameters;
 using Lorlemex.Kernel.FileManager.Client.Windows;
 using Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper;
@@ -203,6 +204,22 @@ public class RecordManagerTests : IDisposable
         stack.Context.OpenFileManager.AttachAll();
 
         Assert.Equal("first", records.ReadKeyRecord<Rec, Key>(FileManagerStack.DataFile, FileManagerStack.IndexFile, Key.Of("K-ALPHA")).Record.Text);
+    }
+
+    [Fact]
+    public void Closing_all_files_closes_them_at_the_file_manager()
+    {
+        using var stack = new FileManagerStack(_home);
+        using var records = stack.Container.Resolve<IRecordManager>();
+        Add(records, "K-ALPHA", "first");
+        var dpb = stack.Context.OpenFileManager.GetDpb(FileManagerStack.DataFile);
+        var ipb = stack.Context.OpenFileManager.GetIpb(FileManagerStack.IndexFile);
+
+        stack.Context.OpenFileManager.CloseAll();
+
+        var fileManager = stack.Container.Resolve<IFileManagerDll>();
+        Assert.Equal(ErrorCodes.NOT_OPEN, fileManager.Func(Funcs.FLSH, ref dpb, null));
+        Assert.Equal(ErrorCodes.NOT_OPEN, fileManager.Func(Funcs.FLSH, ref ipb, null));
     }
 
     [Fact]
