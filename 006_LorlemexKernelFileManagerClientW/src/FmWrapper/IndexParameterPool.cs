@@ -79,8 +79,8 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
                 foreach (var ipbKeyValuePair in _ipbs)
                 {
                     var ipb = ipbKeyValuePair.Value;
-                    // A dirty block flagged as disk-full is not flushed but still has its dirty
-                    // flag cleared, so its pending changes stop being reported by IsAnyDirty.
+                    // A dirty block flagged as disk-full is not flushed and keeps its dirty flag,
+                    // so its pending changes are still reported by IsAnyDirty.
                     if (ipb.IsDirty && !ipb.IsDiskFull)
                     {
                         if (fileManagerDll.Func(Funcs.Flush, ref ipb, null) != ErrorCodes.FileProcessedOk)
@@ -89,8 +89,8 @@ namespace Lorlemex.Kernel.FileManager.Client.Windows.FmWrapper
                             // blocks flushed earlier in this pass keep IsDirty true.
                             throw new System.Exception("Failed to flush index file");
                         }
+                        ipb.IsDirty = false;
                     }
-                    ipb.IsDirty = false;
                     updatedIpbs.Add(new KeyValuePair<CompanyIndexFile, IPB>(ipbKeyValuePair.Key, ipb));
                 }
 

@@ -194,6 +194,22 @@ public class RecordManagerTests : IDisposable
     }
 
     [Fact]
+    public void Flushing_all_files_leaves_an_index_flagged_disk_full_dirty()
+    {
+        using var stack = new FileManagerStack(_home);
+        using var records = stack.Container.Resolve<IRecordManager>();
+        Add(records, "K-ALPHA", "first");
+        var ipb = stack.Context.OpenFileManager.GetIpb(FileManagerStack.IndexFile);
+        ipb.ip.p.sts |= (byte)IPBFlags.DiskFull;
+        stack.Context.OpenFileManager.UpdateIpb(FileManagerStack.IndexFile, ipb);
+
+        new FlushAllFilesCommandHandler(stack.Context).Handle(null);
+
+        Assert.True(stack.Context.IsDirty());
+        Assert.True(stack.Context.OpenFileManager.GetIpb(FileManagerStack.IndexFile).IsDirty);
+    }
+
+    [Fact]
     public void Files_detached_and_attached_again_keep_their_records()
     {
         using var stack = new FileManagerStack(_home);
