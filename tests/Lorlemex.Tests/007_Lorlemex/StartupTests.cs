@@ -2,16 +2,21 @@ using System.Abstractions;
 using System.Collections.ObjectModel;
 using System.IO.Abstractions;
 using System.Net;
+using System.Reflection;
 using Lorlemex.Common;
 using Lorlemex.Infrastructure;
+using Lorlemex.Infrastructure.SessionManagement.Services;
 using Lorlemex.Infrastructure.Licensing.Models;
 using Lorlemex.Infrastructure.Telemetry;
 using Lorlemex.Infrastructure.Text.Json;
 using Lorlemex.Kernel;
 using Lorlemex.Kernel.Config;
+using Lorlemex.Kernel.FileManager.Client;
 using Lorlemex.Kernel.FileManager.Client.DataProtection;
+using Lorlemex.Kernel.FileManager.Client.FileTable;
 using Lorlemex.Kernel.Providers;
 using Lorlemex.Kernel.SessionManager.Client;
+using Lorlemex.Kernel.SessionManager.Client.Services;
 using Lorlemex.Kernel.Shortcuts;
 using Lorlemex.Kernel.Windows;
 using Lorlemex.Kernel.Windows.Providers;
@@ -20,12 +25,16 @@ using Lorlemex.Modules.CompanySelect.Services;
 using Lorlemex.Modules.CompanySelect.ViewModels;
 using Lorlemex.Modules.Infrastructure;
 using Lorlemex.Modules.Login.Rules;
+using Lorlemex.Modules.SplashScreen;
+using Lorlemex.Modules.SystemInitialisation.Services;
 using Lorlemex.Parameters;
 using Lorlemex.Parameters.Windows;
 using Lorlemex.Tests.ParametersWindows;
 using Lorlemex.ServiceLayer;
+using Lorlemex.ServiceLayer.Services.Interfaces.Kernel;
 using Lorlemex.Startup.Windows.Communications;
 using Lorlemex.Startup.Windows.SessionManager;
+using Lorlemex.Tests.StartupWindows;
 using Microsoft.ApplicationInsights;
 using Prism.Ioc;
 using Prism.Modularity;
@@ -185,11 +194,73 @@ public sealed class StartupTests : IDisposable
         Assert.Equal(expected, new KernelUserIdLorlemexIdConverterRule().ConvertKernelUserId(kernelUserId, userId));
     }
 
+    [Fact]
+    public void SystemUpgrade_StillCorruptAfterTheUpdate_FailsAndRestoresMultiUserMode()
+    {
+        var company = new Company("CO4");
+        var group = new CompanyGroup("CO4", new[] { company });
+        var modes = new ModeRecorder();
+        var service = new SystemInitialisationService(Inert<IFileTableInitialiser>.Make(), new CorruptDlfFactory(),
+            new CompanyContext(company, group, new List<CompanyGroup> { group }), new UninitialisedParameters(), null,
+            Inert<ISingleUserModeProvider>.Make(), Inert<IFileTablePathResolver>.Make(), Inert<IFileTableReaderWriter>.Make(),
+            new FileSystem(), Inert<ICommandHandler<FlushAllFilesCommand>>.Make(), Inert<IFunctionRunner>.Make(),
+            Inert<ICommandHandler<CheckpointForLoadedGroupCommand>>.Make(), Inert<IDataProtectionContext>.Make(),
+            Inert<IPackageProvider>.Make(), modes, Inert<IAttachingDetatchingService>.Make(), Inert<IStartupInformant>.Make());
+
+        Assert.Equal("System initialisation failed", Assert.Throws<Exception>(() => service.InitialiseExistingSystemsInGroup(group)).Message);
+        Assert.Equal(new[] { "single", "multi" }, modes.Calls);
+    }
+
     private sealed class ListSink : ILogEventSink
     {
         public List<LogEvent> Events { get; } = new();
 
         public void Emit(LogEvent logEvent) => Events.Add(logEvent);
+    }
+
+    private sealed class ModeRecorder : IChangeModeService
+    {
+        public List<string> Calls { get; } = new();
+
+        public bool EnterSingleUserMode()
+        {
+            Calls.Add("single");
+            return true;
+        }
+
+        public bool EnterMultiUserMode()
+        {
+            Calls.Add("multi");
+            return true;
+        }
+
+        public bool ToggleUserMode() => throw new NotSupportedException();
+    }
+
+    private sealed class UninitialisedParameters : IParametersService
+    {
+        public ReadOnlyDictionary<Company, CompanyParametersModel> ReadAllCompanyParameters() => throw new NotSupportedException();
+
+        public CompanyParametersModel ReadCompanyParameters(Company company) =>
+            new() { CompanyId = company.CompanyId, Package = new Package(Package.PackageType.Scheduler2020), InitialisationFlag = InitFlag.Uninitialised };
+    }
+
+    private sealed class CorruptDlfFactory : IServiceFactory
+    {
+        public T MakeService<T>() => (T)(object)DispatchProxy.Create<IDlfService, CorruptDlf>();
+    }
+
+    /// <summary>
+    /// A DLF service that reports the system corrupt and otherwise does nothing.
+    /// </summary>
+    public class CorruptDlf : DispatchProxy
+    {
+        protected override object Invoke(MethodInfo targetMethod, object[] args)
+        {
+            var type = targetMethod.ReturnType;
+            return targetMethod.Name == nameof(IDlfService.IsCorrupt) ? true
+                : type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
+        }
     }
 
     private sealed class RefusingHandler : HttpMessageHandler

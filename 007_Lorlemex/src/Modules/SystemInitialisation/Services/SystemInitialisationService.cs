@@ -152,40 +152,45 @@ namespace Lorlemex.Modules.SystemInitialisation.Services
             // mode is only restored when it was this method that left it.
             var originalMode = SwitchToSingleUserModeIfNotAlready();
 
-            FixFileTableIndexDatafileNumbersPastMax();
-            if (target == InitialiseTarget.CreateNew)
+            try
             {
-                InitialiseSca(company);
-            }
-
-            ClearCompanyCorruption(company);
-            // Files are flushed so that the cleared corruption flags are on disk before the
-            // external update function runs.
-            _flushAllFilesCommand.Handle(null);
-            RunUpdateSystemFiles(company, target);
-
-            using (var dlfService = _serviceFactory.MakeService<IDlfService>())
-            {
-                if (dlfService.IsCorrupt(company))
-                {
-                    // If this throws, or anything else throws after the mode switch, the method
-                    // exits before multi-user mode is restored and the checkpoint is taken.
-                    throw new Exception("System initialisation failed");
-                }
-
+                FixFileTableIndexDatafileNumbersPastMax();
                 if (target == InitialiseTarget.CreateNew)
                 {
-                    // The DLF service opened for the corruption check is reused here, so the
-                    // initialised flag is only set once the system is known not to be corrupt.
-                    FlagNewSystemAsInitialised(company, dlfService);
+                    InitialiseSca(company);
                 }
+
+                ClearCompanyCorruption(company);
+                // Files are flushed so that the cleared corruption flags are on disk before the
+                // external update function runs.
+                _flushAllFilesCommand.Handle(null);
+                RunUpdateSystemFiles(company, target);
+
+                using (var dlfService = _serviceFactory.MakeService<IDlfService>())
+                {
+                    if (dlfService.IsCorrupt(company))
+                    {
+                        // If this throws, or anything else throws after the mode switch, the method
+                        // exits without the checkpoint; finally still restores multi-user mode.
+                        throw new Exception("System initialisation failed");
+                    }
+
+                    if (target == InitialiseTarget.CreateNew)
+                    {
+                        // The DLF service opened for the corruption check is reused here, so the
+                        // initialised flag is only set once the system is known not to be corrupt.
+                        FlagNewSystemAsInitialised(company, dlfService);
+                    }
+                }
+
+                TakeCheckpoint(target);
             }
-
-            TakeCheckpoint(target);
-
-            if (originalMode)
+            finally
             {
-                SwitchToMode(false);
+                if (originalMode)
+                {
+                    SwitchToMode(false);
+                }
             }
 
             if (target == InitialiseTarget.CreateNew)
