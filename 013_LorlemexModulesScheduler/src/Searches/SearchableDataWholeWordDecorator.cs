@@ -14,8 +14,8 @@ namespace Lorlemex.Modules.Scheduler.Searches
 
         private IEnumerable<IEnumerable<string>> SearchStringsWholeWordOnly()
         {
-            // Requires a space on both sides of the word, so "cat" gives "% cat %" and a word at
-            // the very start or end of the text does not match.
+            // Requires a space on both sides of the word, so "cat" gives "% cat %"; the query pads
+            // the column with a space at each end, so a word at the start or end still matches.
             return Base.SearchStrings.Select(l => l.Select(w => "% " + w + " %"));
         }
     }
