@@ -253,14 +253,10 @@ public sealed class StartupTests : IDisposable
     /// <summary>
     /// A DLF service that reports the system corrupt and otherwise does nothing.
     /// </summary>
-    public class CorruptDlf : DispatchProxy
+    public class CorruptDlf : Inert<IDlfService>
     {
-        protected override object Invoke(MethodInfo targetMethod, object[] args)
-        {
-            var type = targetMethod.ReturnType;
-            return targetMethod.Name == nameof(IDlfService.IsCorrupt) ? true
-                : type != typeof(void) && type.IsValueType ? Activator.CreateInstance(type) : null;
-        }
+        protected override object Invoke(MethodInfo targetMethod, object[] args) =>
+            targetMethod.Name == nameof(IDlfService.IsCorrupt) ? true : base.Invoke(targetMethod, args);
     }
 
     private sealed class RefusingHandler : HttpMessageHandler
